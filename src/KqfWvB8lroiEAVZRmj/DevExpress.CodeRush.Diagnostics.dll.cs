@@ -1,0 +1,419 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Xml;
+
+namespace KqfWvB8lroiEAVZRmj
+{
+    internal sealed partial class o1aFHjXkCD9Jx15xeU
+    {
+        internal partial class lciWo93GEHaYLeR5DY
+        {
+            #region _
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static lciWo93GEHaYLeR5DY()
+            {
+                // This call is made before any field is set, so it runs before any other use of
+                // the class's static state.
+                tt6nkHGFsvWK0sWOHIa();
+                cQVsZgktwY = "";
+                vdFsEff2Um = true;
+                i4HscdtD5g = true;
+                L8ysiOtZfR = true;
+                zkRs4bmYA4 = false;
+                z9Esd232cX = "";
+                mMOskPnZNV = "";
+                // Both lists start empty. Later membership checks through NxV1l1GEjb4jTPGoD8a
+                // return false until something is added.
+                BwrsPU3nDa = new System.Collections.ArrayList();
+                DHasJdNTXO = new System.Collections.ArrayList();
+                dGasYWPMFq = false;
+            }
+
+            /// <summary>
+            /// The static methods below are one-line wrappers. Each casts its object arguments to
+            /// the concrete type and forwards the call, so a wrong argument type fails with
+            /// InvalidCastException.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object uXTabPG1OIADlMsk0rn(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.aVZvQc1GBg(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object stgMcIGNWVpFDpyDMFM(object text)
+            { return o1aFHjXkCD9Jx15xeU.RgSvC149fY((string)text); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void iZ4eeQGpUvZtIQYKJnf()
+            { o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.xQvq8ykBsf(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object QDoKhiG5nwMZwCqfX8o(object text)
+            { return o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.XLdqZSV6o1((string)text); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object tpZRYbG2KJrLvtMaWUR(object first, object second)
+            { return string.Concat((string)first, (string)second); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object PtVQQIGQq815UfyRN5P(object text, int startIndex, int length)
+            { return ((string)text).Substring(startIndex, length); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object tYWWYJG9J5eEiYWuFtl(object parts)
+            { return string.Concat((string[])parts); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool Qul2d4GJjRSuH3eKDbl()
+            { return true; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool Q88xBlGZW9KgcSoScSw()
+            { return false; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object asNT50GDFcsNo42hJEl(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.qO2vLUen15(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object t1GZCLGfKcpyBUvDg7P(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.tQmvT4of3P(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object A4AUUTGCA50dTfdPehh(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.GaOvmUNcEB(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object tpnyB9G0Z4m85DLm3F0(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.nXkvjQYUjR(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object PTuSeAGqTuoLEpC07mX(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.aCRv7WN9AF(first, second, third, fourth); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void tt6nkHGFsvWK0sWOHIa()
+            { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object IlpZUaGR78w17ryv6bu(object first, object second, object third)
+            { return string.Concat((string)first, (string)second, (string)third); }
+
+            /// <summary>
+            /// Throws FormatException for text that is not a whole number and OverflowException
+            /// outside 0 to 255. Null gives 0.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static byte VZ2rPGGkwAav6F1ev5B(object text)
+            { return System.Convert.ToByte((string)text); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void eAV4luGAtsojILfseXv(object graphics, object icon, int x, int y)
+            { ((System.Drawing.Graphics)graphics).DrawIcon((System.Drawing.Icon)icon, x, y); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object HZyMs8GhtiQaADZX9bJ(object text)
+            { return ((string)text).ToUpper(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object qWJ3bKGyU6FgRX4UF2N(object text, object oldValue, object newValue)
+            { return ((string)text).Replace((string)oldValue, (string)newValue); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object rNnotVGGDnbryyuK5ou(object text)
+            { return ((string)text).Trim(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void dwtXr5GdI74JZUxFLWC()
+            { akcs8pM9xy(); }
+
+            /// <summary>
+            /// Uses string inequality by value, not reference identity, because the arguments are
+            /// cast to string first.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool Kfx6YbGOhZZV6lfgbs9(object first, object second)
+            { return (string)first != (string)second; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool NxV1l1GEjb4jTPGoD8a(object list, object item)
+            { return ((System.Collections.ArrayList)list).Contains(item); }
+
+            /// <summary>
+            /// This encoding is UTF-16 little-endian, so each character of text passed to
+            /// Jp19HUGc5R7TOW1p2RT becomes two bytes. For example, "AB" becomes 4 bytes.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object XUeKC1GXDlGix1l4YHD()
+            { return System.Text.Encoding.Unicode; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object fTmnYbGvig6LclJYoHI()
+            { return o1aFHjXkCD9Jx15xeU.qJ6vMmjvTs(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object Jp19HUGc5R7TOW1p2RT(object encoding, object text)
+            { return ((System.Text.Encoding)encoding).GetBytes((string)text); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object FIiqaYGgR1ZpJUcdQTM(object data)
+            { return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object BX3qhEGIVHykAiHYTAv()
+            { return o1aFHjXkCD9Jx15xeU.XOXv00Lck7(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object uQXI2MGwDeAtrSFqC4s()
+            { return o1aFHjXkCD9Jx15xeU.ayBEAwKItbBtQWgmoB.vJWq3CfARc(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int tDAwNVGxNlxhV87y7ZA(object text)
+            { return ((string)text).Length; }
+
+            /// <summary>
+            /// Returns the index the item was stored at. For example, adding to a list of 3 items
+            /// returns 3.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int El81NrGjmyUbdHTUoZl(object list, object item)
+            { return ((System.Collections.ArrayList)list).Add(item); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object jlAiN1GBbcZ7YvIjIIj(object managementClass)
+            { return ((System.Management.ManagementClass)managementClass).GetInstances(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object F6IN6gGeb4o35wrmKLm(object enumerator)
+            { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).Current; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object zv7M6jGTRNgIgrI77pK(object managementObject, object propertyName)
+            { return ((System.Management.ManagementBaseObject)managementObject)[(string)propertyName]; }
+
+            /// <summary>
+            /// Frees the WMI collections and enumerators obtained through the wrappers above.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void Xky1fkGuUMIuvEvwxs6(object disposable)
+            { ((System.IDisposable)disposable).Dispose(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object IDMKFFGsee59C8d272T()
+            { return o1aFHjXkCD9Jx15xeU.WNyvGlG5wQ(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object WlDLdKGK2QkGPdpRdkj()
+            { return o1aFHjXkCD9Jx15xeU.oJHvydVjG0(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object d1KHROGiQYMpVyRFXpA(object collection)
+            { return ((System.Management.ManagementObjectCollection)collection).GetEnumerator(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool zqw6bPG7qbKybgJHG68(object first, object second)
+            { return (string)first == (string)second; }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static char ymtXpuG6BdkT3QPiDX5(object text, int index)
+            { return ((string)text)[index]; }
+
+            /// <summary>
+            /// Advances the WMI enumerator. F6IN6gGeb4o35wrmKLm may only be read after this returns
+            /// true.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool RbGlG3G8m8xXqj2BtkB(object enumerator)
+            { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).MoveNext(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object EPU9TaGLapNyUZInhHC(object searcher)
+            { return ((System.Management.ManagementObjectSearcher)searcher).Get(); }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static char NIX2Q9GH3jMFa8KJPFI(int code)
+            { return System.Convert.ToChar(code); }
+            #endregion
+        }
+
+        internal partial class aaNk2DS3X07WjkTanj : System.Security.Cryptography.RSA
+        {
+            #region _
+            /// <summary>
+            /// Shared by all instances of the key class, unlike the per-key fields below.
+            /// </summary>
+            private static byte[] gC2sW3VNkj;
+
+            /// <summary>
+            /// Block length in bytes that both lUgs6rKLSZ and KgIsoteSUR require for input and
+            /// produce as output.
+            /// </summary>
+            private int r3us2PUEk3;
+
+            /// <summary>
+            /// Key parts as big numbers. The modulus is here, and the public exponent is in
+            /// LvnszKte1m. The rest are the private values matching RSAParameters P, Q, DP, DQ,
+            /// InverseQ and D, in that order.
+            /// </summary>
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX lDhspYvoO9;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX LvnszKte1m;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX cMgfRJ8FHv;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX YiLfVfQBVo;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX mFffB1Cgyi;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX AQOf9Rn7on;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX K61f3oo7un;
+
+            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX GBdfuUPbKc;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override void FromXmlString(string xmlString)
+            {
+                System.IO.StringReader stringReader = new System.IO.StringReader(xmlString);
+                System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(stringReader);
+                // Clearing the resolver stops the reader from fetching any DTD or external entity
+                // the key text names. Parsing then depends only on the string passed in.
+                reader.XmlResolver = null;
+                string elementName = null;
+                // All eight key parts are cleared before parsing. An element missing from the XML
+                // therefore leaves its part null rather than keeping a value from an earlier key.
+                lDhspYvoO9 = LvnszKte1m = cMgfRJ8FHv = YiLfVfQBVo = mFffB1Cgyi = AQOf9Rn7on = K61f3oo7un = GBdfuUPbKc = null;
+                while (true)
+                {
+                    System.Xml.XmlNodeType nodeType = rbWfpTGWSB2VKwXbrqD(reader);
+                    switch (nodeType)
+                    {
+                        // A reader with nothing left to read reports None, which is the only way
+                        // out of the loop. This covers the normal end of input and also an empty
+                        // string.
+                        case System.Xml.XmlNodeType.None:
+                            return;
+
+                        case System.Xml.XmlNodeType.Element:
+                            elementName = (string)ukEqwRGztMVoR8q4TCV(reader);
+                            // Each known element name is tried in turn. The first match stores its
+                            // content in the matching field and continues the loop. Order matters
+                            // only if two names were equal.
+                            if (a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29666), ref lDhspYvoO9)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29684), ref LvnszKte1m)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29704), ref cMgfRJ8FHv)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29710), ref YiLfVfQBVo)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29716), ref mFffB1Cgyi)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29724), ref AQOf9Rn7on)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29732), ref K61f3oo7un)
+                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29752), ref GBdfuUPbKc))
+                                continue;
+                            // An element that is not one of the eight key parts is handed off here
+                            // instead of being stored. The wrapping root element therefore also
+                            // passes through this step.
+                            iGMreDdb3MLtSgFBhqI(reader);
+                            break;
+
+                        case System.Xml.XmlNodeType.EndElement:
+                            reader.ReadEndElement();
+                            break;
+
+                        // Any node kind other than element, end element or end of input aborts the
+                        // whole load. That includes text outside a known element, comments and
+                        // processing instructions.
+                        default:
+                            throw new System.ArgumentException();
+                    }
+                }
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override void ImportParameters(System.Security.Cryptography.RSAParameters parameters)
+            {
+                lDhspYvoO9 = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Modulus);
+                LvnszKte1m = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Exponent);
+                // The private parts are optional. A null array leaves its field null, so a
+                // public-only parameter set imports without error. Modulus and Exponent are always
+                // wrapped, even when null.
+                cMgfRJ8FHv = !CWAEQyd4aaMMy2rC2Zo(parameters.P, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.P) : null;
+                YiLfVfQBVo = !CWAEQyd4aaMMy2rC2Zo(parameters.Q, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Q) : null;
+                mFffB1Cgyi = !CWAEQyd4aaMMy2rC2Zo(parameters.DP, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.DP) : null;
+                AQOf9Rn7on = !CWAEQyd4aaMMy2rC2Zo(parameters.DQ, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.DQ) : null;
+                K61f3oo7un = !CWAEQyd4aaMMy2rC2Zo(parameters.InverseQ, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.InverseQ) : null;
+                GBdfuUPbKc = !CWAEQyd4aaMMy2rC2Zo(parameters.D, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.D) : null;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override System.Security.Cryptography.RSAParameters ExportParameters(bool includePrivateParameters)
+            {
+                System.Security.Cryptography.RSAParameters parameters = default(System.Security.Cryptography.RSAParameters);
+                parameters.Modulus = lDhspYvoO9.WX4fHREIha();
+                parameters.Exponent = (byte[])cX460Adont891i0iNMX(LvnszKte1m);
+                // With includePrivateParameters set, every private field is read without a null
+                // check. Exporting private parts from a key loaded without them fails on the first
+                // missing one.
+                if (includePrivateParameters)
+                {
+                    parameters.P = cMgfRJ8FHv.WX4fHREIha();
+                    parameters.Q = (byte[])cX460Adont891i0iNMX(YiLfVfQBVo);
+                    parameters.DP = mFffB1Cgyi.WX4fHREIha();
+                    parameters.DQ = (byte[])cX460Adont891i0iNMX(AQOf9Rn7on);
+                    parameters.InverseQ = K61f3oo7un.WX4fHREIha();
+                    parameters.D = (byte[])cX460Adont891i0iNMX(GBdfuUPbKc);
+                }
+                return parameters;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public byte[] lUgs6rKLSZ(byte[] data)
+            {
+                // Both block operations demand input exactly r3us2PUEk3 bytes long, so callers
+                // must pad or split data to that size first. An empty array fails here unless
+                // r3us2PUEk3 is zero.
+                if (data.Length != r3us2PUEk3)
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
+                if (CWAEQyd4aaMMy2rC2Zo(lDhspYvoO9, null))
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29830));
+                o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX value = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(data);
+                // The block is read as a number and rejected when Fxt2tPdUNaSlUIwhhaj reports it
+                // against the modulus. The exponentiation only gives a reversible result for
+                // values below the modulus.
+                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
+                // This applies the public exponent: value raised to LvnszKte1m, reduced by the
+                // modulus lDhspYvoO9. Only the modulus and public exponent are needed, so a
+                // public-only key works here.
+                value = (o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX)gTJJoNdlCdNdSYkFrCE(value, LvnszKte1m, lDhspYvoO9);
+                byte[] result = (byte[])cX460Adont891i0iNMX(value);
+                // The numeric result can have fewer bytes than the block when its high bytes are
+                // zero. gexsrln9HM is given the block size so every output has the same length as
+                // the input.
+                return gexsrln9HM(result, r3us2PUEk3);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public byte[] KgIsoteSUR(byte[] data)
+            {
+                if (data.Length != r3us2PUEk3)
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
+                // Only the private exponent is checked. P, Q, DP, DQ and InverseQ are never used
+                // by this path, so a key holding just the modulus, public exponent and D is
+                // enough.
+                if (CWAEQyd4aaMMy2rC2Zo(GBdfuUPbKc, null))
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29902));
+                o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX value = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(data);
+                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                    throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
+                // This applies the private exponent directly against the full modulus. The CRT
+                // values are not used. For the same key, this undoes lUgs6rKLSZ and lUgs6rKLSZ
+                // undoes this.
+                value = (o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX)gTJJoNdlCdNdSYkFrCE(value, GBdfuUPbKc, lDhspYvoO9);
+                byte[] result = (byte[])cX460Adont891i0iNMX(value);
+                return gexsrln9HM(result, r3us2PUEk3);
+            }
+            #endregion
+        }
+    }
+}

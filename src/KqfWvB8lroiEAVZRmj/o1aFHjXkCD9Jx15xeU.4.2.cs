@@ -1,0 +1,27 @@
+namespace KqfWvB8lroiEAVZRmj {
+    internal sealed partial class o1aFHjXkCD9Jx15xeU {
+        internal sealed partial class MMDqfEV8L4s737KsZc {
+            private o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf settings;
+            private System.Collections.ArrayList lines;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader) : this(reader, default(o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih)) {
+                WMncy2EdNCLlbVDChbE();
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader, o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih mode) {
+                WMncy2EdNCLlbVDChbE();
+                X7OhJbEGwVy2UkaUTox();
+                // Settings are created only when this check passes; otherwise the field stays
+                // null.
+                if (zJRX05EypFqWf54B4v7()) {
+                    settings = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+                }
+                lines = new System.Collections.ArrayList();
+                oCxyOwEOn1nvcIexI1u(this);
+                // The reader is handed on with the chosen mode once the line list exists, so this
+                // must stay last.
+                wrkqonCyNZ(ckFqI9bZ7g(reader, mode));
+            }
+        }
+    }
+}

@@ -1,0 +1,351 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Dv6QZPGWSwEJ7pQ085;
+
+namespace KqfWvB8lroiEAVZRmj
+{
+	internal sealed partial class o1aFHjXkCD9Jx15xeU
+	{
+		internal class ayBEAwKItbBtQWgmoB
+		{
+			private const int ErrorBufferOverflow = 111;
+
+			[DllImport("iphlpapi.dll", EntryPoint = "GetAdaptersInfo", CharSet = CharSet.Ansi)]
+			public static extern int GetAdaptersInfo(IntPtr adapterInfo, ref long bufferLength);
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static string vJWq3CfARc()
+			{
+				string address = string.Empty;
+				try
+				{
+					// The first call is sized for a single adapter entry, and that call tells us
+					// whether more room is needed.
+					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					IntPtr buffer = AllocateBuffer(new IntPtr(size));
+					int error = GetAdaptersInfo(buffer, ref size);
+					// GetAdaptersInfo returns 111 when the buffer is too small and writes the size
+					// it needs into size, so one resize and a second call cover a list longer than
+					// one entry.
+					if (error == ErrorBufferOverflow)
+					{
+						buffer = ReallocateBuffer(buffer, new IntPtr(size));
+						error = GetAdaptersInfo(buffer, ref size);
+					}
+					// A nonzero code at this point means no adapter could be read, and the empty
+					// string is returned.
+					if (error != 0)
+					{
+						FreeBuffer(buffer);
+					}
+					else
+					{
+						AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(buffer, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+						// m66fdNyXBH bounds how many bytes of the fixed array XY6fkK69ue belong to
+						// the address. Bytes past it are not part of the result.
+						for (int index = 0; index < adapter.m66fdNyXBH; index++)
+						{
+							// Each byte is formatted separately and appended with no separator, so
+							// every adapter gives one unbroken string.
+							address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+						}
+						FreeBuffer(buffer);
+					}
+				}
+				catch
+				{
+				}
+				// Any exception leaves address at whatever it held, which is empty unless the
+				// failure came partway through the loop.
+				return address;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static string[] Ltnqu6TVaI()
+			{
+				List<string> addresses = new List<string>();
+				string address = string.Empty;
+				try
+				{
+					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					IntPtr buffer = AllocateBuffer(new IntPtr(size));
+					int error = GetAdaptersInfo(buffer, ref size);
+					if (error == ErrorBufferOverflow)
+					{
+						buffer = ReallocateBuffer(buffer, new IntPtr(size));
+						error = GetAdaptersInfo(buffer, ref size);
+					}
+					if (error != 0)
+					{
+						FreeBuffer(buffer);
+					}
+					else
+					{
+						// Entries form a linked list inside the same buffer. Y7RfErw8me holds the
+						// next entry, and zero ends the walk.
+						IntPtr current = buffer;
+						do
+						{
+							// Reset on each pass so that one adapter's bytes never carry over into
+							// the next string.
+							address = string.Empty;
+							AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(current, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+							for (int index = 0; index < adapter.m66fdNyXBH; index++)
+							{
+								address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+							}
+							// An adapter whose length field is zero still adds an empty string, so
+							// the array keeps one slot per entry.
+							addresses.Add(address);
+							current = adapter.Y7RfErw8me;
+						}
+						while (current != IntPtr.Zero);
+						// The buffer is freed only after the walk, because every entry pointer
+						// points inside it.
+						FreeBuffer(buffer);
+					}
+				}
+				catch
+				{
+				}
+				// Returns an empty array when the call fails or an exception is thrown.
+				return (string[])ToArray(addresses);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public ayBEAwKItbBtQWgmoB()
+			{
+				InitializeRuntime();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
+			{
+				return Type.GetTypeFromHandle(handle);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static int SizeOf(Type type)
+			{
+				return Marshal.SizeOf(type);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static IntPtr AllocateBuffer(IntPtr size)
+			{
+				return Marshal.AllocHGlobal(size);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static IntPtr ReallocateBuffer(IntPtr buffer, IntPtr size)
+			{
+				return Marshal.ReAllocHGlobal(buffer, size);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object ReadStructure(IntPtr pointer, Type type)
+			{
+				return Marshal.PtrToStructure(pointer, type);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object Concat(object first, object second)
+			{
+				return (string)first + (string)second;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void FreeBuffer(IntPtr buffer)
+			{
+				Marshal.FreeHGlobal(buffer);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object ToArray(object list)
+			{
+				return ((List<string>)list).ToArray();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void InitializeRuntime()
+			{
+				ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
+			}
+		}
+
+		internal partial class LxVAoTxNPisItdpW9N
+		{
+			// Create or open a file or I/O device.
+			[DllImport("Kernel32.dll", EntryPoint = "CreateFile")]
+			private static extern IntPtr wRUqQ378ga(string name, uint access, int share, IntPtr security, int mode, int flags, IntPtr template);
+
+			// Close an open object handle.
+			[DllImport("Kernel32.dll", EntryPoint = "CloseHandle")]
+			private static extern bool T9SqLrUjar(IntPtr device);
+
+			// Performs an operation on the specified device.
+			[DllImport("Kernel32.dll", EntryPoint = "DeviceIoControl", SetLastError = true)]
+			internal static extern bool Qy8qTBAEZV([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
+		}
+
+		private sealed partial class c9alSX9AHLRhRoQXs0
+		{
+			/// <summary>
+			/// Extended Euclid on f and e. When it succeeds, the result times e leaves remainder 1
+			/// modulo f. For example, with e = 3 and f = 7 the result is 5, since 15 = 2·7 + 1.
+			/// </summary>
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public static zDMFuGfhkiTuI4nOwX e3yfZKWgZp(zDMFuGfhkiTuI4nOwX e, zDMFuGfhkiTuI4nOwX f)
+			{
+				// A one-word modulus goes to QcSf00SneJ together with its only word.
+				if (f.wIhfAOGvR3 == 1u)
+				{
+					return (zDMFuGfhkiTuI4nOwX)QcSf00SneJ(e, f.ewLfOxrLXj[0]);
+				}
+				zDMFuGfhkiTuI4nOwX[] coefficients = new zDMFuGfhkiTuI4nOwX[2];
+				coefficients[0] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
+				coefficients[1] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(1);
+				zDMFuGfhkiTuI4nOwX[] quotients = new zDMFuGfhkiTuI4nOwX[2];
+				zDMFuGfhkiTuI4nOwX[] remainders = new zDMFuGfhkiTuI4nOwX[2];
+				remainders[0] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
+				remainders[1] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
+				int step = 0;
+				zDMFuGfhkiTuI4nOwX dividend = f;
+				zDMFuGfhkiTuI4nOwX divisor = e;
+				oS7QIuyCG4XmSGx4Pn reducer = new oS7QIuyCG4XmSGx4Pn(f);
+				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
+				// remainder pairs, so index 0 always holds the previous step's value.
+				while (f9EYHodz7NHf8mCq15k(divisor, 0u))
+				{
+					// Coefficient updates lag the divisions by two steps. The first two quotients
+					// only fill the pair before any update is made.
+					if (step > 1)
+					{
+						// Each new coefficient is formed by reducer from the coefficient two steps
+						// back and the older coefficient times the older quotient. reducer is
+						// built from f, so every coefficient stays tied to that modulus.
+						zDMFuGfhkiTuI4nOwX next = (zDMFuGfhkiTuI4nOwX)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], Ll9twId3P4XlBkBRHpV(coefficients[1], quotients[0]));
+						coefficients[0] = coefficients[1];
+						coefficients[1] = next;
+					}
+					zDMFuGfhkiTuI4nOwX[] division = rhLfy4o4um(dividend, divisor);
+					quotients[0] = quotients[1];
+					quotients[1] = division[0];
+					remainders[0] = remainders[1];
+					remainders[1] = division[1];
+					dividend = divisor;
+					divisor = division[1];
+					step++;
+				}
+				// When the loop ends, remainders[0] holds the last nonzero remainder, which is the
+				// gcd. If it is not 1, e and f share a factor and no inverse exists.
+				if (f9EYHodz7NHf8mCq15k(remainders[0], 1u))
+				{
+					throw new ArithmeticException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30226));
+				}
+				// The last update is done after the loop because the final division never gets its
+				// own coefficient step inside it.
+				return (zDMFuGfhkiTuI4nOwX)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], coefficients[1] * quotients[0]);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			public c9alSX9AHLRhRoQXs0()
+			{
+				xaKqxZObq15HGGKVdSA();
+				yTbaXaO4lxR6MulhC7Y(this);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void PvihSXdKxHPFRU3yJYw(object e)
+			{
+				((zDMFuGfhkiTuI4nOwX)e).nBpffpVdVb();
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool HcnKPhdu16bi75cSHtd()
+			{
+				return true;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool HUAswLdsh06cLtmEDRR()
+			{
+				return false;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object JhTZdtdiv6xRXT7r6qJ(uint e)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static sLnJuYTRi1IaKISBlU vTxJ48d7dcG4rSuOxST(object e, object f)
+			{
+				return zQIfmUwZ7Q((zDMFuGfhkiTuI4nOwX)e, (zDMFuGfhkiTuI4nOwX)f);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object gJ5G3Qd6SuGEGfvnBlO(int e)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object JflC2Vd8TqpLnA4aNV4(object e, uint f)
+			{
+				return DtNf1OtfEr((zDMFuGfhkiTuI4nOwX)e, f);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object OKe9dfdLewcOxD9FYvt(object e, int f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e << f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object h9AgSLdHmoKi5db70Tv(object e, int f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e >> f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object kn8vB3dVuY3mNxWRwfS(object e, object f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e % (zDMFuGfhkiTuI4nOwX)f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool iptpGhdmDXK814WhX2Y(object e, uint f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e == f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object Ll9twId3P4XlBkBRHpV(object e, object f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e * (zDMFuGfhkiTuI4nOwX)f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static object rDojPDdWaglouo2ZjOs(object e, object f, object o)
+			{
+				return ((oS7QIuyCG4XmSGx4Pn)e).fNtfnZ58IW((zDMFuGfhkiTuI4nOwX)f, (zDMFuGfhkiTuI4nOwX)o);
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static bool f9EYHodz7NHf8mCq15k(object e, uint f)
+			{
+				return (zDMFuGfhkiTuI4nOwX)e != f;
+			}
+
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			internal static void xaKqxZObq15HGGKVdSA()
+			{
+				ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
+			}
+		}
+	}
+}

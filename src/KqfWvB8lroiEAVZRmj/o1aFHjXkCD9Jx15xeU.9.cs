@@ -1,0 +1,434 @@
+namespace KqfWvB8lroiEAVZRmj
+{
+  using System;
+  using Dv6QZPGWSwEJ7pQ085;
+
+  internal sealed partial class o1aFHjXkCD9Jx15xeU
+  {
+    internal sealed partial class MMDqfEV8L4s737KsZc
+    {
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public MMDqfEV8L4s737KsZc(o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv e)
+      {
+        // Runs before any field is assigned. Both constructors keep this same order.
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
+        Eblq5A25fC = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+        VIXqeW93tq = new System.Collections.ArrayList();
+        // Receives the instance only after the section collection and the comment list exist, so
+        // both are non-null at that point.
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
+        // Loading runs last, after the containers exist, because LoadFromReader adds to both of
+        // them.
+        LoadFromReader(e);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public MMDqfEV8L4s737KsZc()
+      {
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
+        Eblq5A25fC = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+        VIXqeW93tq = new System.Collections.ArrayList();
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      [System.Runtime.CompilerServices.SpecialName]
+      public o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf GetSections()
+      {
+        return Eblq5A25fC;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public void Save(System.IO.TextWriter e)
+      {
+        o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC writer = new o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC(e);
+        System.Collections.IEnumerator comments = (System.Collections.IEnumerator)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetListEnumerator(VIXqeW93tq);
+        // Disposes the enumerator if it supports disposal, even when a write throws partway
+        // through.
+        try
+        {
+          while (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.EnumeratorMoveNext(comments))
+          {
+            string comment = (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetEnumeratorCurrent(comments);
+            o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteComment(writer, comment);
+          }
+        }
+        finally
+        {
+          System.IDisposable disposable = comments as System.IDisposable;
+          if (disposable != null)
+            disposable.Dispose();
+        }
+
+        for (int sectionIndex = 0; sectionIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionCount(Eblq5A25fC); sectionIndex++)
+        {
+          o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb section = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionAt(Eblq5A25fC, sectionIndex);
+          o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteSection(writer, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionName(section), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionComment(section));
+          for (int itemIndex = 0; itemIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemCount(section); itemIndex++)
+          {
+            o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE item = (o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemAt(section, itemIndex);
+            // Only Key and Comment items produce output. An item of any other type is skipped
+            // without writing anything.
+            switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemType(item))
+            {
+              case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Key:
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteKey(writer, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemName(item), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemValue(item), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemComment(item));
+                break;
+              case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Comment:
+                // This calls the same writer method that WriterWriteComment uses for the
+                // document-level comments.
+                writer.c9HAuKxN4Y((string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemComment(item));
+                break;
+            }
+          }
+        }
+
+        // Flushes but does not close the TextWriter, which still belongs to the caller.
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterFlush(writer);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public void Save(string e)
+      {
+        System.IO.StreamWriter writer = new System.IO.StreamWriter(e);
+        Save((System.IO.TextWriter)writer);
+        // If Save throws, this line is never reached and the file is left open until the writer is
+        // collected.
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.CloseTextWriter(writer);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      private void LoadFromReader(o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv e)
+      {
+        // Called before the read loop starts, so the setting is already in force when the first
+        // line is parsed.
+        e.lSkWYW3V9P(false);
+        bool inSection = false;
+        o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb section = null;
+        // Each pass handles one parsed line. The loop stops when ReaderRead returns false, and the
+        // reader is then closed once.
+        while (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderRead(e))
+        {
+          switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderType(e))
+          {
+            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Comment:
+              // Comments that come before the first section header have no section to belong to.
+              // They go into the document-level list, and Save writes that list ahead of every
+              // section.
+              if (inSection)
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionAddComment(section, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              else
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(VIXqeW93tq, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              break;
+            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Section:
+              // Once set, this never goes back to false. Every later comment therefore attaches to
+              // the most recently opened section.
+              inSection = true;
+              // If a section name repeats, the earlier section is removed and its keys and
+              // comments are discarded. The later occurrence replaces it wholesale rather than
+              // merging into it.
+              if (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.FindSection(Eblq5A25fC, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e)) != null)
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(Eblq5A25fC, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e));
+              // The name is read from e.Name, the same value GetReaderName returns for the
+              // duplicate check above.
+              section = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(Eblq5A25fC, section);
+              break;
+            // Keys go to the current section, which is still null if a key comes before any
+            // section header. Whether that is tolerated depends on the section type, not on this
+            // loop.
+            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Key:
+              // SectionSet receives the name, value and inline comment together, so a key's
+              // trailing comment is kept with it.
+              o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, e.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(e), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              break;
+          }
+        }
+        // Closes the reader passed to the constructor. That object cannot be reused after this
+        // document has been loaded.
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderClose(e);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      private o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv CreateReader(System.IO.TextReader e, o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih f)
+      {
+        o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv reader = new o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv(e);
+        switch (f)
+        {
+          case o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.ColonDelimited:
+            o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderFlag(reader, false);
+            // In colon mode ':' is the only delimiter, so a line such as "key:value" splits at the
+            // first colon.
+            o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderDelimiters(reader, new char[] { ':' });
+            break;
+          case o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.MultiLine:
+            o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderFlag(reader, false);
+            // MultiLine also turns on the extended flag, which ColonDelimited leaves as it is.
+            o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderExtendedFlag(reader, true);
+            break;
+        }
+        return reader;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void InitializeRuntime()
+      {
+        Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetListEnumerator(object e)
+      {
+        return ((System.Collections.ArrayList)e).GetEnumerator();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetEnumeratorCurrent(object e)
+      {
+        return ((System.Collections.IEnumerator)e).Current;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void WriterWriteComment(object e, object f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).c9HAuKxN4Y((string)f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static bool EnumeratorMoveNext(object e)
+      {
+        return ((System.Collections.IEnumerator)e).MoveNext();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetSectionAt(object e, int f)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).aA3WCoNrbJ(f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetSectionName(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).Name;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetSectionComment(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).lo0WaNAaXp();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void WriterWriteSection(object e, object f, object o)
+      {
+        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).u55AVXqFvT((string)f, (string)o);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetItemAt(object e, int f)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).FmdbcfKxL4(f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8 GetItemType(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).E3M9frCMIp();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetItemName(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).Name;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetItemValue(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).KuD9RlcPM8();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetItemComment(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).Q5q9ngAdYl();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void WriterWriteKey(object e, object f, object o, object @as)
+      {
+        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).iYHA9um7Et((string)f, (string)o, (string)@as);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static int GetItemCount(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).N7cWsTE0xU();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static int GetSectionCount(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).Count;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void WriterFlush(object e)
+      {
+        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).OTDbp8XfQy();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void CloseTextWriter(object e)
+      {
+        ((System.IO.TextWriter)e).Close();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8 GetReaderType(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).ebe9ytsmvu();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetReaderComment(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).dyB9E9bhWT();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static int AddToList(object e, object f)
+      {
+        return ((System.Collections.ArrayList)e).Add(f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void SectionAddComment(object e, object f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).PxcbPZejBQ((string)f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetReaderName(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).Name;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object FindSection(object e, object f)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).gC4WcRucik((string)f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void RemoveSection(object e, object f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).t2LbhQ0g2o((string)f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void AddSection(object e, object f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).WiRbrMc1Je((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static object GetReaderValue(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).dew96dpItT();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void SectionSet(object e, object f, object o, object @as)
+      {
+        ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).kX3bduJSw8((string)f, (string)o, (string)@as);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static bool ReaderRead(object e)
+      {
+        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).qEYbVVtvRm();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void ReaderClose(object e)
+      {
+        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).zkbb35oolF();
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void SetReaderFlag(object e, bool f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).YaCWeMAchX(f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void SetReaderDelimiters(object e, object f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).t1sbHh88LP((char[])f);
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal static void SetReaderExtendedFlag(object e, bool f)
+      {
+        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).eitWlhZy99(f);
+      }
+    }
+
+    [System.Serializable]
+    internal sealed partial class eWsBGgMhHBErmJGGGv : System.SystemException
+    {
+      private o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv axeqrNnG9c;
+
+      private string stHqhatMiP;
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      [System.Runtime.CompilerServices.SpecialName]
+      public int GetLinePosition()
+      {
+        if (axeqrNnG9c != null)
+        {
+          return q27175XrbY3NuYFNBw3(axeqrNnG9c);
+        }
+        return 0;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      [System.Runtime.CompilerServices.SpecialName]
+      public int GetLineNumber()
+      {
+        if (axeqrNnG9c != null)
+        {
+          return GAWiXOXSTPXxuqQoYI2(axeqrNnG9c);
+        }
+        return 0;
+      }
+
+      public override string Message
+      {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        get
+        {
+          // Without a reader the base message is returned unchanged. With one, the base message,
+          // the line number and the column are formatted into a single string in that order.
+          if (axeqrNnG9c == null)
+          {
+            return (string)vndf14XYPQhsfw7x6W0(this);
+          }
+          return (string)og9bEfXZaOsiceRaT47(Tu5JMVXJURphrHfxPL6(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30612), new object[] { vndf14XYPQhsfw7x6W0(this), (object)GetLineNumber(), (object)GetLinePosition() });
+        }
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public eWsBGgMhHBErmJGGGv()
+      {
+        LJHmW1X1OIMRZT7aCZc();
+        // Set to empty first so the field is never null while the call that follows runs. It is
+        // then replaced with the final text.
+        stHqhatMiP = string.Empty;
+        FVDEp7XNu3OfPs741Sb(this);
+        stHqhatMiP = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30678);
+      }
+    }
+  }
+}

@@ -1,0 +1,413 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+
+using System.Management;
+using System.IO;
+using System.Security.Cryptography;
+
+
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace KqfWvB8lroiEAVZRmj
+{
+    internal sealed partial class o1aFHjXkCD9Jx15xeU
+    {
+        private string keyText = "";
+        private string managedKeyText = "";
+        private string ivText = "";
+        private string managedIvText = "";
+        private static string xxvsRXfDgu;
+        private static bool OkfsVX4396;
+        private static string fgTsBU04oW;
+        private static bool inHs91gtCs;
+        private static string iMms3KCvHr;
+        private static bool Nudsu7R5KU;
+        private static string OYUsxmSmP2;
+        private static bool ToJsSp9NGQ;
+        private static string sGYsHGYvcB;
+        private static bool Cmosv2lBjj;
+        private static string NaKssPVmxd;
+        private static bool XEYsf2RlQg;
+        private static string U6CsqQhktx;
+        private static bool gN9sbnRs90;
+        private static string MLvsAklt6J;
+        private static bool eoasOL8otQ;
+        private static string cyvsDwH4Li;
+        private static bool KOdsN0gFm2;
+        private static string McHsndU8GW;
+        private static bool R8WsC2lYIQ;
+        private static string j7vsXFlXKy;
+        private static bool IVqsUqw933;
+        private static string i2fsaZbvDV;
+        private static bool tV2sQ1VaMR;
+        private static string NuvsLasSBj;
+        private static bool wAfsTU2eUd;
+        private static string LTMsw22Fq4;
+        private static bool yKMsmtuOci;
+
+        internal void ComposeCheckValue()
+        {
+            string reference = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28360);
+            if (reference.Length == 12)
+            {
+                reference += je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28412);
+            }
+        }
+
+        public o1aFHjXkCD9Jx15xeU()
+        {
+            c2w14chTTlYyxwToeNM();
+            keyText = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28418);
+            ivText = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28486);
+            managedKeyText = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28522);
+            managedIvText = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28590);
+        }
+
+        public byte[] dbCv9TYq63(string path, bool useManagedKey)
+        {
+            FileStream fileStream;
+            byte[] input;
+            
+            MemoryStream memoryStream;
+            
+            fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            input = new byte[fileStream.Length];
+            fileStream.Read(input, 0, input.Length);
+            memoryStream = new MemoryStream();
+            memoryStream.Write(input, 0, input.Length);
+            fileStream.Close();
+            return wA7vSm7dgv(memoryStream, useManagedKey);
+        }
+
+        public void veBv3r1NDD(string msg, string maType)
+        {
+            byte[] buffer;
+            MemoryStream memoryStream;
+            byte[] input;
+            FileStream fileStream;
+            buffer = Encoding.UTF8.GetBytes(msg);
+            memoryStream = new MemoryStream();
+            memoryStream.Write(buffer, 0, buffer.Length);
+            input = wA7vSm7dgv(memoryStream, true);
+            Directory.CreateDirectory(Path.GetDirectoryName(maType));
+            fileStream = new FileStream(maType, FileMode.Create, FileAccess.ReadWrite);
+            fileStream.Write(input, 0, input.Length);
+            fileStream.Close();
+        }
+
+        public string RHlvuhCRjy(string maType)
+        {
+            MemoryStream memoryStream;
+            byte[] array;
+            
+            
+            FileStream fileStream;
+            
+            
+            byte[] input;
+            
+            fileStream = new FileStream(maType, FileMode.Open, FileAccess.Read);
+            array = new byte[fileStream.Length];
+            fileStream.Read(array, 0, array.Length);
+            fileStream.Close();
+            memoryStream = new MemoryStream();
+            memoryStream.Write(array, 0, array.Length);
+            input = c1ovqJ3dmW(memoryStream, true);
+            return Encoding.UTF8.GetString(input, 0, input.Length);
+        }
+
+        public byte[] ryLvxxNNwE(string path, byte[] dataToDecrypt)
+        {
+            FileStream fileStream;
+            
+            
+            byte[] array;
+            fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            array = new byte[fileStream.Length];
+            fileStream.Read(array, 0, array.Length);
+            fileStream.Close();
+
+            return S6YvAXt5nh(array, dataToDecrypt);
+        }
+
+        
+        public byte[] wA7vSm7dgv(MemoryStream ms, bool useManagedKey)
+        {
+            int num = 0;
+
+            try
+            {
+                string aiV = this.keyText;
+                string iV = this.ivText;
+                if (useManagedKey)
+                {
+                    aiV = this.managedKeyText;
+                    iV = this.managedIvText;
+                }
+                byte[] array = new byte[aiV.Length];
+                int i = 0;
+                while (i < aiV.Length)
+                {
+                    array[i] = Convert.ToByte(aiV[i]);
+                    i++;
+                }
+                byte[] fIV = new byte[iV.Length];
+                int k = 0;
+                while (k < iV.Length)
+                {
+                    fIV[k] = Convert.ToByte(iV[k]);
+                    k++;
+                }
+                SymmetricAlgorithm wa = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.W0PScvuCEP();
+                wa.Mode = CipherMode.CBC;
+                ICryptoTransform icryptoTransform = wa.CreateEncryptor(array, fIV);
+                MemoryStream memoryStream = new MemoryStream();
+                CryptoStream cryptoStream = new CryptoStream(memoryStream, icryptoTransform, CryptoStreamMode.Write);
+                byte[] memoryStreamBuffer = ms.ToArray();
+                cryptoStream.Write(memoryStreamBuffer, 0, memoryStreamBuffer.Length);
+                cryptoStream.FlushFinalBlock();
+                byte[] encryptedData = memoryStream.ToArray();
+                memoryStream.Close();
+                cryptoStream.Close();
+                return encryptedData;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    MessageBox.Show(string.Concat(new string[]
+                    {
+                        je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28626),
+                        num.ToString(),
+                        je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560),
+                        ex.ToString()
+                    }));
+                }
+
+                catch
+                {
+                }
+            }
+            return new byte[1];
+        }
+
+        public byte[] MUEvHkHNvF(byte[] data, byte[] fIV, byte[] Password)
+        {
+            int num = 0;
+
+            try
+            {
+                byte[] key = Password;
+                byte[] IV = fIV;
+                SymmetricAlgorithm sa = Rijndael.Create();
+                sa.Mode = CipherMode.CBC;
+                ICryptoTransform ct = sa.CreateEncryptor(key, IV);
+                MemoryStream ms = new MemoryStream();
+                CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
+                byte[] destCodeTab = data;
+                cs.Write(destCodeTab, 0, destCodeTab.Length);
+                cs.FlushFinalBlock();
+                byte[] encryptedData = ms.ToArray();
+                ms.Close();
+                cs.Close();
+                return encryptedData;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    MessageBox.Show(string.Concat(new string[]
+                    {
+                        je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28626),
+                        num.ToString(),
+                        je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560),
+                        ex.ToString()
+                    }));
+                }
+
+                catch
+                {
+                }
+            }
+            return new byte[1];
+        }
+
+        public byte[] KuAvvs5GpG(byte[] msgToCrypt, bool useManagedKey)
+        {
+            int num = 0;
+            string aiV;
+            string iV;
+            byte[] key;
+            byte[] fIV;
+            SymmetricAlgorithm sa;
+            ICryptoTransform ct;
+            MemoryStream ms;
+            CryptoStream cs;
+            byte[] array;
+            byte[] array2;
+            try
+            {
+                aiV = this.keyText;
+                iV = this.ivText;
+                if (useManagedKey)
+                {
+                    aiV = this.managedKeyText;
+                    iV = this.managedIvText;
+                }
+                key = new byte[aiV.Length];
+                for (int i = 0; i < aiV.Length; i++)
+                {
+                    key[i] = Convert.ToByte(aiV[i]);
+                }
+                fIV = new byte[iV.Length]; int num2 = 0;
+                while (num2 < iV.Length)
+                {
+                    fIV[num2] = Convert.ToByte(iV[num2]);
+                    num2++;
+                }
+                sa = Rijndael.Create();
+                sa.Mode = CipherMode.CBC;
+                ct = sa.CreateEncryptor(key, fIV);
+                ms = new MemoryStream();
+                cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
+                array = msgToCrypt;
+                cs.Write(array, 0, array.Length);
+                cs.FlushFinalBlock();
+                array2 = ms.ToArray();
+                ms.Close();
+                cs.Close();
+                return array2;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    MessageBox.Show(string.Concat(new string[] { je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28626), num.ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560), ex.ToString() }));
+                }
+                catch { }
+            }
+            return new byte[1];
+        }
+
+
+        public byte[] fAUvsrodDO(MemoryStream msgToCrypt, byte[] ManagedIV, bool useManagedKey)
+        {
+            int num2 = 0;
+            string iV;
+            byte[] key;
+            byte[] fIV;
+            int num;
+            SymmetricAlgorithm sa;
+            ICryptoTransform ct;
+            MemoryStream ms;
+            CryptoStream cs;
+            byte[] array;
+            byte[] array2;
+            try
+            {
+                iV = this.ivText;
+                if (useManagedKey)
+                {
+                    iV = this.managedIvText;
+                }
+                key = ManagedIV;
+                fIV = new byte[iV.Length];
+                for (num = 0; num < iV.Length; num++)
+                {
+                    fIV[num] = Convert.ToByte(iV[num]);
+                }
+                sa = Rijndael.Create();
+                sa.Mode = CipherMode.CBC;
+                ct = sa.CreateEncryptor(key, fIV);
+                ms = new MemoryStream();
+                cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
+                array = msgToCrypt.ToArray();
+                cs.Write(array, 0, array.Length);
+                cs.FlushFinalBlock();
+                array2 = ms.ToArray();
+                ms.Close();
+                cs.Close();
+                return array2;
+            }
+            catch (Exception ex)
+            {
+                try
+                {
+                    MessageBox.Show(string.Concat(new string[] { je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28626), num2.ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560), ex.ToString() }));
+                }
+                catch { }
+            }
+            return new byte[1];
+        }
+
+        
+        public byte[] eFDvfq9mOo(string path, bool useManagedKey)
+        {
+            byte[] input;
+            MemoryStream memoryStream;
+            FileStream fileStream;
+            fileStream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+            input = new byte[fileStream.Length];
+            fileStream.Read(input, 0, input.Length);
+            memoryStream = new MemoryStream();
+            memoryStream.Write(input, 0, input.Length);
+            fileStream.Close();
+            return c1ovqJ3dmW(memoryStream, useManagedKey);
+        }
+        
+        public byte[] c1ovqJ3dmW(MemoryStream ms, bool useManagedKey)
+        {
+            string keyValue;
+            string IV;
+            byte[] key;
+            byte[] iV;
+            SymmetricAlgorithm symmetricAlgorithm;
+            ICryptoTransform icryptoTransform;
+            MemoryStream memoryStream;
+            CryptoStream cryptoStream;
+            byte[] memoryStreamBuffer;
+            byte[] decryptedtData;
+            
+            try
+            {
+                keyValue = this.keyText;
+                IV = this.ivText;
+                if (useManagedKey)
+                {
+                    keyValue = this.managedKeyText;
+                    IV = this.managedIvText;
+                }
+                key = new byte[keyValue.Length];
+                for (int num2 = 0; num2 < keyValue.Length; num2++)
+                {
+                    key[num2] = Convert.ToByte(keyValue[num2]);
+                }
+                iV = new byte[IV.Length];
+                for (int num = 0; num < IV.Length; num++)
+                {
+                    iV[num] = Convert.ToByte(IV[num]);
+                }
+                symmetricAlgorithm = Rijndael.Create();
+                symmetricAlgorithm.Mode = CipherMode.CBC;
+                icryptoTransform = symmetricAlgorithm.CreateDecryptor(key, iV);
+                memoryStream = new MemoryStream();
+                cryptoStream = new CryptoStream(memoryStream, icryptoTransform, CryptoStreamMode.Write);
+                memoryStreamBuffer = ms.ToArray();
+                cryptoStream.Write(memoryStreamBuffer, 0, memoryStreamBuffer.Length);
+                cryptoStream.FlushFinalBlock();
+                decryptedtData = memoryStream.ToArray();
+                memoryStream.Close();
+                cryptoStream.Close();
+                return decryptedtData;
+            }
+            catch
+            {
+                byte[] empty = new byte[1];
+                return empty;
+            }
+        } 
+    }
+}
