@@ -1,5 +1,3 @@
-using InstInterface.UtilityServiceReference;
-
 namespace InstInterface
 {
     /// <summary>

@@ -74,7 +74,7 @@ namespace InstInterface
             {
                 var forDesctop = new ProductShortcut
                 {
-                    Destination = ShortcutDestinationEnum.Desctop,
+                    Destination = ShortcutDestinationEnum.Desktop,
                     Name = string.IsNullOrEmpty(ShortcutName) ? ProductDescription.Name : ShortcutName,
                     IconLocation = InstructionProcessor.InstallPath + @"\" + ProductDescription.Name + @"\" + ShortcutIconFile,
                     TargetPath = InstructionProcessor.InstallPath + @"\" + ProductDescription.Name + @"\" + ShortcutTargetFile

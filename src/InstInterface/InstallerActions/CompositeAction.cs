@@ -9,7 +9,7 @@ namespace InstInterface.InstallerActions
     public class CompositeAction: InstallerAction
     {
         protected int actionNumber;
-        protected List<InstallerAction> actions;
+        protected List<InstallerAction> actions = new List<InstallerAction>();
         private string customName;
         public override string Name
         {

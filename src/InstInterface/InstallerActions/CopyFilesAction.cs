@@ -8,6 +8,7 @@ namespace InstInterface.InstallerActions
 {
     public class CopyFilesAction : InstallerAction
     {
+        private const string regKeyPathPrefix = @"Software\";
         int currentProgress = 0;
         bool successfullCopied;
 

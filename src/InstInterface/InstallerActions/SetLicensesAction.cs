@@ -56,7 +56,7 @@ namespace InstInterface.InstallerActions
             }
         }
 
-        CompositeAction compositeAction;
+        CompositeAction compositeAction = new CompositeAction();
 
         private string customSaveDir;
         public string CustomSaveDir
@@ -92,11 +92,12 @@ namespace InstInterface.InstallerActions
             foreach (ILicense license in Licenses)
             {
                 string savePath;
-                // A non-empty CustomSaveDir is used as the archive path itself, so every license
-                // in the list gets that same path.
+                // A non-empty CustomSaveDir is the folder the archive is saved into, so every
+                // license in the list gets the same archive path there.
                 if (!string.IsNullOrEmpty(CustomSaveDir))
                 {
-                    savePath = CustomSaveDir;
+                    System.IO.Directory.CreateDirectory(CustomSaveDir);
+                    savePath = System.IO.Path.Combine(CustomSaveDir, "Licenses.zip");
                 }
                 else
                 {

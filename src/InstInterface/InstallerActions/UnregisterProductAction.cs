@@ -20,7 +20,7 @@ namespace InstInterface.InstallerActions
         /// List of deleted registry keys
         /// <seealso cref="RegistryUtilities.RegKeyDump "/>        
         /// </summary>
-        private List<RegistryUtilities.RegKeyDump> deletedKeys;
+        private List<RegistryUtilities.RegKeyDump> deletedKeys = new List<RegistryUtilities.RegKeyDump>();
 
         /// <summary>
         /// Perform
