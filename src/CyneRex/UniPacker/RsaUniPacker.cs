@@ -361,7 +361,7 @@ namespace CyneRex.UniPacker
                         {
                             var buff = new byte[32768];
                             size = swEncrypt.Read(buff, 0, 32768);
-                            data.AddRange(buff);
+                            data.AddRange(buff.Take(size));
                         }
 
                         result.DecriptionResult = bytesToString(data.ToArray());
