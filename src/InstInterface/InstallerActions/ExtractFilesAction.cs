@@ -70,10 +70,10 @@ namespace InstInterface.InstallerActions
     private string GetEntryPath(string entryName)
     {
       string path = TargetDir + @"\" + entryName;
-      string baseDir = Path.GetFullPath(TargetDir).TrimEnd('\\', '/') + @"\";
+      string baseDir = Path.GetFullPath(TargetDir).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
       string fullPath = Path.GetFullPath(path);
       if (!fullPath.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase)
-          && !string.Equals(fullPath.TrimEnd('\\', '/') + @"\", baseDir, StringComparison.OrdinalIgnoreCase))
+          && !string.Equals(fullPath.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, baseDir, StringComparison.OrdinalIgnoreCase))
         throw new InvalidDataException("Недопустимый путь в архиве: " + entryName);
       return path;
     }
@@ -286,10 +286,10 @@ namespace InstInterface.InstallerActions
         // removed first would only log an error.
         dirList.Sort(delegate(DirectoryInfo e, DirectoryInfo f) {
           return f.FullName.Split(new string[] {
-            @"\"
+            @"\", "/"
           }, StringSplitOptions.RemoveEmptyEntries).Length
             - e.FullName.Split(new string[] {
-            @"\"
+            @"\", "/"
           }, StringSplitOptions.RemoveEmptyEntries).Length;
         });
         for (i = 0; i < dirList.Count; i++) {
