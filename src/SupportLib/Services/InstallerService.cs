@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.ServiceModel;
 using System.Threading;
-using SupportLib.Helpers;
-using CyneRex.InteropServices;
 using CyneRex.InterfacesLibrary.Installer;
 
 namespace SupportLib.Services
