@@ -81,7 +81,7 @@ namespace LicenseHelper
                 // by the server. The only other exit is the user cancelling the dialog. The dialog
                 // itself does not feed login or password; they are re-read from the registry on
                 // each pass.
-                while ((!UserAuthInfo.GetAuthInfoFromRegistry(Global.Properties.Settings.Default.Url, ref login, ref password)) ||
+                while ((!UserAuthInfo.GetAuthInfoFromRegistry(Global.Properties.Settings.Default.Url, out login, out password)) ||
                     (string.IsNullOrEmpty(login) || (string.IsNullOrEmpty(password)) || (!userArea.IsUserExists(login, password, out errCode))))
                 { //получить пароль от пользователя или если текущий не работает
                     UserAuth.GetAuthCredentials form = new UserAuth.GetAuthCredentials();
@@ -105,7 +105,7 @@ namespace LicenseHelper
                     HardwareDescription hw;
                     using (Splash splash = new Splash(global::Global.Properties.Resources._loadingRegDLL))
                         hw = userArea.GetHardware(login, password, sale, fileContent, out errCode);
-                    if (errCode != ErrCode.Success)
+                    if (errCode != ErrCode.None)
                     {
                         XtraMessageBox.Show(string.Format("Ошибка: {0}", Utils.ToMessage(errCode)), Global.Properties.Resources._Err);
                         return;
@@ -124,9 +124,9 @@ namespace LicenseHelper
                         license = userArea.DownloadLiscenseFiles(login, password, product.Version, sale, hw, out errCode);
                     // A successful code with a null licence is still treated as failure, so the
                     // message needs a reason not taken from errCode.
-                    if ((errCode != ErrCode.Success) || (license == null))
+                    if ((errCode != ErrCode.None) || (license == null))
                     {
-                        string reason = (errCode != ErrCode.Success) ? Utils.ToMessage(errCode) : "сервер не вернул лицензии";
+                        string reason = (errCode != ErrCode.None) ? Utils.ToMessage(errCode) : "сервер не вернул лицензии";
                         XtraMessageBox.Show(string.Format("Не удалось загрузить лицензии: {0}", reason), Global.Properties.Resources._Err);
                         return;
                     }
@@ -170,7 +170,7 @@ namespace LicenseHelper
             user.PasswordHash = password; //! хеширование выполняется в сервере
             //3) Проверка состояния пакетов лицензий
             List<SaleDescription> sales = userArea.GetSalesForUser(user.Login, user.PasswordHash, product, out errCode);
-            if (errCode != ErrCode.Success)
+            if (errCode != ErrCode.None)
                 return false;
             //1) Создание связок между ПО пользователя и данными ЛОК
             Dictionary<SaleDescription, HardwareDescription> saleHardw = new Dictionary<SaleDescription, HardwareDescription>();
@@ -179,7 +179,7 @@ namespace LicenseHelper
                 // Any one sale failing aborts the whole activation with that sale's error code. No
                 // partial choice is made.
                 HardwareDescription hw = userArea.GetHardware(user.Login, user.PasswordHash, sale, fileContent, out errCode);
-                if (errCode != ErrCode.Success)
+                if (errCode != ErrCode.None)
                     return false;
                 // Adding a sale that is already a key throws, and that exception propagates to the
                 // caller's catch.

@@ -476,7 +476,7 @@ namespace SupportLib
         {
             Invoke(new MethodInvoker(() =>
             {
-                if (errCode != ErrCode.OK)
+                if (errCode != ErrCode.None)
                 {
                     InfoMessage.Show(errCode, ControlName, MessageBoxIcon.Error);
                     ShowControl(loggedInControl, "Авторизация прошла успешно.");
