@@ -74,7 +74,7 @@ namespace SupportLib
 		}
 		
 		
-		public static string HashString(string value)
+		public static string HashString(this string value)
 		{
 			string result = "";
 			MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
@@ -121,9 +121,10 @@ namespace SupportLib
 			            RegistryKey filesKey = productKey.OpenSubKey(@"Files", false);
 			            foreach (string path in filesKey.GetValueNames())
 			            {
-			                // A value of "file" is turned into a DirectoryInfo and anything else
-			                // into a FileInfo. Only Exists and FullName are read below.
-			                entries.Add(String.Equals(filesKey.GetValue(path) as string, "file") ? (FileSystemInfo)new System.IO.DirectoryInfo(path) : new System.IO.FileInfo(path));
+			                // A value of "D" (a folder, as ExtractFilesAction writes it) is turned into a
+			                // DirectoryInfo and anything else into a FileInfo. Only Exists and FullName
+			                // are read below.
+			                entries.Add(String.Equals(filesKey.GetValue(path) as string, "D") ? (FileSystemInfo)new System.IO.DirectoryInfo(path) : new System.IO.FileInfo(path));
 			            }
 			            // Only entries under "<installation_path>\<name>\" are checked; the
 			            // doubled backslash is collapsed so a path that already ends in "\" still
