@@ -126,11 +126,11 @@ namespace SupportLib
 			                // are read below.
 			                entries.Add(String.Equals(filesKey.GetValue(path) as string, "D") ? (FileSystemInfo)new System.IO.DirectoryInfo(path) : new System.IO.FileInfo(path));
 			            }
-			            // Only entries under "<installation_path>\<name>\" are checked; the
-			            // doubled backslash is collapsed so a path that already ends in "\" still
-			            // matches. Entries outside that folder are ignored, and if none match, the
+			            // Only entries under "<installation_path>\<name>\" are checked; the folder is
+			            // taken as a full path, as FullName gives it, so a path that already ends in "\"
+			            // still matches. Entries outside that folder are ignored, and if none match, the
 			            // result stays true.
-			            List<FileSystemInfo> productEntries = entries.FindAll(item => item.FullName.StartsWith((installDir + @"\" + name + @"\").Replace(@"\\", @"\")));
+			            List<FileSystemInfo> productEntries = entries.FindAll(item => item.FullName.StartsWith(Path.GetFullPath(installDir + @"\" + name + @"\")));
 			            foreach (FileSystemInfo item in productEntries)
 			            {
 			                result &= item.Exists;
