@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Management;
 using System.Runtime.CompilerServices;
-using LicenseHelper.Resources;
+using je96NnRXDFM06oxK2n;
 
 namespace LicenseHelper
 {
@@ -29,31 +29,31 @@ namespace LicenseHelper
 						LicenseCodec.HardwareComponent component;
 						// A null property is stored as an empty string, so every component always
 						// carries each property name even when the system reports no value.
-						if ((managementObject = ((ManagementObject)managementObjectEnumerator.Current)).Properties[StringTable.Get(28676)].Value != null)
+						if ((managementObject = ((ManagementObject)managementObjectEnumerator.Current)).Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component = new LicenseCodec.HardwareComponent(StringTable.Get(28664));
-							component.SetProperty(StringTable.Get(28676), managementObject.Properties[StringTable.Get(28676)].Value.ToString(), "");
+							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component = new LicenseCodec.HardwareComponent(StringTable.Get(28664));
-							component.SetProperty(StringTable.Get(28676), "", "");
+							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
-						if (managementObject.Properties[StringTable.Get(8354)].Value != null)
+						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value != null)
 						{
-							component.SetProperty(StringTable.Get(8354), managementObject.Properties[StringTable.Get(8354)].Value.ToString(), "");
-						}
-						else
-						{
-							component.SetProperty(StringTable.Get(8354), "", "");
-						}
-						if (managementObject.Properties[StringTable.Get(28704)].Value != null)
-						{
-							component.SetProperty(StringTable.Get(28704), managementObject.Properties[StringTable.Get(28704)].Value.ToString(), "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(StringTable.Get(28704), "", "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
+						}
+						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value != null)
+						{
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
+						}
+						else
+						{
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), "", "");
 						}
 						hardwareInfo.GetComponents().Add(component);
 						// Only the first instance is used. On a machine with several processors,
@@ -67,7 +67,7 @@ namespace LicenseHelper
 			}
 			try
 			{
-				ManagementClass managementClass2 = new ManagementClass(StringTable.Get(28742));
+				ManagementClass managementClass2 = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
 				ManagementObjectCollection managementObjectCollection2 = managementClass2.GetInstances();
 				using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator2 = managementObjectCollection2.GetEnumerator())
 				{
@@ -75,15 +75,15 @@ namespace LicenseHelper
 					{
 						ManagementObject managementObject2 = (ManagementObject)managementObjectEnumerator2.Current;
 						LicenseCodec.HardwareComponent component;
-						if (managementObject2.Properties[StringTable.Get(28676)].Value != null)
+						if (managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component = new LicenseCodec.HardwareComponent(StringTable.Get(28776));
-							component.SetProperty(StringTable.Get(28676), managementObject2.Properties[StringTable.Get(28676)].Value.ToString(), "");
+							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component = new LicenseCodec.HardwareComponent(StringTable.Get(28776));
-							component.SetProperty(StringTable.Get(28676), "", "");
+							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
 						hardwareInfo.GetComponents().Add(component);
 						// As with the processor, only the first instance returned is kept.
@@ -96,37 +96,37 @@ namespace LicenseHelper
 			}
 			try
 			{
-				ManagementClass managementClass3 = new ManagementClass(StringTable.Get(28790));
+				ManagementClass managementClass3 = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28790));
 				ManagementObjectCollection managementObjectCollection3 = managementClass3.GetInstances();
 				using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator3 = managementObjectCollection3.GetEnumerator())
 				{
 					while (managementObjectEnumerator3.MoveNext())
 					{
 						ManagementObject managementObject3 = (ManagementObject)managementObjectEnumerator3.Current;
-						LicenseCodec.HardwareComponent component = new LicenseCodec.HardwareComponent(StringTable.Get(28824));
-						if (managementObject3.Properties[StringTable.Get(28676)].Value != null)
+						LicenseCodec.HardwareComponent component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
+						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component.SetProperty(StringTable.Get(28676), managementObject3.Properties[StringTable.Get(28676)].Value.ToString(), "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(StringTable.Get(28676), "", "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
-						if (managementObject3.Properties[StringTable.Get(20426)].Value != null)
+						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value != null)
 						{
-							component.SetProperty(StringTable.Get(20426), managementObject3.Properties[StringTable.Get(20426)].Value.ToString(), "");
-						}
-						else
-						{
-							component.SetProperty(StringTable.Get(20426), "", "");
-						}
-						if (managementObject3.Properties[StringTable.Get(28846)].Value != null)
-						{
-							component.SetProperty(StringTable.Get(28846), managementObject3.Properties[StringTable.Get(28846)].Value.ToString(), "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(StringTable.Get(28846), "", "");
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
+						}
+						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value != null)
+						{
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
+						}
+						else
+						{
+							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), "", "");
 						}
 						hardwareInfo.GetComponents().Add(component);
 						// Only the first instance is kept. If none is returned, this component is

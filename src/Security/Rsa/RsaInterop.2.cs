@@ -77,7 +77,7 @@ namespace Security.Rsa
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return Resources.Current.lHMSPqtidu(29944);
+					return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29944);
 				}
 			}
 
@@ -86,7 +86,7 @@ namespace Security.Rsa
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return Resources.Current.lHMSPqtidu(29978);
+					return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29978);
 				}
 			}
 
@@ -159,7 +159,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void EnsureInitialized()
 			{
-				Bootstrap.Loader.rNsYVLHzaekBJ();
+				Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -207,7 +207,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object DecodeBytes(object data)
 			{
-				return Resources.Current.anDS4iPju8((byte[])data);
+				return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -330,7 +330,7 @@ namespace Security.Rsa
 			{
 				if (value < 0)
 				{
-					throw new ArgumentOutOfRangeException(Resources.Current.lHMSPqtidu(30066));
+					throw new ArgumentOutOfRangeException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30066));
 				}
 				return new BigNumber((uint)value);
 			}

@@ -16,7 +16,7 @@ namespace Security.Rsa
                 try
                 {
                     String info = string.Empty;
-                    ManagementClass mgmt = new ManagementClass(Resources.Current.lHMSPqtidu(29374));
+                    ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374));
                     ManagementObjectCollection objCol = mgmt.GetInstances();
                     foreach (ManagementObject obj in objCol)
                     {
@@ -28,19 +28,19 @@ namespace Security.Rsa
                         }
                         try
                         {
-                            if (obj[Resources.Current.lHMSPqtidu(29444)] != null)
+                            if (obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29444)] != null)
                             {
                                 // A flag value that is not a boolean makes this cast throw. The
                                 // per-instance catch then skips that instance instead of ending
                                 // the scan.
-                                if ((bool)obj[Resources.Current.lHMSPqtidu(29444)])
+                                if ((bool)obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29444)])
                                 {
-                                    if (obj[Resources.Current.lHMSPqtidu(29466)] != null)
+                                    if (obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29466)] != null)
                                     {
                                         // Unlike in ReadWmiValueTrimmed, the value is not trimmed,
                                         // so surrounding spaces stay in the result.
-                                        info = obj[Resources.Current.lHMSPqtidu(29466)].ToString();
-                                        info = info.Replace(Resources.Current.lHMSPqtidu(16348), "");
+                                        info = obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29466)].ToString();
+                                        info = info.Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(16348), "");
                                     }
                                 }
                             }
@@ -82,7 +82,7 @@ namespace Security.Rsa
                     if (disk.Length == 0)
                     {
                         disk = string.Empty;
-                        ManagementClass mgmt = new ManagementClass(Resources.Current.lHMSPqtidu(29374));
+                        ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374));
                         ManagementObjectCollection objCol = mgmt.GetInstances();
                         foreach (ManagementObject obj in objCol)
                         {
@@ -92,19 +92,19 @@ namespace Security.Rsa
                             }
                             try
                             {
-                                if (obj[Resources.Current.lHMSPqtidu(29444)] != null)
+                                if (obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29444)] != null)
                                 {
-                                    if ((bool)obj[Resources.Current.lHMSPqtidu(29444)])
+                                    if ((bool)obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29444)])
                                     {
-                                        if (obj[Resources.Current.lHMSPqtidu(29466)] != null)
+                                        if (obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29466)] != null)
                                         {
                                             // The length test runs before Trim. A value made only
                                             // of spaces passes it, trims to empty and lets the
                                             // scan move on to the next instance.
-                                            if (obj[Resources.Current.lHMSPqtidu(29466)].ToString().Length > 0)
+                                            if (obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29466)].ToString().Length > 0)
                                             {
-                                                disk = obj[Resources.Current.lHMSPqtidu(29466)].ToString().Trim();
-                                                disk = disk.Replace(Resources.Current.lHMSPqtidu(16348), "");
+                                                disk = obj[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29466)].ToString().Trim();
+                                                disk = disk.Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(16348), "");
                                             }
                                         }
                                     }
@@ -146,7 +146,7 @@ namespace Security.Rsa
                     // For example, parts "A" and "B" give "A", then the separator, then "B". If
                     // either part throws, registryValueCache is left unchanged but still marked
                     // loaded.
-                    registryValueCache = (string)string.Concat(ReadPrimaryPart(), Resources.Current.lHMSPqtidu(28872), ReadSecondaryPart());
+                    registryValueCache = (string)string.Concat(ReadPrimaryPart(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872), ReadSecondaryPart());
                 }
 
                 catch
@@ -176,9 +176,9 @@ namespace Security.Rsa
                     // one gives a different string for the same machine.
                     String[] parameters = new String[5];
                     parameters[0] = (String)ReadPrimaryPart();
-                    parameters[1] = Resources.Current.lHMSPqtidu(28872);
+                    parameters[1] = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872);
                     parameters[2] = (String)ReadSecondaryPart();
-                    parameters[3] = Resources.Current.lHMSPqtidu(28872);
+                    parameters[3] = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872);
                     parameters[4] = (String)ReadTertiaryPart();
                     combinedFieldsCache = string.Concat(parameters);
                 }
@@ -220,7 +220,7 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(Resources.Current.lHMSPqtidu(28742));
+                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
                 ManagementObjectCollection objCol = mgmt.GetInstances();
                 foreach (ManagementObject obj in objCol)
                 {
@@ -228,11 +228,11 @@ namespace Security.Rsa
                     {
                         // A property lookup that throws is caught below, and only that instance is
                         // skipped.
-                        if (obj.Properties[Resources.Current.lHMSPqtidu(29490)] != null)
+                        if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29490)] != null)
                         {
-                            if (obj.Properties[Resources.Current.lHMSPqtidu(29490)].Value != null && info == string.Empty)
+                            if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29490)].Value != null && info == string.Empty)
                             {
-                                info = obj.Properties[Resources.Current.lHMSPqtidu(29490)].Value.ToString();
+                                info = obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29490)].Value.ToString();
                                 if (info.Length != 0)
                                 {
                                     break;
@@ -284,7 +284,7 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(Resources.Current.lHMSPqtidu(28742));
+                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
                 ManagementObjectCollection objCol = mgmt.GetInstances();
                 foreach (ManagementObject obj in objCol)
                 {
@@ -292,11 +292,11 @@ namespace Security.Rsa
                     {
                         if (info == string.Empty)
                         {
-                            if (obj.Properties[Resources.Current.lHMSPqtidu(28676)] != null)
+                            if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)] != null)
                             {
-                                if (obj.Properties[Resources.Current.lHMSPqtidu(28676)].Value != null)
+                                if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
                                 {
-                                    info = obj.Properties[Resources.Current.lHMSPqtidu(28676)].Value.ToString();
+                                    info = obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString();
                                     if (info.Length != 0)
                                     {
                                         break;
@@ -349,7 +349,7 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(Resources.Current.lHMSPqtidu(28742));
+                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
                 ManagementObjectCollection objCol = mgmt.GetInstances();
                 foreach (ManagementObject obj in objCol)
                 {
@@ -357,11 +357,11 @@ namespace Security.Rsa
                     {
                         if (info == string.Empty)
                         {
-                            if (obj.Properties[Resources.Current.lHMSPqtidu(29190)] != null)
+                            if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29190)] != null)
                             {
-                                if (obj.Properties[Resources.Current.lHMSPqtidu(29190)].Value != null)
+                                if (obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29190)].Value != null)
                                 {
-                                    info = obj.Properties[Resources.Current.lHMSPqtidu(29190)].Value.ToString();
+                                    info = obj.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29190)].Value.ToString();
                                     if (info.Length != 0)
                                     {
                                         break;
