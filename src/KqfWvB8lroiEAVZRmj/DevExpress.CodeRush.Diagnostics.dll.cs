@@ -257,21 +257,21 @@ namespace KqfWvB8lroiEAVZRmj
             /// LvnszKte1m. The rest are the private values matching RSAParameters P, Q, DP, DQ,
             /// InverseQ and D, in that order.
             /// </summary>
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX lDhspYvoO9;
+            private Security.Rsa.RsaInterop.BigNumber lDhspYvoO9;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX LvnszKte1m;
+            private Security.Rsa.RsaInterop.BigNumber LvnszKte1m;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX cMgfRJ8FHv;
+            private Security.Rsa.RsaInterop.BigNumber cMgfRJ8FHv;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX YiLfVfQBVo;
+            private Security.Rsa.RsaInterop.BigNumber YiLfVfQBVo;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX mFffB1Cgyi;
+            private Security.Rsa.RsaInterop.BigNumber mFffB1Cgyi;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX AQOf9Rn7on;
+            private Security.Rsa.RsaInterop.BigNumber AQOf9Rn7on;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX K61f3oo7un;
+            private Security.Rsa.RsaInterop.BigNumber K61f3oo7un;
 
-            private o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX GBdfuUPbKc;
+            private Security.Rsa.RsaInterop.BigNumber GBdfuUPbKc;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override void FromXmlString(string xmlString)
@@ -332,17 +332,19 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override void ImportParameters(System.Security.Cryptography.RSAParameters parameters)
             {
-                lDhspYvoO9 = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Modulus);
-                LvnszKte1m = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Exponent);
+                lDhspYvoO9 = new Security.Rsa.RsaInterop.BigNumber(parameters.Modulus);
+                LvnszKte1m = new Security.Rsa.RsaInterop.BigNumber(parameters.Exponent);
                 // The private parts are optional. A null array leaves its field null, so a
                 // public-only parameter set imports without error. Modulus and Exponent are always
                 // wrapped, even when null.
-                cMgfRJ8FHv = !CWAEQyd4aaMMy2rC2Zo(parameters.P, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.P) : null;
-                YiLfVfQBVo = !CWAEQyd4aaMMy2rC2Zo(parameters.Q, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.Q) : null;
-                mFffB1Cgyi = !CWAEQyd4aaMMy2rC2Zo(parameters.DP, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.DP) : null;
-                AQOf9Rn7on = !CWAEQyd4aaMMy2rC2Zo(parameters.DQ, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.DQ) : null;
-                K61f3oo7un = !CWAEQyd4aaMMy2rC2Zo(parameters.InverseQ, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.InverseQ) : null;
-                GBdfuUPbKc = !CWAEQyd4aaMMy2rC2Zo(parameters.D, null) ? new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(parameters.D) : null;
+                cMgfRJ8FHv = !CWAEQyd4aaMMy2rC2Zo(parameters.P, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.P) : null;
+                YiLfVfQBVo = !CWAEQyd4aaMMy2rC2Zo(parameters.Q, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.Q) : null;
+                mFffB1Cgyi = !CWAEQyd4aaMMy2rC2Zo(parameters.DP, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DP) : null;
+                AQOf9Rn7on = !CWAEQyd4aaMMy2rC2Zo(parameters.DQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DQ) : null;
+                K61f3oo7un = !CWAEQyd4aaMMy2rC2Zo(parameters.InverseQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.InverseQ) : null;
+                GBdfuUPbKc = !CWAEQyd4aaMMy2rC2Zo(parameters.D, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.D) : null;
+                // The key length follows the modulus, so blocks and signatures are sized to it.
+                r3us2PUEk3 = lDhspYvoO9.WX4fHREIha().Length;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -376,7 +378,7 @@ namespace KqfWvB8lroiEAVZRmj
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
                 if (CWAEQyd4aaMMy2rC2Zo(lDhspYvoO9, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29830));
-                o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX value = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(data);
+                Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
                 // The block is read as a number and rejected when Fxt2tPdUNaSlUIwhhaj reports it
                 // against the modulus. The exponentiation only gives a reversible result for
                 // values below the modulus.
@@ -385,7 +387,7 @@ namespace KqfWvB8lroiEAVZRmj
                 // This applies the public exponent: value raised to LvnszKte1m, reduced by the
                 // modulus lDhspYvoO9. Only the modulus and public exponent are needed, so a
                 // public-only key works here.
-                value = (o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX)gTJJoNdlCdNdSYkFrCE(value, LvnszKte1m, lDhspYvoO9);
+                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, LvnszKte1m, lDhspYvoO9);
                 byte[] result = (byte[])cX460Adont891i0iNMX(value);
                 // The numeric result can have fewer bytes than the block when its high bytes are
                 // zero. gexsrln9HM is given the block size so every output has the same length as
@@ -403,13 +405,13 @@ namespace KqfWvB8lroiEAVZRmj
                 // enough.
                 if (CWAEQyd4aaMMy2rC2Zo(GBdfuUPbKc, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29902));
-                o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX value = new o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX(data);
+                Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
                 if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
                 // This applies the private exponent directly against the full modulus. The CRT
                 // values are not used. For the same key, this undoes lUgs6rKLSZ and lUgs6rKLSZ
                 // undoes this.
-                value = (o1aFHjXkCD9Jx15xeU.zDMFuGfhkiTuI4nOwX)gTJJoNdlCdNdSYkFrCE(value, GBdfuUPbKc, lDhspYvoO9);
+                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, GBdfuUPbKc, lDhspYvoO9);
                 byte[] result = (byte[])cX460Adont891i0iNMX(value);
                 return gexsrln9HM(result, r3us2PUEk3);
             }

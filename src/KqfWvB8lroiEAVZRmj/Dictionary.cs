@@ -8,8 +8,8 @@ namespace KqfWvB8lroiEAVZRmj
 	{
 		sealed internal partial class Dictionary : IDictionary, ICollection, IEnumerable
 		{
-			Hashtable _hashtable;
-			ArrayList _keys;
+			Hashtable _hashtable = new Hashtable();
+			ArrayList _keys = new ArrayList();
 
 			public int Count
 			{
@@ -45,7 +45,7 @@ namespace KqfWvB8lroiEAVZRmj
 					else
 					{
 						_hashtable[key] = value;
-						_hashtable[hxnAmXtZ1V(key)] = new DictionaryEntry(key, value);
+						_keys[hxnAmXtZ1V(key)] = new DictionaryEntry(key, value);
 					}
 				}
 			}

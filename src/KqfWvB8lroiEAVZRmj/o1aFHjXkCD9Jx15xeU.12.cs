@@ -11,24 +11,24 @@ namespace KqfWvB8lroiEAVZRmj {
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void KPjAdtyWYl(o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc e) {
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb license;
+                Security.Rsa.RsaInterop.ConfigSection license;
                 string[] pairs;
                 string firstYear, firstMonth, firstDay;
                 string secondYear, secondMonth, secondDay;
 
                 // Reads the first section. Every lookup below depends on this object, so a failure
                 // here aborts the whole method and nothing after it is assigned.
-                license = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33502));
+                license = (Security.Rsa.RsaInterop.ConfigSection)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33502));
                 // This value is read without a guard. A missing or unreadable entry throws out of
                 // the method before any of the defaults below are applied.
-                TYNAhyoD0W = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33538)));
+                TYNAhyoD0W = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33538)));
 
                 try {
                     // Each flag block follows the same pattern. A present entry is converted, an
                     // absent entry takes the stated default, and any exception takes the same
                     // default. This keeps start-up going when the configuration is malformed.
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33706)) != null)
-                        Uf8Ap9Y30U = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33706)));
+                        Uf8Ap9Y30U = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33706)));
                     else
                         Uf8Ap9Y30U = false;
                 }
@@ -77,7 +77,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33834)) != null)
-                        v9eOB8BIOb = license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33834));
+                        v9eOB8BIOb = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33834));
                     else
                         v9eOB8BIOb = "";
                 }
@@ -110,7 +110,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 // than falling back to the true used when the entry is absent.
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34112)) != null)
-                        TP4OxmLk7m = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34112)));
+                        TP4OxmLk7m = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34112)));
                     else
                         TP4OxmLk7m = true;
                 }
@@ -120,7 +120,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 // of setting it false.
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34156)) != null)
-                        LeJOSkepEx = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34156)));
+                        LeJOSkepEx = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34156)));
                     else
                         LeJOSkepEx = false;
                 }
@@ -128,7 +128,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34194)) != null)
-                        cO2OHZWrc0 = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34194)));
+                        cO2OHZWrc0 = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34194)));
                     else
                         cO2OHZWrc0 = false;
                 }
@@ -164,7 +164,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34402)) != null)
-                        YTlOq6Rn8l = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34402)));
+                        YTlOq6Rn8l = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34402)));
                     else
                         YTlOq6Rn8l = false;
                 }
@@ -173,7 +173,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34438)) != null)
-                        fmBObA55y0 = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34438)));
+                        fmBObA55y0 = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34438)));
                     else
                         fmBObA55y0 = false;
                 }
@@ -183,7 +183,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 try {
                     // Presence is tested through Oq2bEKPsfA, but the value comes from the other
                     // accessor. Both must resolve the same entry for the test to be meaningful.
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34476)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34476)) != null)
                         DGqOAhRnep = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34476)));
                     else
                         DGqOAhRnep = false;
@@ -228,7 +228,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     wKmOnL0pOH = false;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34676)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34676)) != null)
                         lZoOCS52Xs = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(34676)));
                     else
                         lZoOCS52Xs = false;
@@ -291,8 +291,8 @@ namespace KqfWvB8lroiEAVZRmj {
                     IOtOLMWjoS = false;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35058)) != null)
-                        ugGOTTVG0U = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35058)));
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35058)) != null)
+                        ugGOTTVG0U = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35058)));
                     else
                         ugGOTTVG0U = false;
                 }
@@ -328,7 +328,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     // A missing or non-numeric entry gives 9.
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35300)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35300)) != null)
                         rRmO7fvWA1 = pnqZ4mcwZxxSu2rAO9r(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35300)));
                     else
                         rRmO7fvWA1 = 9;
@@ -347,7 +347,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35476)) != null)
-                        W8iO81cDiy = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35476)));
+                        W8iO81cDiy = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35476)));
                     else
                         W8iO81cDiy = false;
                 }
@@ -384,13 +384,13 @@ namespace KqfWvB8lroiEAVZRmj {
 
                 // This block is unguarded, so a conversion error propagates out of the method.
                 if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35872)) != null)
-                    aZKOZoZJX6 = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35872)));
+                    aZKOZoZJX6 = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35872)));
                 else
                     aZKOZoZJX6 = true;
 
                 // These three texts are taken without a default and may be null when their entries
                 // are absent. Callers must handle null.
-                vmAOu4IEMZ = license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35964));
+                vmAOu4IEMZ = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(35964));
                 DhxO4sUvsS = (string)CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36034));
                 DyMOkIYfdy = (string)CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36114));
 
@@ -414,7 +414,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     C4SOdbYbCi = "";
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36550)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36550)) != null)
                         cxmOJGimLB = (string)CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36550));
                     else
                         cxmOJGimLB = "";
@@ -458,7 +458,7 @@ namespace KqfWvB8lroiEAVZRmj {
 
                 // This entry has no null guard. If it is missing, the split on the next line
                 // receives null and the method stops before the later sections are read.
-                string pairList = license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36616));
+                string pairList = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36616));
                 pairs = (string[])jytRgncj0WjP96YPZu5(pairList, new char[] { '|' });
                 // Entries are read as alternating key/value items, so the count is halved. A
                 // trailing key with no value is skipped, for example five items give two pairs and
@@ -477,9 +477,9 @@ namespace KqfWvB8lroiEAVZRmj {
 
                 // Switches to the second section. The variable is reused, so every read below
                 // refers to this section until 702.
-                license = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36738));
+                license = (Security.Rsa.RsaInterop.ConfigSection)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36738));
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256)) != null)
                         xNLDqwMDkH = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256)));
                     else
                         xNLDqwMDkH = true;
@@ -515,7 +515,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     grfDDBiJU6 = zxfO52Q1Lm;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36818)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36818)) != null)
                         wP4OIObqAi = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36818)));
                     else
                         wP4OIObqAi = true;
@@ -593,7 +593,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 else
                     XbbDFCXedY = false;
 
-                if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38680)) != null)
+                if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38680)) != null)
                     cMrDMrrfJV = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38680)));
                 else
                     cMrDMrrfJV = false;
@@ -611,7 +611,7 @@ namespace KqfWvB8lroiEAVZRmj {
 
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37420)) != null)
-                        a8fOp7C54x = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37420)));
+                        a8fOp7C54x = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37420)));
                     else
                         a8fOp7C54x = false;
                 }
@@ -629,7 +629,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37496)) != null)
-                        RobDRC8Wxw = wCfhyscgtLygEcINxwD(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37496)));
+                        RobDRC8Wxw = wCfhyscgtLygEcINxwD(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37496)));
                     else
                         RobDRC8Wxw = true;
                 }
@@ -655,7 +655,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     XV3DBFEB8Z = false;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37782)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37782)) != null)
                         dGXD9OoNpH = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37782)));
                     else
                         dGXD9OoNpH = false;
@@ -664,7 +664,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     dGXD9OoNpH = false;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38416)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38416)) != null)
                         t6GDwpbRkU = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38416)));
                     else
                         t6GDwpbRkU = false;
@@ -707,7 +707,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 // default.
                 try {
                     if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38784)) != null)
-                        aTNDKZJavZ = pnqZ4mcwZxxSu2rAO9r(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38784)));
+                        aTNDKZJavZ = pnqZ4mcwZxxSu2rAO9r(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38784)));
                 }
                 catch {
                 }
@@ -734,7 +734,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     VKIDuFVxad = -1;
                 }
                 try {
-                    if (license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38106)) != null)
+                    if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38106)) != null)
                         UaLDsKDCwa = pnqZ4mcwZxxSu2rAO9r(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38106)));
                 }
                 catch {
@@ -752,7 +752,7 @@ namespace KqfWvB8lroiEAVZRmj {
                         // characters throws. The catch is empty, so eHqOhWc4CL keeps whatever it
                         // held before.
                         firstYear = (string)zKbsmdcsuNJldUn85HA(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38212)), 0, 4);
-                        firstMonth = (string)zKbsmdcsuNJldUn85HA(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38212)), 4, 2);
+                        firstMonth = (string)zKbsmdcsuNJldUn85HA(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38212)), 4, 2);
                         firstDay = (string)zKbsmdcsuNJldUn85HA(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38212)), 6, 2);
                         eHqOhWc4CL = new DateTime(pnqZ4mcwZxxSu2rAO9r(firstYear), Convert.ToInt32(firstMonth), pnqZ4mcwZxxSu2rAO9r(firstDay));
                     }
@@ -776,8 +776,8 @@ namespace KqfWvB8lroiEAVZRmj {
                 // The third section is fetched through a different call on the cast object rather
                 // than the helper used at 18 and 434. The cast fails if the object is not of that
                 // type, and nothing here catches it.
-                license = ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)uZtIK6c5qXuuP26Lvsj(e)).gC4WcRucik(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38948));
-                T0sDbWpyKS = license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38966));
+                license = ((Security.Rsa.RsaInterop.ConfigSectionCollection)uZtIK6c5qXuuP26Lvsj(e))[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38948)];
+                T0sDbWpyKS = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38966));
 
                 try {
                     // A missing or unreadable entry falls back to the fixed default text.
@@ -797,7 +797,7 @@ namespace KqfWvB8lroiEAVZRmj {
                     eoNDAxGt4E = "";
                 }
                 // These two texts are read without defaults and can be null.
-                Tt8DnwW1yG = license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39042));
+                Tt8DnwW1yG = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39042));
                 QbbDCgB4PN = (string)CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39092));
 
                 try {
@@ -828,7 +828,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 // These last conversions are unguarded, so a failure here propagates to the caller
                 // after all earlier fields have already been set.
                 EThDL543ho = HoOjMGcKsaXtXtaiphb(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39418)));
-                a4LDTQnW1O = o1aFHjXkCD9Jx15xeU.lciWo93GEHaYLeR5DY.fsZslBwsGW(license.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39478)));
+                a4LDTQnW1O = o1aFHjXkCD9Jx15xeU.lciWo93GEHaYLeR5DY.fsZslBwsGW(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39478)));
             }
         }
     }

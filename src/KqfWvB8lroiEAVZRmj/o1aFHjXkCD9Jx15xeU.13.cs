@@ -11,7 +11,7 @@ namespace KqfWvB8lroiEAVZRmj
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public void m7qAkB2l9f(o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc e)
 			{
-				o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb licenseNode = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), "lisence");
+				Security.Rsa.RsaInterop.ConfigSection licenseNode = (Security.Rsa.RsaInterop.ConfigSection)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), "lisence");
 				string o;
 				string a;
 				string c;
@@ -19,11 +19,11 @@ namespace KqfWvB8lroiEAVZRmj
 				{
 					// An empty UserName keeps the previous flag value. Text that is not boolean
 					// sets the flag to false.
-					if (licenseNode.Oq2bEKPsfA("UserName") != null)
+					if (licenseNode.GetValue("UserName") != null)
 					{
-						if (licenseNode.Oq2bEKPsfA("UserName").Length > 0)
+						if (licenseNode.GetValue("UserName").Length > 0)
 						{
-							XbbDFCXedY = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("UserName"));
+							XbbDFCXedY = Convert.ToBoolean(licenseNode.GetValue("UserName"));
 						}
 					}
 				}
@@ -33,29 +33,29 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("collectTime") != null)
+					if (licenseNode.GetValue("collectTime") != null)
 					{
 						// collectTime is read as fixed positions: chars 0-3 are the year, 4-5 the
 						// month and 6-7 the day, so "20000102" gives year 2000, month 1, day 2. If
 						// the text is too short or not numeric, E9UDGJv6Rg keeps its earlier
 						// value.
-						o = licenseNode.Oq2bEKPsfA("collectTime").Substring(0, 4);
-						c = licenseNode.Oq2bEKPsfA("collectTime").Substring(6, 2);
-						a = licenseNode.Oq2bEKPsfA("collectTime").Substring(4, 2);
+						o = licenseNode.GetValue("collectTime").Substring(0, 4);
+						c = licenseNode.GetValue("collectTime").Substring(6, 2);
+						a = licenseNode.GetValue("collectTime").Substring(4, 2);
 						E9UDGJv6Rg = new DateTime(int.Parse(o), int.Parse(a), int.Parse(c));
 					}
 				}
 				catch
 				{
 				}
-				aapOGbcxn0uFQmPPI8T(ajLOcTOZ7y, licenseNode.Oq2bEKPsfA("yearMonthDay"));
+				aapOGbcxn0uFQmPPI8T(ajLOcTOZ7y, licenseNode.GetValue("yearMonthDay"));
 				// For each switch below, a missing field and an unparsable field get the same
 				// default. Some of these defaults are true.
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("siouytsdzszcHQSBwRRGXvIOqYsqcmV") != null)
+					if (licenseNode.GetValue("siouytsdzszcHQSBwRRGXvIOqYsqcmV") != null)
 					{
-						fTjDt441kB = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("siouytsdzszcHQSBwRRGXvIOqYsqcmV"));
+						fTjDt441kB = Convert.ToBoolean(licenseNode.GetValue("siouytsdzszcHQSBwRRGXvIOqYsqcmV"));
 					}
 					else
 					{
@@ -68,9 +68,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("machineCode") != null)
+					if (licenseNode.GetValue("machineCode") != null)
 					{
-						a8fOp7C54x = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("machineCode"));
+						a8fOp7C54x = Convert.ToBoolean(licenseNode.GetValue("machineCode"));
 					}
 					else
 					{
@@ -83,9 +83,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("accountCode") != null)
+					if (licenseNode.GetValue("accountCode") != null)
 					{
-						X27OzqEK2R = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("accountCode"));
+						X27OzqEK2R = Convert.ToBoolean(licenseNode.GetValue("accountCode"));
 					}
 					else
 					{
@@ -98,9 +98,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("macAddress") != null)
+					if (licenseNode.GetValue("macAddress") != null)
 					{
-						RobDRC8Wxw = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("macAddress"));
+						RobDRC8Wxw = Convert.ToBoolean(licenseNode.GetValue("macAddress"));
 					}
 					else
 					{
@@ -113,9 +113,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("isValidateAllCode") != null)
+					if (licenseNode.GetValue("isValidateAllCode") != null)
 					{
-						XJ1DVmvWEc = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("isValidateAllCode"));
+						XJ1DVmvWEc = Convert.ToBoolean(licenseNode.GetValue("isValidateAllCode"));
 					}
 					else
 					{
@@ -128,9 +128,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("siouytsdzszcvcTxxhezCR") != null)
+					if (licenseNode.GetValue("siouytsdzszcvcTxxhezCR") != null)
 					{
-						cMrDMrrfJV = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("siouytsdzszcvcTxxhezCR"));
+						cMrDMrrfJV = Convert.ToBoolean(licenseNode.GetValue("siouytsdzszcvcTxxhezCR"));
 					}
 					else
 					{
@@ -143,9 +143,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("ShowMachineVersion") != null)
+					if (licenseNode.GetValue("ShowMachineVersion") != null)
 					{
-						RIWDlVWNOb = (gjtF2bCkQDEXEpwQ2Tu.HbwYVQCayjX3fVWI2m4)Enum.Parse(typeof(gjtF2bCkQDEXEpwQ2Tu.HbwYVQCayjX3fVWI2m4), licenseNode.Oq2bEKPsfA("ShowMachineVersion"));
+						RIWDlVWNOb = (gjtF2bCkQDEXEpwQ2Tu.HbwYVQCayjX3fVWI2m4)Enum.Parse(typeof(gjtF2bCkQDEXEpwQ2Tu.HbwYVQCayjX3fVWI2m4), licenseNode.GetValue("ShowMachineVersion"));
 					}
 					else
 					{
@@ -158,9 +158,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("ValidateDays") != null)
+					if (licenseNode.GetValue("ValidateDays") != null)
 					{
-						aTNDKZJavZ = Convert.ToInt32(licenseNode.Oq2bEKPsfA("ValidateDays"));
+						aTNDKZJavZ = Convert.ToInt32(licenseNode.GetValue("ValidateDays"));
 					}
 					else
 					{
@@ -173,9 +173,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("isExportAES") != null)
+					if (licenseNode.GetValue("isExportAES") != null)
 					{
-						t6GDwpbRkU = bool.Parse(licenseNode.Oq2bEKPsfA("isExportAES"));
+						t6GDwpbRkU = bool.Parse(licenseNode.GetValue("isExportAES"));
 					}
 					else
 					{
@@ -188,9 +188,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("refuseQueryCommandType") != null)
+					if (licenseNode.GetValue("refuseQueryCommandType") != null)
 					{
-						dIkDmebeGj = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("refuseQueryCommandType"));
+						dIkDmebeGj = Convert.ToBoolean(licenseNode.GetValue("refuseQueryCommandType"));
 					}
 					else
 					{
@@ -209,13 +209,13 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				else
 				{
-					zWZDjrG33W = (byte[])dfR16Qci5axjm0rvIFd(licenseNode.Oq2bEKPsfA(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39614)));
+					zWZDjrG33W = (byte[])dfR16Qci5axjm0rvIFd(licenseNode.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39614)));
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("NoValidateCommands") != null)
+					if (licenseNode.GetValue("NoValidateCommands") != null)
 					{
-						hv3D7wHD4f = Convert.ToBoolean(licenseNode.Oq2bEKPsfA("NoValidateCommands"));
+						hv3D7wHD4f = Convert.ToBoolean(licenseNode.GetValue("NoValidateCommands"));
 					}
 					else
 					{
@@ -228,9 +228,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("TrayIconLicenseDaysFormat") != null)
+					if (licenseNode.GetValue("TrayIconLicenseDaysFormat") != null)
 					{
-						UaLDsKDCwa = Convert.ToInt32(licenseNode.Oq2bEKPsfA("TrayIconLicenseDaysFormat"));
+						UaLDsKDCwa = Convert.ToInt32(licenseNode.GetValue("TrayIconLicenseDaysFormat"));
 					}
 					else
 					{
@@ -243,9 +243,9 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				try
 				{
-					if (licenseNode.Oq2bEKPsfA("GetYSerialVersionMaxTimes") != null)
+					if (licenseNode.GetValue("GetYSerialVersionMaxTimes") != null)
 					{
-						UcfDf5gGKH = Convert.ToInt32(licenseNode.Oq2bEKPsfA("GetYSerialVersionMaxTimes"));
+						UcfDf5gGKH = Convert.ToInt32(licenseNode.GetValue("GetYSerialVersionMaxTimes"));
 					}
 					else
 					{
@@ -260,7 +260,7 @@ namespace KqfWvB8lroiEAVZRmj
 				{
 					// A missing field leaves EfPDy00rCu as whatever Oq2bEKPsfA returns for it. The
 					// catch only covers a throw.
-					EfPDy00rCu = licenseNode.Oq2bEKPsfA("deadlinetime");
+					EfPDy00rCu = licenseNode.GetValue("deadlinetime");
 				}
 				catch
 				{
@@ -271,9 +271,9 @@ namespace KqfWvB8lroiEAVZRmj
 					// This is cleared before parsing so that a failed decode, such as a group
 					// above 255, leaves PBjD1EUY3d null rather than a stale reader.
 					PBjD1EUY3d = null;
-					if (licenseNode.Oq2bEKPsfA("licenseDatabase") != null)
+					if (licenseNode.GetValue("licenseDatabase") != null)
 					{
-						string databaseText = licenseNode.Oq2bEKPsfA("licenseDatabase");
+						string databaseText = licenseNode.GetValue("licenseDatabase");
 						// The database text stores each byte as three decimal digits, so "065066"
 						// becomes bytes 65 and 66. Any trailing one or two characters are ignored.
 						byte[] databaseBytes = new byte[databaseText.Length / 3];
@@ -297,12 +297,12 @@ namespace KqfWvB8lroiEAVZRmj
 				{
 					// The list is cleared first, so a missing attribute field leaves it empty.
 					tfeDgK4xZI.Clear();
-					if (licenseNode.Oq2bEKPsfA("lisence_Attrs") != null)
+					if (licenseNode.GetValue("lisence_Attrs") != null)
 					{
 						int num = 0;
 						// Entries alternate key, value, key, value. An odd trailing element is
 						// dropped.
-						string[] array = licenseNode.Oq2bEKPsfA("lisence_Attrs").Split('|');
+						string[] array = licenseNode.GetValue("lisence_Attrs").Split('|');
 						while (num < array.Length / 2)
 						{
 							// The escapes are undone after the split, so keys and values can hold

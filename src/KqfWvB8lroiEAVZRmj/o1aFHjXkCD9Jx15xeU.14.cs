@@ -122,13 +122,13 @@ namespace KqfWvB8lroiEAVZRmj
 
                 // Three values are read from the signed license. keyData holds the payload and
                 // cryptedData holds the signature over it, which arrives as a Base64 string.
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb rsaFormatter = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)cBPgQ4ccl3karDjY3P5(signedLicense.ovJ93h1KIQ(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39702));
+                Security.Rsa.RsaInterop.ConfigSection rsaFormatter = (Security.Rsa.RsaInterop.ConfigSection)cBPgQ4ccl3karDjY3P5(signedLicense.GetSections(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39702));
                 byte[] keyData = (byte[])dfR16Qci5axjm0rvIFd(CiTH21cImA0GfiYRE6r(rsaFormatter, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39750)));
                 byte[] cryptedData = Convert.FromBase64String((string)CiTH21cImA0GfiYRE6r(rsaFormatter, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39780)));
 
                 // The check uses the key holder from the data argument, not from this instance.
                 // Any reset below applies only to this instance's holder.
-                if (o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I.GL4q18s01g((o1aFHjXkCD9Jx15xeU.aaNk2DS3X07WjkTanj)LM2L34cPB9WM4hOySSP(data.ajLOcTOZ7y), keyData, cryptedData))
+                if (o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I.GL4q18s01g((Security.Rsa.RsaInterop.ManagedRsa)LM2L34cPB9WM4hOySSP(data.ajLOcTOZ7y), keyData, cryptedData))
                 {
                     // The recursive call with iValue false loads the verified key bytes and sets
                     // Uf8Ap9Y30U to false. The assignment after the if/else then sets it back to
@@ -272,7 +272,7 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void LnC3hEca2GMLSvaTOC5(object algorithm) { ((System.Security.Cryptography.AsymmetricAlgorithm)algorithm).Clear(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void nLDRpBctAMkfJhFtc3h(object formatter, object first, object second, object third) { ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)formatter).kX3bduJSw8((string)first, (string)second, (string)third); }
+            internal static void nLDRpBctAMkfJhFtc3h(object formatter, object first, object second, object third) { ((Security.Rsa.RsaInterop.ConfigSection)formatter).SetValue((string)first, (string)second, (string)third); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object BRtjvCcrW6xD2FjYBRu(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).YMtlZVoTvq(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -290,7 +290,7 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object QotJs5cpwIS3PbWvKux(object parts) { return string.Concat((string[])parts); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object uZtIK6c5qXuuP26Lvsj(object license) { return ((o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc)license).ovJ93h1KIQ(); }
+            internal static object uZtIK6c5qXuuP26Lvsj(object license) { return ((o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc)license).GetSections(); }
         }
     }
 }

@@ -19,25 +19,25 @@ namespace KqfWvB8lroiEAVZRmj {
                 ;
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc XmlSerializer = new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
             foreach (ManagementObject MO in MOBJ_COLLECTION) {
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb xml = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
+                Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
                 // A null property still produces an entry with an empty value, so every record has
                 // the same set of entries whatever the machine reports.
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
                 }
                 // The cast only changes the static type; the null check works the same way as the
                 // checks around it.
                 if (((PropertyData)MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)]).Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
                 }
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), "", "");
                 }
                 // Each record is attached to the document only after all its entries are set, and
                 // only if at least one instance exists; an empty class adds no record.
@@ -49,11 +49,11 @@ namespace KqfWvB8lroiEAVZRmj {
             NETWORK_ADAPTER_CONFIGURATION = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
             MOBJ_COLLECTION = NETWORK_ADAPTER_CONFIGURATION.GetInstances();
             foreach (ManagementObject MO in MOBJ_COLLECTION) {
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb xml = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
+                Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
                 }
                 KMURQ1y19KxXIW2LWyf(CHr5YEyZGKGGHJVtqdS(XmlSerializer), xml);
                 break;
@@ -61,21 +61,21 @@ namespace KqfWvB8lroiEAVZRmj {
             NETWORK_ADAPTER_CONFIGURATION = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28790));
             MOBJ_COLLECTION = NETWORK_ADAPTER_CONFIGURATION.GetInstances();
             foreach (ManagementObject MO in MOBJ_COLLECTION) {
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb xml = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
+                Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
                 }
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
                 }
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value != null) {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
                 } else {
-                    xml.kX3bduJSw8(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), "", "");
+                    xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), "", "");
                 }
                 KMURQ1y19KxXIW2LWyf(CHr5YEyZGKGGHJVtqdS(XmlSerializer), xml);
                 break;

@@ -1,8 +1,8 @@
 namespace KqfWvB8lroiEAVZRmj {
     internal sealed partial class o1aFHjXkCD9Jx15xeU {
         internal sealed partial class MMDqfEV8L4s737KsZc {
-            private o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf settings;
-            private System.Collections.ArrayList lines;
+            private Security.Rsa.RsaInterop.ConfigSectionCollection Eblq5A25fC;
+            private System.Collections.ArrayList VIXqeW93tq;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public MMDqfEV8L4s737KsZc(System.IO.TextReader reader) : this(reader, default(o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih)) {
                 WMncy2EdNCLlbVDChbE();
@@ -14,13 +14,13 @@ namespace KqfWvB8lroiEAVZRmj {
                 // Settings are created only when this check passes; otherwise the field stays
                 // null.
                 if (zJRX05EypFqWf54B4v7()) {
-                    settings = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+                    Eblq5A25fC = new Security.Rsa.RsaInterop.ConfigSectionCollection();
                 }
-                lines = new System.Collections.ArrayList();
+                VIXqeW93tq = new System.Collections.ArrayList();
                 oCxyOwEOn1nvcIexI1u(this);
                 // The reader is handed on with the chosen mode once the line list exists, so this
                 // must stay last.
-                wrkqonCyNZ(ckFqI9bZ7g(reader, mode));
+                LoadFromReader(CreateReader(reader, mode));
             }
         }
     }

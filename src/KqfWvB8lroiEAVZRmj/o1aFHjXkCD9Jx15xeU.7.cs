@@ -197,23 +197,23 @@ namespace KqfWvB8lroiEAVZRmj
 			/// modulo f. For example, with e = 3 and f = 7 the result is 5, since 15 = 2·7 + 1.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public static zDMFuGfhkiTuI4nOwX e3yfZKWgZp(zDMFuGfhkiTuI4nOwX e, zDMFuGfhkiTuI4nOwX f)
+			public static Security.Rsa.RsaInterop.BigNumber e3yfZKWgZp(Security.Rsa.RsaInterop.BigNumber e, Security.Rsa.RsaInterop.BigNumber f)
 			{
 				// A one-word modulus goes to QcSf00SneJ together with its only word.
-				if (f.wIhfAOGvR3 == 1u)
+				if (f.Length == 1u)
 				{
-					return (zDMFuGfhkiTuI4nOwX)QcSf00SneJ(e, f.ewLfOxrLXj[0]);
+					return (Security.Rsa.RsaInterop.BigNumber)QcSf00SneJ(e, f.Digits[0]);
 				}
-				zDMFuGfhkiTuI4nOwX[] coefficients = new zDMFuGfhkiTuI4nOwX[2];
-				coefficients[0] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
-				coefficients[1] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(1);
-				zDMFuGfhkiTuI4nOwX[] quotients = new zDMFuGfhkiTuI4nOwX[2];
-				zDMFuGfhkiTuI4nOwX[] remainders = new zDMFuGfhkiTuI4nOwX[2];
-				remainders[0] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
-				remainders[1] = (zDMFuGfhkiTuI4nOwX)gJ5G3Qd6SuGEGfvnBlO(0);
+				Security.Rsa.RsaInterop.BigNumber[] coefficients = new Security.Rsa.RsaInterop.BigNumber[2];
+				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
+				coefficients[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(1);
+				Security.Rsa.RsaInterop.BigNumber[] quotients = new Security.Rsa.RsaInterop.BigNumber[2];
+				Security.Rsa.RsaInterop.BigNumber[] remainders = new Security.Rsa.RsaInterop.BigNumber[2];
+				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
+				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
 				int step = 0;
-				zDMFuGfhkiTuI4nOwX dividend = f;
-				zDMFuGfhkiTuI4nOwX divisor = e;
+				Security.Rsa.RsaInterop.BigNumber dividend = f;
+				Security.Rsa.RsaInterop.BigNumber divisor = e;
 				oS7QIuyCG4XmSGx4Pn reducer = new oS7QIuyCG4XmSGx4Pn(f);
 				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
 				// remainder pairs, so index 0 always holds the previous step's value.
@@ -226,11 +226,11 @@ namespace KqfWvB8lroiEAVZRmj
 						// Each new coefficient is formed by reducer from the coefficient two steps
 						// back and the older coefficient times the older quotient. reducer is
 						// built from f, so every coefficient stays tied to that modulus.
-						zDMFuGfhkiTuI4nOwX next = (zDMFuGfhkiTuI4nOwX)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], Ll9twId3P4XlBkBRHpV(coefficients[1], quotients[0]));
+						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], Ll9twId3P4XlBkBRHpV(coefficients[1], quotients[0]));
 						coefficients[0] = coefficients[1];
 						coefficients[1] = next;
 					}
-					zDMFuGfhkiTuI4nOwX[] division = rhLfy4o4um(dividend, divisor);
+					Security.Rsa.RsaInterop.BigNumber[] division = rhLfy4o4um(dividend, divisor);
 					quotients[0] = quotients[1];
 					quotients[1] = division[0];
 					remainders[0] = remainders[1];
@@ -247,7 +247,7 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				// The last update is done after the loop because the final division never gets its
 				// own coefficient step inside it.
-				return (zDMFuGfhkiTuI4nOwX)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], coefficients[1] * quotients[0]);
+				return (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], coefficients[1] * quotients[0]);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -260,7 +260,7 @@ namespace KqfWvB8lroiEAVZRmj
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static void PvihSXdKxHPFRU3yJYw(object e)
 			{
-				((zDMFuGfhkiTuI4nOwX)e).nBpffpVdVb();
+				((Security.Rsa.RsaInterop.BigNumber)e).nBpffpVdVb();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -278,67 +278,67 @@ namespace KqfWvB8lroiEAVZRmj
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object JhTZdtdiv6xRXT7r6qJ(uint e)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e;
+				return (Security.Rsa.RsaInterop.BigNumber)e;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static sLnJuYTRi1IaKISBlU vTxJ48d7dcG4rSuOxST(object e, object f)
+			internal static Security.Rsa.RsaInterop.DigitHolder vTxJ48d7dcG4rSuOxST(object e, object f)
 			{
-				return zQIfmUwZ7Q((zDMFuGfhkiTuI4nOwX)e, (zDMFuGfhkiTuI4nOwX)f);
+				return zQIfmUwZ7Q((Security.Rsa.RsaInterop.BigNumber)e, (Security.Rsa.RsaInterop.BigNumber)f);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object gJ5G3Qd6SuGEGfvnBlO(int e)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e;
+				return (Security.Rsa.RsaInterop.BigNumber)e;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object JflC2Vd8TqpLnA4aNV4(object e, uint f)
 			{
-				return DtNf1OtfEr((zDMFuGfhkiTuI4nOwX)e, f);
+				return DtNf1OtfEr((Security.Rsa.RsaInterop.BigNumber)e, f);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object OKe9dfdLewcOxD9FYvt(object e, int f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e << f;
+				return (Security.Rsa.RsaInterop.BigNumber)e << f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object h9AgSLdHmoKi5db70Tv(object e, int f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e >> f;
+				return (Security.Rsa.RsaInterop.BigNumber)e >> f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object kn8vB3dVuY3mNxWRwfS(object e, object f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e % (zDMFuGfhkiTuI4nOwX)f;
+				return (Security.Rsa.RsaInterop.BigNumber)e % (Security.Rsa.RsaInterop.BigNumber)f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static bool iptpGhdmDXK814WhX2Y(object e, uint f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e == f;
+				return (Security.Rsa.RsaInterop.BigNumber)e == f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object Ll9twId3P4XlBkBRHpV(object e, object f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e * (zDMFuGfhkiTuI4nOwX)f;
+				return (Security.Rsa.RsaInterop.BigNumber)e * (Security.Rsa.RsaInterop.BigNumber)f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object rDojPDdWaglouo2ZjOs(object e, object f, object o)
 			{
-				return ((oS7QIuyCG4XmSGx4Pn)e).fNtfnZ58IW((zDMFuGfhkiTuI4nOwX)f, (zDMFuGfhkiTuI4nOwX)o);
+				return ((oS7QIuyCG4XmSGx4Pn)e).fNtfnZ58IW((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static bool f9EYHodz7NHf8mCq15k(object e, uint f)
 			{
-				return (zDMFuGfhkiTuI4nOwX)e != f;
+				return (Security.Rsa.RsaInterop.BigNumber)e != f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

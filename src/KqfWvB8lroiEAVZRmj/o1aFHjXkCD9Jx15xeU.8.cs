@@ -110,7 +110,7 @@ namespace KqfWvB8lroiEAVZRmj {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static bool VerifyData(object verifier, object data, object signature) {
                 // Returns whether the signature matches the data under the verifier's loaded key.
-                return ((o1aFHjXkCD9Jx15xeU.aaNk2DS3X07WjkTanj)verifier).GX4s54TV2D((byte[])data, (byte[])signature);
+                return ((Security.Rsa.RsaInterop.ManagedRsa)verifier).VerifyWrappedSignature((byte[])data, (byte[])signature);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace KqfWvB8lroiEAVZRmj
       {
         // Runs before any field is assigned. Both constructors keep this same order.
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
-        Eblq5A25fC = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+        Eblq5A25fC = new Security.Rsa.RsaInterop.ConfigSectionCollection();
         VIXqeW93tq = new System.Collections.ArrayList();
         // Receives the instance only after the section collection and the comment list exist, so
         // both are non-null at that point.
@@ -26,14 +26,14 @@ namespace KqfWvB8lroiEAVZRmj
       public MMDqfEV8L4s737KsZc()
       {
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
-        Eblq5A25fC = new o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf();
+        Eblq5A25fC = new Security.Rsa.RsaInterop.ConfigSectionCollection();
         VIXqeW93tq = new System.Collections.ArrayList();
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       [System.Runtime.CompilerServices.SpecialName]
-      public o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf GetSections()
+      public Security.Rsa.RsaInterop.ConfigSectionCollection GetSections()
       {
         return Eblq5A25fC;
       }
@@ -41,7 +41,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public void Save(System.IO.TextWriter e)
       {
-        o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC writer = new o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC(e);
+        LicenseSerializer.IndentedTextWriter writer = new LicenseSerializer.IndentedTextWriter(e);
         System.Collections.IEnumerator comments = (System.Collections.IEnumerator)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetListEnumerator(VIXqeW93tq);
         // Disposes the enumerator if it supports disposal, even when a write throws partway
         // through.
@@ -62,22 +62,22 @@ namespace KqfWvB8lroiEAVZRmj
 
         for (int sectionIndex = 0; sectionIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionCount(Eblq5A25fC); sectionIndex++)
         {
-          o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb section = (o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionAt(Eblq5A25fC, sectionIndex);
+          Security.Rsa.RsaInterop.ConfigSection section = (Security.Rsa.RsaInterop.ConfigSection)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionAt(Eblq5A25fC, sectionIndex);
           o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteSection(writer, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionName(section), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionComment(section));
           for (int itemIndex = 0; itemIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemCount(section); itemIndex++)
           {
-            o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE item = (o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemAt(section, itemIndex);
+            Security.Rsa.RsaInterop.ConfigValue item = (Security.Rsa.RsaInterop.ConfigValue)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemAt(section, itemIndex);
             // Only Key and Comment items produce output. An item of any other type is skipped
             // without writing anything.
             switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemType(item))
             {
-              case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Key:
+              case Security.Rsa.RsaInterop.ValueKind.Entry:
                 o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteKey(writer, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemName(item), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemValue(item), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemComment(item));
                 break;
-              case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Comment:
+              case Security.Rsa.RsaInterop.ValueKind.Comment:
                 // This calls the same writer method that WriterWriteComment uses for the
                 // document-level comments.
-                writer.c9HAuKxN4Y((string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemComment(item));
+                writer.WriteEmpty((string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemComment(item));
                 break;
             }
           }
@@ -104,14 +104,14 @@ namespace KqfWvB8lroiEAVZRmj
         // line is parsed.
         e.lSkWYW3V9P(false);
         bool inSection = false;
-        o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb section = null;
+        Security.Rsa.RsaInterop.ConfigSection section = null;
         // Each pass handles one parsed line. The loop stops when ReaderRead returns false, and the
         // reader is then closed once.
         while (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderRead(e))
         {
           switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderType(e))
           {
-            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Comment:
+            case Security.Rsa.RsaInterop.ValueKind.Comment:
               // Comments that come before the first section header have no section to belong to.
               // They go into the document-level list, and Save writes that list ahead of every
               // section.
@@ -120,7 +120,7 @@ namespace KqfWvB8lroiEAVZRmj
               else
                 o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(VIXqeW93tq, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               break;
-            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Section:
+            case Security.Rsa.RsaInterop.ValueKind.Section:
               // Once set, this never goes back to false. Every later comment therefore attaches to
               // the most recently opened section.
               inSection = true;
@@ -131,13 +131,13 @@ namespace KqfWvB8lroiEAVZRmj
                 o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(Eblq5A25fC, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e));
               // The name is read from e.Name, the same value GetReaderName returns for the
               // duplicate check above.
-              section = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              section = new Security.Rsa.RsaInterop.ConfigSection(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(Eblq5A25fC, section);
               break;
             // Keys go to the current section, which is still null if a key comes before any
             // section header. Whether that is tolerated depends on the section type, not on this
             // loop.
-            case o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8.Key:
+            case Security.Rsa.RsaInterop.ValueKind.Entry:
               // SectionSet receives the name, value and inline comment together, so a key's
               // trailing comment is kept with it.
               o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, e.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(e), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
@@ -191,7 +191,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void WriterWriteComment(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).c9HAuKxN4Y((string)f);
+        ((LicenseSerializer.IndentedTextWriter)e).WriteEmpty((string)f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -203,79 +203,79 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetSectionAt(object e, int f)
       {
-        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).aA3WCoNrbJ(f);
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e)[f];
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetSectionName(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).Name;
+        return ((Security.Rsa.RsaInterop.ConfigSection)e).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetSectionComment(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).lo0WaNAaXp();
+        return ((Security.Rsa.RsaInterop.ConfigSection)e).Comment;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void WriterWriteSection(object e, object f, object o)
       {
-        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).u55AVXqFvT((string)f, (string)o);
+        ((LicenseSerializer.IndentedTextWriter)e).WriteSection((string)f, (string)o);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetItemAt(object e, int f)
       {
-        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).FmdbcfKxL4(f);
+        return ((Security.Rsa.RsaInterop.ConfigSection)e).GetValueAt(f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8 GetItemType(object e)
+      internal static Security.Rsa.RsaInterop.ValueKind GetItemType(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).E3M9frCMIp();
+        return ((Security.Rsa.RsaInterop.ConfigValue)e).Kind;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetItemName(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).Name;
+        return ((Security.Rsa.RsaInterop.ConfigValue)e).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetItemValue(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).KuD9RlcPM8();
+        return ((Security.Rsa.RsaInterop.ConfigValue)e).Value;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetItemComment(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.qbt6L0z5HjqCG9iSuE)e).Q5q9ngAdYl();
+        return ((Security.Rsa.RsaInterop.ConfigValue)e).Comment;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void WriterWriteKey(object e, object f, object o, object @as)
       {
-        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).iYHA9um7Et((string)f, (string)o, (string)@as);
+        ((LicenseSerializer.IndentedTextWriter)e).WriteKey((string)f, (string)o, (string)@as);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static int GetItemCount(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).N7cWsTE0xU();
+        return ((Security.Rsa.RsaInterop.ConfigSection)e).Count;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static int GetSectionCount(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).Count;
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Count;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void WriterFlush(object e)
       {
-        ((o1aFHjXkCD9Jx15xeU.apI3uhC651WZSEHRafC)e).OTDbp8XfQy();
+        ((LicenseSerializer.IndentedTextWriter)e).Flush();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -285,7 +285,7 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static o1aFHjXkCD9Jx15xeU.RTnHyRCCHEuVUqCP2E8 GetReaderType(object e)
+      internal static Security.Rsa.RsaInterop.ValueKind GetReaderType(object e)
       {
         return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).ebe9ytsmvu();
       }
@@ -305,7 +305,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SectionAddComment(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).PxcbPZejBQ((string)f);
+        ((Security.Rsa.RsaInterop.ConfigSection)e).AddComment((string)f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -317,19 +317,19 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object FindSection(object e, object f)
       {
-        return ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).gC4WcRucik((string)f);
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e)[(string)f];
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void RemoveSection(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).t2LbhQ0g2o((string)f);
+        ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Remove((string)f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void AddSection(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.NS8XAmCDacynPDACHNf)e).WiRbrMc1Je((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)f);
+        ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Add((Security.Rsa.RsaInterop.ConfigSection)f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -341,7 +341,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SectionSet(object e, object f, object o, object @as)
       {
-        ((o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb)e).kX3bduJSw8((string)f, (string)o, (string)@as);
+        ((Security.Rsa.RsaInterop.ConfigSection)e).SetValue((string)f, (string)o, (string)@as);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

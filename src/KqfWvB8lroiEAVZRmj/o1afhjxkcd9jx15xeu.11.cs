@@ -20,8 +20,8 @@ namespace KqfWvB8lroiEAVZRmj
             {
                 o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc result = new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
 
-                o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb section = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33502));
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33538), TYNAhyoD0W.ToString(), "");
+                Security.Rsa.RsaInterop.ConfigSection section = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33502));
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33538), TYNAhyoD0W.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33600), dbnAWd2FYq.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33656), z45A2SsAUl.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33706), Uf8Ap9Y30U.ToString(), "");
@@ -29,9 +29,9 @@ namespace KqfWvB8lroiEAVZRmj
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33778), kY7ORFiyfU.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33814), UQhOVpGD6L.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33834), v9eOB8BIOb.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33854), kjiO9KwyxX.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33854), kjiO9KwyxX.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(33882), "", "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33950), "", "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(33950), "", "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34030), qW0OMkoBLL.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34072), aHDOlBsgXe.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34112), TP4OxmLk7m.ToString(), "");
@@ -49,11 +49,11 @@ namespace KqfWvB8lroiEAVZRmj
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34638), wKmOnL0pOH.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34676), lZoOCS52Xs.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34708), YZ0OXePLsn.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34740), EurOU1F8nr.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34740), EurOU1F8nr.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34816), KSAOKg9ZKw.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34880), ftIOagAUy6.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34880), ftIOagAUy6.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(34930), i9POQDHGcM.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34994), IOtOLMWjoS.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(34994), IOtOLMWjoS.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35058), ugGOTTVG0U.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35128), aLGOwhjVEO.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35186), aA9OmDp4F9.ToString(), "");
@@ -67,7 +67,7 @@ namespace KqfWvB8lroiEAVZRmj
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35728), da8dlKupEfgP1XXOpJ.lHMSPqtidu(35790), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35804), da8dlKupEfgP1XXOpJ.lHMSPqtidu(35860), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(35872), aZKOZoZJX6.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(35964), vmAOu4IEMZ.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(35964), vmAOu4IEMZ.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36034), DhxO4sUvsS.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36088), C4SOdbYbCi.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36114), DyMOkIYfdy.ToString(), "");
@@ -102,12 +102,12 @@ namespace KqfWvB8lroiEAVZRmj
                     // This branch runs only when hexEncode is false and formatValue is true. The
                     // value goes through a helper instead of ToString and is added directly on the
                     // section, not through nLDRpBctAMkfJhFtc3h.
-                    section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36486), (string)lOKliOcYoxxvF1loeZ8(ajLOcTOZ7y), "");
+                    section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36486), (string)lOKliOcYoxxvF1loeZ8(ajLOcTOZ7y), "");
                 }
                 else
                 {
                     // With both flags false, the identifier's own ToString is used unchanged.
-                    section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36486), ajLOcTOZ7y.ToString(), "");
+                    section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36486), ajLOcTOZ7y.ToString(), "");
                 }
 
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36508), x3JOiHODE4.ToString(), "");
@@ -147,16 +147,16 @@ namespace KqfWvB8lroiEAVZRmj
                 // this point.
                 Dd3bfdc25yrXFeQwgj4(uZtIK6c5qXuuP26Lvsj(result), section);
 
-                section = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36738));
+                section = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36738));
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36768), KZTOoigul6.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36818), wP4OIObqAi.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36868), oWkOY8UPjl.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(36920), p5rO6vDKp1.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36972), zxfO52Q1Lm.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(36972), zxfO52Q1Lm.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37034), mRYDO6sKCX.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37102), grfDDBiJU6.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(37166), Q4MDNT7cvh.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(37232), tNMOekb4pu.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(37166), Q4MDNT7cvh.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(37232), tNMOekb4pu.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37318), v4xOreXBgv.ToString(), "");
                 // This entry is always written as the literal false rather than from a field, so
                 // the report carries a fixed value here whatever the machine state.
@@ -179,29 +179,29 @@ namespace KqfWvB8lroiEAVZRmj
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37900), UTODHPRLtF.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37944), crJDvaGmKQ.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(37986), t7DD3GDAkQ.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38038), VKIDuFVxad.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38038), VKIDuFVxad.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38106), UaLDsKDCwa.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38154), UcfDf5gGKH.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38212), NrbwBWcQJC8Fq7JFt48(eHqOhWc4CL.Year.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29516)), eHqOhWc4CL.Month.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29524)), eHqOhWc4CL.Day.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29524))), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256), xNLDqwMDkH.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256), xNLDqwMDkH.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38330), S8GOW9WmPX.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38416), t6GDwpbRkU.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38416), t6GDwpbRkU.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38478), dIkDmebeGj.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38550), hv3D7wHD4f.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38630), fTjDt441kB.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38680), cMrDMrrfJV.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38734), RIWDlVWNOb.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38784), aTNDKZJavZ.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38834), XbbDFCXedY.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38784), aTNDKZJavZ.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38834), XbbDFCXedY.ToString(), "");
                 // Uses the same three-part date layout as the earlier dates but takes it from a
                 // different DateTime field.
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38898), NrbwBWcQJC8Fq7JFt48(E9UDGJv6Rg.Year.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29516)), E9UDGJv6Rg.Month.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29524)), E9UDGJv6Rg.Day.ToString(da8dlKupEfgP1XXOpJ.lHMSPqtidu(29524))), "");
                 Dd3bfdc25yrXFeQwgj4(uZtIK6c5qXuuP26Lvsj(result), section);
 
-                section = new o1aFHjXkCD9Jx15xeU.Eo7PT5CocTprv4Twdkb(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38948));
+                section = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(38948));
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(38966), T0sDbWpyKS.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(39000), eoNDAxGt4E.ToString(), "");
-                section.kX3bduJSw8(da8dlKupEfgP1XXOpJ.lHMSPqtidu(39042), Tt8DnwW1yG.ToString(), "");
+                section.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(39042), Tt8DnwW1yG.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(39092), QbbDCgB4PN.ToString(), "");
                 nLDRpBctAMkfJhFtc3h(section, da8dlKupEfgP1XXOpJ.lHMSPqtidu(39132), Pj5DXFv8ji.ToString(), "");
                 // Written with an empty value, so the key is always present even though it carries

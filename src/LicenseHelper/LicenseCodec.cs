@@ -14,9 +14,9 @@ namespace LicenseHelper
 		/// added in a fixed order: the processor first, then the second and third queries.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static LicenseCodec.HardwareInfo CollectHardwareInfo()
+		internal static KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc CollectHardwareInfo()
 		{
-			LicenseCodec.HardwareInfo hardwareInfo = new LicenseCodec.HardwareInfo();
+			KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc hardwareInfo = new KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
 			try
 			{
 				ManagementClass managementClass = new ManagementClass("Win32_Processor");
@@ -26,36 +26,36 @@ namespace LicenseHelper
 					while (managementObjectEnumerator.MoveNext())
 					{
 						ManagementObject managementObject;
-						LicenseCodec.HardwareComponent component;
+						Security.Rsa.RsaInterop.ConfigSection component;
 						// A null property is stored as an empty string, so every component always
 						// carries each property name even when the system reports no value.
 						if ((managementObject = ((ManagementObject)managementObjectEnumerator.Current)).Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
 						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value != null)
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
 						}
 						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value != null)
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), "", "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), "", "");
 						}
-						hardwareInfo.GetComponents().Add(component);
+						hardwareInfo.GetSections().Add(component);
 						// Only the first instance is used. On a machine with several processors,
 						// any later one is ignored.
 						break;
@@ -74,18 +74,18 @@ namespace LicenseHelper
 					while (managementObjectEnumerator2.MoveNext())
 					{
 						ManagementObject managementObject2 = (ManagementObject)managementObjectEnumerator2.Current;
-						LicenseCodec.HardwareComponent component;
+						Security.Rsa.RsaInterop.ConfigSection component;
 						if (managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
-						hardwareInfo.GetComponents().Add(component);
+						hardwareInfo.GetSections().Add(component);
 						// As with the processor, only the first instance returned is kept.
 						break;
 					}
@@ -103,32 +103,32 @@ namespace LicenseHelper
 					while (managementObjectEnumerator3.MoveNext())
 					{
 						ManagementObject managementObject3 = (ManagementObject)managementObjectEnumerator3.Current;
-						LicenseCodec.HardwareComponent component = new LicenseCodec.HardwareComponent(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
+						Security.Rsa.RsaInterop.ConfigSection component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
 						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
 						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value != null)
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
 						}
 						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value != null)
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
 						}
 						else
 						{
-							component.SetProperty(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), "", "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), "", "");
 						}
-						hardwareInfo.GetComponents().Add(component);
+						hardwareInfo.GetSections().Add(component);
 						// Only the first instance is kept. If none is returned, this component is
 						// absent from the result.
 						break;

@@ -125,7 +125,7 @@ namespace Security.Rsa
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			private byte[] PadToLength(byte[] data, int length)
+			internal static byte[] PadToLength(byte[] data, int length)
 			{
 				int dataLength = data.Length;
 				if (dataLength >= length)
@@ -143,7 +143,7 @@ namespace Security.Rsa
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			private bool ReadKeyValue(XmlReader reader, string name, string expectedName, ref BigNumber value)
+			internal static bool ReadKeyValue(XmlReader reader, string name, string expectedName, ref BigNumber value)
 			{
 				if (CompareStrings(name, expectedName, true) != 0)
 				{

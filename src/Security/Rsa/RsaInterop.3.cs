@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
+using OrderedDictionary = KqfWvB8lroiEAVZRmj.LicenseSerializer.Dictionary;
 
 namespace Security.Rsa
 {
@@ -74,7 +75,7 @@ namespace Security.Rsa
 			{
 				// The index counts comment and blank-line entries too. An out-of-range index
 				// throws.
-				return (ConfigValue)rikbopkQsf.GetByIndex(index);
+				return (ConfigValue)rikbopkQsf[index];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +87,7 @@ namespace Security.Rsa
 				// holds only real keys in the order they were first set.
 				for (int i = 0; i < rikbopkQsf.Count; i++)
 				{
-					configValue = (ConfigValue)rikbopkQsf.GetByIndex(i);
+					configValue = (ConfigValue)rikbopkQsf[i];
 					if (configValue.Kind == ValueKind.Entry)
 					{
 						arrayList.Add(configValue.Name);
@@ -180,7 +181,7 @@ namespace Security.Rsa
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return (ConfigSection)sections.GetByIndex(index);
+					return (ConfigSection)sections[index];
 				}
 			}
 
@@ -256,7 +257,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public IEnumerator GetEnumerator()
 			{
-				return (IEnumerator)sections.CreateEnumerator();
+				return (IEnumerator)sections.GetEnumerator();
 			}
 		}
 
@@ -269,7 +270,7 @@ namespace Security.Rsa
 			private char quoteChar;
 			private TextWriter writer;
 			private string text;
-			private StringBuilder indentBuilder;
+			private StringBuilder indentBuilder = new StringBuilder();
 			private Stream stream;
 			private bool ownsStream;
 

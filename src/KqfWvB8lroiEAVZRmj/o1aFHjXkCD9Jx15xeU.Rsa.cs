@@ -1,0 +1,152 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Xml;
+using Security.Rsa;
+
+namespace KqfWvB8lroiEAVZRmj
+{
+    internal sealed partial class o1aFHjXkCD9Jx15xeU
+    {
+        /// <summary>
+        /// The helpers aaNk2DS3X07WjkTanj calls; each hands on to RsaInterop.ManagedRsa's.
+        /// </summary>
+        internal partial class aaNk2DS3X07WjkTanj
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private bool a7nsh06ohO(XmlReader reader, string name, string expectedName, ref RsaInterop.BigNumber value)
+            {
+                return RsaInterop.ManagedRsa.ReadKeyValue(reader, name, expectedName, ref value);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private byte[] gexsrln9HM(byte[] data, int length)
+            {
+                return RsaInterop.ManagedRsa.PadToLength(data, length);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static XmlNodeType rbWfpTGWSB2VKwXbrqD(object reader)
+            {
+                return RsaInterop.ManagedRsa.MoveToXmlContent(reader);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object ukEqwRGztMVoR8q4TCV(object reader)
+            {
+                return RsaInterop.ManagedRsa.GetXmlName(reader);
+            }
+
+            /// <summary>
+            /// Steps into an element that holds no key part, such as the root.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void iGMreDdb3MLtSgFBhqI(object reader)
+            {
+                ((XmlReader)reader).ReadStartElement();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool CWAEQyd4aaMMy2rC2Zo(object first, object second)
+            {
+                return RsaInterop.ManagedRsa.IsSameReference(first, second);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object cX460Adont891i0iNMX(object number)
+            {
+                return RsaInterop.ManagedRsa.GetBigNumberBytes(number);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool Fxt2tPdUNaSlUIwhhaj(object first, object second)
+            {
+                return RsaInterop.ManagedRsa.IsGreaterOrEqual(first, second);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object gTJJoNdlCdNdSYkFrCE(object number, object exponent, object modulus)
+            {
+                return RsaInterop.ManagedRsa.ModPow(number, exponent, modulus);
+            }
+        }
+
+        /// <summary>
+        /// Arithmetic modulo one number.
+        /// </summary>
+        internal sealed class oS7QIuyCG4XmSGx4Pn
+        {
+            private RsaInterop.BigNumber modulus;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public oS7QIuyCG4XmSGx4Pn(RsaInterop.BigNumber modulus)
+            {
+                this.modulus = modulus;
+            }
+
+            /// <summary>
+            /// (first - second) modulo the modulus, never negative.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public RsaInterop.BigNumber fNtfnZ58IW(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
+            {
+                first = first % modulus;
+                second = second % modulus;
+                if (first >= second)
+                    return first - second;
+                return modulus - (second - first);
+            }
+        }
+
+        private sealed partial class c9alSX9AHLRhRoQXs0
+        {
+            /// <summary>
+            /// The inverse of e modulo a one-word modulus, by the same extended Euclid.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static RsaInterop.BigNumber QcSf00SneJ(RsaInterop.BigNumber e, uint modulus)
+            {
+                long previous = 0, current = 1;
+                long dividend = modulus, divisor = e % modulus;
+                while (divisor != 0)
+                {
+                    long quotient = dividend / divisor;
+                    long next = previous - quotient * current;
+                    previous = current;
+                    current = next;
+                    next = dividend - quotient * divisor;
+                    dividend = divisor;
+                    divisor = next;
+                }
+                if (dividend != 1)
+                    throw new ArithmeticException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30226));
+                return (ulong)((previous % modulus + modulus) % modulus);
+            }
+
+            /// <summary>
+            /// The quotient and the remainder.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static RsaInterop.BigNumber[] rhLfy4o4um(RsaInterop.BigNumber dividend, RsaInterop.BigNumber divisor)
+            {
+                return new RsaInterop.BigNumber[] { dividend / divisor, dividend % divisor };
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static uint DtNf1OtfEr(RsaInterop.BigNumber e, uint modulus)
+            {
+                return e % modulus;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static RsaInterop.DigitHolder zQIfmUwZ7Q(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
+            {
+                return RsaInterop.BigNumber.Compare(first, second);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void yTbaXaO4lxR6MulhC7Y(object instance)
+            {
+            }
+        }
+    }
+}
