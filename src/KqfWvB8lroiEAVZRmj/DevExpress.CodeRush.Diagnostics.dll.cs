@@ -79,19 +79,19 @@ namespace KqfWvB8lroiEAVZRmj
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object t1GZCLGfKcpyBUvDg7P(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.tQmvT4of3P(first, second, third, fourth); }
+            { return o1aFHjXkCD9Jx15xeU.BuildHardwareKey(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object A4AUUTGCA50dTfdPehh(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.GaOvmUNcEB(first, second, third, fourth); }
+            { return o1aFHjXkCD9Jx15xeU.BuildSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object tpnyB9G0Z4m85DLm3F0(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.nXkvjQYUjR(first, second, third, fourth); }
+            { return o1aFHjXkCD9Jx15xeU.BuildSequenceB(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object PTuSeAGqTuoLEpC07mX(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.aCRv7WN9AF(first, second, third, fourth); }
+            { return o1aFHjXkCD9Jx15xeU.BuildHashedSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void tt6nkHGFsvWK0sWOHIa()

@@ -82,7 +82,7 @@ namespace KqfWvB8lroiEAVZRmj {
             }
             MemoryStream ms = new MemoryStream();
             StreamWriter sw = new StreamWriter(ms);
-            XmlSerializer.yeC4Z3uYBZ(sw);
+            XmlSerializer.Save(sw);
             return ms.ToArray();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
