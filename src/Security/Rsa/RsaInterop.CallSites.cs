@@ -1,4 +1,5 @@
 using System;using System.Linq;using System.Text;
+using static KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh;
 namespace Security.Rsa {
 internal sealed partial class RsaInterop{
 internal sealed partial class CallSites{

@@ -1,0 +1,40 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using KqfWvB8lroiEAVZRmj;
+using LicenseHelper.Helpers;
+
+namespace LicenseHelper
+{
+	/// <summary>
+	/// Readable copy of the K-tree's codec (o1aFHjXkCD9Jx15xeU): its members hand on to that one.
+	/// </summary>
+	internal sealed partial class LicenseCodec
+	{
+		/// <summary>
+		/// The machine key: the digest of the machine code.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte[] GetMachineKey()
+		{
+			return o1aFHjXkCD9Jx15xeU.RgSvC149fY(o1aFHjXkCD9Jx15xeU.lciWo93GEHaYLeR5DY.LNQs0oLxxb());
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte[] Decrypt(MemoryStream data, bool useManagedKey)
+		{
+			return new o1aFHjXkCD9Jx15xeU().c1ovqJ3dmW(data, useManagedKey);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte[] Decrypt(MemoryStream data, byte[] key, bool search)
+		{
+			return new XmlEncryptionHelper().DecryptData(data, key, search);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public byte[] Transform(MemoryStream data, bool useManagedKey)
+		{
+			return new o1aFHjXkCD9Jx15xeU().wA7vSm7dgv(data, useManagedKey);
+		}
+	}
+}
