@@ -35,7 +35,7 @@ namespace KqfWvB8lroiEAVZRmj
             private bool commentAfterKey = true;
             private bool lineContinuation;
             private char[] assignDelimiters = { '=' };
-            private char[] commentDelimiters = { ';', '#' };
+            private char[] commentDelimiters = { ';' };
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public ssomfqCWmt2pQJJJHVv(TextReader reader)
