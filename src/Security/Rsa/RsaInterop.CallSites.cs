@@ -1,4 +1,5 @@
 using System;using System.Linq;using System.Text;
+using static KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh;
 namespace Security.Rsa {
 internal sealed partial class RsaInterop{
 internal sealed partial class CallSites{
@@ -9,7 +10,7 @@ try {
 // Values starting with '<' are kept as they are. A null value throws at Replace below, and the
 // catch returns it unchanged, as it does on any failure.
 if(value!=null&&BEJBvecynZy43aQGLia(value)>0&&CharAt(value,0)=='<'){result=value;}
-else if(IsRooted(sKPlHJc1SFtX5LuCCNn(value.Replace(Resources.Current.lHMSPqtidu(39818),""),Resources.Current.lHMSPqtidu(39824),""))){result=value;}
+else if(IsRooted(sKPlHJc1SFtX5LuCCNn(value.Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39818),""),je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39824),""))){result=value;}
 else{result=(string)ConcatObjects(GetDirectory(basePath),(object)'\\',value);}
 }catch{result=value;}
 return result;}
