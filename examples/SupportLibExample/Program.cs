@@ -1,36 +1,61 @@
-// Короткий пример SupportLib: вход пользователя через UserOperations, как его выполняет
-// MainSupportControl (логин в нижнем регистре, пароль - его хеш).
-// Запуск: mono SupportLibExample.exe <логин> <пароль>
+// Короткий пример SupportLib: программа-хозяин показывает MainSupportControl в своём окне.
+// Запуск: mono SupportLibExample.exe [demo] [Команда[=аргумент] ...]
+//   demo    - демо-режим: Init(продукт, true); без него - обычный вход: Init(продукт, false).
+//   Команды - команды InstallerService (SetLogin=..., SetPassword=..., StartInstall, UserAuth=...,
+//   UserLogIn=..., UserSignIn, PluginConnected): пример выполняет их через ExecuteCommand, когда окно
+//   открыто, как их прислал бы установщик по именованному каналу (клиент канала Mono не умеет, см. README).
 using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using InstInterface;
 using SupportLib;
+using SupportLib.Services;
 
 namespace SupportLibExample
 {
     public static class Program
     {
-        public static int Main(string[] args)
+        [STAThread]
+        public static void Main(string[] args)
         {
-            if (args.Length != 2)
+            bool demo = args.Contains("demo");
+            ProductDescription product = new ProductDescription
             {
-                Console.WriteLine("Использование: SupportLibExample.exe <логин> <пароль>");
-                return 2;
-            }
-            int result = 1;
-            UserOperations operations = new UserOperations();
-            operations.Init();
-            operations.GetUserDone = (user, err) =>
-            {
-                if (user != null)
-                {
-                    Console.WriteLine("Вход выполнен: " + user.Login);
-                    result = 0;
-                }
-                else
-                    Console.WriteLine("Вход отклонён: {0} ({1})", err.ToMessage(), err);
+                Name = "ExampleProduct",
+                Manufacturer = Global.Properties.Settings.Default.Url,
+                TypeID = "1",
+                Version = "1.0",
+                Locale = "ru"
             };
-            Console.WriteLine("Лицензионный сервер: " + Global.Properties.Settings.Default.LicenseServerUrl);
-            operations.GetUser(args[0].Trim().ToLower(), args[1].HashString());
-            return result;
+
+            Application.EnableVisualStyles();
+            // Служба команд установщика: хозяин открывает её при запуске и закрывает при выходе
+            InstallerService.Instance.Init();
+
+            Form form = new Form();
+            form.Text = "SupportLibExample";
+            form.ClientSize = new Size(460, 360);
+            MainSupportControl support = new MainSupportControl();
+            support.Dock = DockStyle.Fill;
+            support.HidgenPath = Path.Combine(Application.StartupPath, "HardwareIDGeneratorApp.exe");
+            support.HeaderText = (demo ? "Демо-доступ: " : "Вход: ") + product.Name + " " + product.Version;
+            support.LicenseReceived = () => MessageBox.Show(string.Format("Лицензия \"{0}\" для {1}: {2} байт",
+                support.ProductLicense.Name, support.CurrentProduct.Name, support.ProductLicense.Content.Length), form.Text);
+            form.Controls.Add(support);
+            form.Shown += (sender, e) =>
+            {
+                support.Init(product, demo);
+                foreach (string command in args.Where(a => a != "demo"))
+                {
+                    string[] parts = command.Split(new[] { '=' }, 2);
+                    InstallerService.Instance.ExecuteCommand(parts[0], parts.Length > 1 ? parts[1] : null);
+                }
+            };
+            Application.Run(form);
+
+            InstallerService.Instance.Close();
         }
     }
 }
