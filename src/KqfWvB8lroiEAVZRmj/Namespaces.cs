@@ -1,5 +1,5 @@
 // The namespaces that o1aFHjXkCD9Jx15xeU.10.cs imports. Nothing in that file uses a type from
-// them, so they are declared here empty; DevExpress.XtraEditors is the DevExpress stand-in's.
+// them, so they are declared here empty (DevExpress.XtraEditors is the DevExpress stand-in's).
 namespace ns0 { }
 namespace ns2 { }
 namespace ns3 { }
@@ -12,4 +12,3 @@ namespace ns12 { }
 namespace ns13 { }
 namespace ns15 { }
 namespace ns16 { }
-namespace DevExpress.XtraEditors { }

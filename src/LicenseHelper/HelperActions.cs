@@ -9,7 +9,8 @@ using Global.SpecialForms;
 using Global;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
-using InstInterface.UserAgent_Network_Files;
+using Utils = SupportLib.Utils;
+using InstallerActions = InstInterface.InstallerActions;
 
 namespace LicenseHelper
 {

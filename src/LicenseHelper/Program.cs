@@ -23,19 +23,25 @@ namespace LicenseHelper
         [STAThread]
         static void Main()
         {
-            List<String> args = null;
-
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Runs before the exception handlers are attached, so a validation failure here is not
             // written to the shared log.
             LicenseManager.Validate(typeof(Program));
+            // Element 0 is the executable path; the matchers below only look for a prefix, so it
+            // is harmless as long as no switch is a prefix of that path.
+            Run(Environment.GetCommandLineArgs().ToList());
+        }
+
+        /// <summary>
+        /// Работа программы после проверки лицензии: журнал и ключи командной строки.
+        /// </summary>
+        [MethodImplAttribute(MethodImplOptions.NoInlining)]
+        internal static void Run(List<String> args)
+        {
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(OnUnhandledException);
             Application.ThreadException += new ThreadExceptionEventHandler(OnThreadException);
 
-            // Element 0 is the executable path; the matchers below only look for a prefix, so it
-            // is harmless as long as no switch is a prefix of that path.
-            args = Environment.GetCommandLineArgs().ToList();
             InstInterface.Logger.ProcessId = Process.GetCurrentProcess().Id;
             InstInterface.Logger.Write("Запущен процесс " + InstInterface.Logger.ProcessId);
 
