@@ -39,9 +39,9 @@ namespace InstInterface.InstallerActions
 
                 foreach (string file in files)
                 {
-                    string source = Path.Combine(hostDir, file);
-                    if (string.IsNullOrEmpty(file) || !File.Exists(source))
+                    if (string.IsNullOrEmpty(file) || !File.Exists(Path.Combine(hostDir, file)))
                         continue;
+                    string source = Path.Combine(hostDir, file);
                     File.Copy(source, Path.Combine(targetDir, file), true);
                     createdFiles.Add(Path.Combine(targetDir, file));
                 }
