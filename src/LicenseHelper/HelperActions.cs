@@ -167,7 +167,7 @@ namespace LicenseHelper
         {
             User user = new User();
             user.Login = login;
-            // The plain password is sent as PasswordHash; hashing is done on the server.
+            // The password's hash, as stored in the registry, is sent as PasswordHash.
             user.PasswordHash = password; //! хеширование выполняется в сервере
             //3) Проверка состояния пакетов лицензий
             List<SaleDescription> sales = userArea.GetSalesForUser(user.Login, user.PasswordHash, product, out errCode);

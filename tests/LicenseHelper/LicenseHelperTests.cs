@@ -47,8 +47,11 @@ namespace Tests.LicenseHelper
             }
         }
 
-        /// <summary>Runs the action on a window thread; every window it opens is noted and closed.</summary>
-        private static List<string> Windows(Action action)
+        /// <summary>
+        /// Runs the action on a window thread; every window it opens is noted and closed, unless
+        /// <paramref name="answer"/> answers it (returns true).
+        /// </summary>
+        private static List<string> Windows(Action action, Func<Form, bool> answer = null)
         {
             var shown = new List<string>();
             Exception failure = null;
@@ -60,7 +63,7 @@ namespace Tests.LicenseHelper
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
                         shown.Add(form.GetType().Name);
-                        form.Close();
+                        if (answer == null || !answer(form)) form.Close();
                     }
                 };
                 timer.Start();
@@ -102,12 +105,24 @@ namespace Tests.LicenseHelper
         {
             Register("lhtestproduct");
             Global.UserAuthInfo.StoreAuthInfoToRegistry(Maker, "user@example.com", "secret");
-            bool result = true;
+            bool result = true, typed = false;
 
-            List<string> shown = Windows(() => result = HelperActions.ActivateHardwareAndReloadLicenses("lhtestproduct"));
+            // The first window is answered with a new password and OK; the server refuses it too,
+            // so the window comes back and is closed.
+            List<string> shown = Windows(() => result = HelperActions.ActivateHardwareAndReloadLicenses("lhtestproduct"), form =>
+            {
+                if (typed || !(form is UserAuth.GetAuthCredentials)) return false;
+                foreach (string box in new[] { "loginTextBox", "passwordTextBox" })
+                    ((TextBox)form.GetType().GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "typed";
+                form.AcceptButton.PerformClick();
+                return typed = true;
+            });
 
             Assert.False(result);
-            Assert.Contains("GetAuthCredentials", shown);
+            Assert.Equal(2, shown.Count(name => name == "GetAuthCredentials"));
+            Global.UserAuthInfo.GetAuthInfoFromRegistry(Maker, out string login, out string password);
+            Assert.Equal("typed", login);
+            Assert.Equal(Utils.HashString("typed"), password);
             Assert.True(Utils.GetLastLicenseHelperStart(Maker, "lhtestproduct") > DateTime.Now.AddMinutes(-1));
         }
 

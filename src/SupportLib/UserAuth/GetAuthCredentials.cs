@@ -2,13 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Global;
+using SupportLib;
 
 // Пространство имён UserAuth (не Global.UserAuth): вызывающий пишет UserAuth.GetAuthCredentials при using Global;
 namespace UserAuth
 {
     /// <summary>
-    /// Запрос логина и пароля пользователя. По "OK" они сохраняются в реестре
-    /// (UserAuthInfo, производитель - настройка Url), откуда их читает вызывающий.
+    /// Запрос логина и пароля пользователя. По "OK" логин и хеш пароля (как при входе в MainSupportControl)
+    /// сохраняются в реестре (UserAuthInfo, производитель - настройка Url), откуда их читает вызывающий.
     /// </summary>
     public class GetAuthCredentials : Form
     {
@@ -57,7 +58,7 @@ namespace UserAuth
 
         private void OnOkClick(object sender, EventArgs e)
         {
-            UserAuthInfo.StoreAuthInfoToRegistry(Global.Properties.Settings.Default.Url, loginTextBox.Text, passwordTextBox.Text);
+            UserAuthInfo.StoreAuthInfoToRegistry(Global.Properties.Settings.Default.Url, loginTextBox.Text, passwordTextBox.Text.HashString());
             DialogResult = DialogResult.OK;
         }
     }
