@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using InstHost;
 using InstInterface;
 using InstInterface.InstallerActions;
@@ -72,8 +74,16 @@ namespace Tests.InstInterface
             Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(saved));
             Assert.Equal(1, customRuns);
 
-            composite.Undo();
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try { composite.Undo(); }
+            finally { Console.SetOut(console); }
 
+            // Every percent the rollback reports stays within 0-100, also for the one copied file.
+            Assert.Contains("Удаление файлов: conf.txt", output.ToString());
+            Assert.All(Regex.Matches(output.ToString(), @"^\[\s*(-?\d+)%\]", RegexOptions.Multiline).Cast<Match>(),
+                match => Assert.InRange(int.Parse(match.Groups[1].Value), 0, 100));
             // The copy is removed before the backup moves back, so the old file returns.
             Assert.Equal("old", File.ReadAllText(conf));
             Assert.False(File.Exists(saved));

@@ -242,8 +242,11 @@ namespace InstInterface.InstallerActions
                     Logger.Write("Ошибка удаления файла. " + this.Name + ": " + ex.Message, Logger.MessageStatus.Error);
                 }
                 // Progress runs backwards from EndPercent down to StartPercent as files are
-                // deleted. With Start 10, End 50 and 5 files, i=0 gives 50 and i=4 gives 10.
-                currentProgress = (int)(StartPercent + ((double)((EndPercent - StartPercent) * (filesInfo.Count - 1 - i)) / (double)(filesInfo.Count - 1)));
+                // deleted. With Start 10, End 50 and 5 files, i=0 gives 50 and i=4 gives 10. A single
+                // file reports StartPercent directly, which avoids dividing by zero.
+                currentProgress = filesInfo.Count > 1
+                    ? (int)(StartPercent + ((double)((EndPercent - StartPercent) * (filesInfo.Count - 1 - i)) / (double)(filesInfo.Count - 1)))
+                    : StartPercent;
                 Processor.ReportProgress("Удаление файлов: " + Path.GetFileName(filesInfo[i].FullName), this.currentProgress);
             }
 
