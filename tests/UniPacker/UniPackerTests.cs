@@ -64,6 +64,11 @@ namespace Tests.UniPacker
             Assert.True(result.IsSigned);
             Assert.False(result.IsCryptoError);
             Assert.Equal(data, result.ResultBytes);
+
+            // без ключа отправителя подпись проверяется открытым ключом из пакета
+            var embedded = new RsaSimplePacker(B[0]).UnPack(packed.ResultBytes);
+            Assert.True(embedded.IsSigned);
+            Assert.Equal(data, embedded.ResultBytes);
         }
 
         // J22

@@ -108,6 +108,9 @@ namespace CyneRex.UniPacker {
                     if (senderKey != null) {
                         decryptor.FromXmlString(senderKey);
                     }
+                    else {
+                        decryptor.ImportParameters(new RSAParameters { Modulus = modulus, Exponent = exponent });
+                    }
 
                     using (var sha1 = new SHA1CryptoServiceProvider()) {
                         packerResult.IsSigned = decryptor.VerifyData(xDataBytes, sha1, signature);

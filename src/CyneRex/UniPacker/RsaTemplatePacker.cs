@@ -333,13 +333,13 @@ namespace CyneRex.UniPacker
                 buffer.RemoveRange(0, 256);
 
                 r.IsSigned = VerifyRSA(_signerProvider, buffer.ToArray(), cont_256.ToArray());
-                ICryptoTransform encryptor = sa.CreateDecryptor(sa.Key, sa.IV);
-
-                var aesBytes = new MemoryStream(buffer.ToArray());
-                var stream = new CryptoStream(aesBytes, encryptor, CryptoStreamMode.Read);
-                var streamReader = new StreamReader(stream);
-
-                r.DecriptionResult = streamReader.ReadToEnd();
+                using (ICryptoTransform encryptor = sa.CreateDecryptor(sa.Key, sa.IV))
+                using (var aesBytes = new MemoryStream(buffer.ToArray()))
+                using (var stream = new CryptoStream(aesBytes, encryptor, CryptoStreamMode.Read))
+                using (var streamReader = new StreamReader(stream))
+                {
+                    r.DecriptionResult = streamReader.ReadToEnd();
+                }
             }
             catch (Exception exp)
             {
