@@ -103,7 +103,7 @@ namespace InstInterface
         
         }
 
-        protected virtual void InitActions()
+        protected virtual bool InitActions()
         {
             // Only actions are cleared. Shortcuts are appended on every Install or Update run, so
             // calling this twice adds them twice.
@@ -125,7 +125,9 @@ namespace InstInterface
                     var get_file_list_action = new GetFileListAction();
                     get_file_list_action.Product = this;
                     get_file_list_action.Processor = InstructionProcessor;
-                    get_file_list_action.Do();
+                    // A failed lookup has reported its error, and the update stops there.
+                    if (!get_file_list_action.Do())
+                        return false;
 
                     InstructionProcessor.InstallPath = get_file_list_action.InstallDir;
 
@@ -133,6 +135,7 @@ namespace InstInterface
                     shortcuts.AddRange(GetShortcuts());
                     break;
             }
+            return true;
         }
 
         /// <summary>
@@ -142,7 +145,8 @@ namespace InstInterface
         {            
             InstructionProcessor.ReportProgress(Localization.InitInst, 0);
 
-            InitActions();
+            if (!InitActions())
+                return;
 
             actionNumber = 0;
 
@@ -203,10 +207,9 @@ namespace InstInterface
 
                     int waitSeconds = 0;
 
-                    // Polls once a second. After about 61 seconds the thread is aborted and the
-                    // timeout is reported. A thread that is blocked or sleeping is not in the
-                    // Running state, so the loop can stop waiting early and leave it running.
-                    while (postActionsThread.ThreadState == ThreadState.Running)
+                    // Polls once a second while the thread lives, also while it sleeps or waits.
+                    // After about 61 seconds the thread is aborted and the timeout is reported.
+                    while (postActionsThread.IsAlive)
                     {
                         Thread.Sleep(1000);
                         waitSeconds++;

@@ -18,7 +18,7 @@ namespace InstInterface
             var values = sourceKey.GetValueNames();
             foreach (var valueName in values)
             {
-                object value = sourceKey.GetValue(valueName);
+                object value = sourceKey.GetValue(valueName, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 RegistryValueKind kind = sourceKey.GetValueKind(valueName);
                 resultDump.Values.Add(new RegValueDump { Name = valueName, Kind = kind, Value = value });
 
@@ -28,10 +28,10 @@ namespace InstInterface
             for (int i = 0; i < names.Length; i++)
             {
                 var keyName = names[i];
-                // Subkeys are opened read-only and not disposed here; the walk is depth-first and
+                // Subkeys are opened read-only and closed once dumped; the walk is depth-first and
                 // recursion depth matches tree depth.
-                RegistryKey subKey = sourceKey.OpenSubKey(keyName);
-                resultDump.SubKeys.Add(DumpKey(subKey));
+                using (RegistryKey subKey = sourceKey.OpenSubKey(keyName))
+                    resultDump.SubKeys.Add(DumpKey(subKey));
 
             }
 
@@ -69,8 +69,8 @@ namespace InstInterface
             foreach (var item in dump.SubKeys)
             {
                 // Subkeys restore from their own full names, so the returned handle is for the top
-                // key only.
-                RestoreKey(item);
+                // key only; a subkey's own handle is closed here.
+                RestoreKey(item).Close();
             }
 
 

@@ -55,22 +55,26 @@ namespace Tests.InstInterface
         public void CompositeStepsRunInOrderAndUndoInReverse()
         {
             string conf = Write("app/conf.txt", "old");
+            string kept = Write("app/kept.txt", "old");
             Write("src/conf.txt", "new");
+            Write("src/sub/deep/f.txt", "nested");
             string saved = Path.Combine(dir, "app", "saved.bin");
             int customRuns = 0;
             var composite = new CompositeAction { Processor = processor, StartPercent = 0, EndPercent = 100 };
             composite.Actions.AddRange(new InstallerAction[]
             {
-                new BackupFilesAction { StartPercent = 0, BackupDirectory = Path.Combine(dir, "backup"), SourcePathList = new List<FileSystemInfo> { new FileInfo(conf) } },
+                new BackupFilesAction { StartPercent = 0, BackupDirectory = Path.Combine(dir, "backup"), SourcePathList = new List<FileSystemInfo> { new FileInfo(conf), new FileInfo(kept) } },
                 new CopyFilesAction { StartPercent = 20, SourceDir = Path.Combine(dir, "src"), TargetDir = Path.Combine(dir, "app"), RelativePathList = new List<FileSystemInfo> { new FileInfo("conf.txt") }, RelativeMissList = new List<FileSystemInfo>() },
+                new CopyFilesAction { StartPercent = 30, SourceDir = Path.Combine(dir, "src"), TargetDir = Path.Combine(dir, "app"), RelativePathList = new List<FileSystemInfo> { new DirectoryInfo("sub"), new DirectoryInfo("sub/deep"), new FileInfo("sub/deep/f.txt") }, RelativeMissList = new List<FileSystemInfo>() },
                 new SaveFileAction { StartPercent = 40, SavePath = saved, FileContent = new byte[] { 7 } },
-                new CustomAction { StartPercent = 50, CustomName = "custom", DoFunc = () => ++customRuns > 0 },
+                new CustomAction { StartPercent = 50, CustomName = "custom", DoFunc = () => { File.WriteAllText(kept, "new"); return ++customRuns > 0; } },
                 new KillProcessesAction { StartPercent = 60, WorkingDirectory = dir },
                 new DebugErrorAction { StartPercent = 90 }
             });
 
             Assert.False(composite.Do());
             Assert.Equal("new", File.ReadAllText(conf));
+            Assert.Equal("nested", File.ReadAllText(Path.Combine(dir, "app", "sub", "deep", "f.txt")));
             Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(saved));
             Assert.Equal(1, customRuns);
 
@@ -84,8 +88,11 @@ namespace Tests.InstInterface
             Assert.Contains("Удаление файлов: conf.txt", output.ToString());
             Assert.All(Regex.Matches(output.ToString(), @"^\[\s*(-?\d+)%\]", RegexOptions.Multiline).Cast<Match>(),
                 match => Assert.InRange(int.Parse(match.Groups[1].Value), 0, 100));
-            // The copy is removed before the backup moves back, so the old file returns.
+            // The copy is removed before the backup moves back, so the old file returns; a file the
+            // install overwrote in place is replaced by its backup.
             Assert.Equal("old", File.ReadAllText(conf));
+            Assert.Equal("old", File.ReadAllText(kept));
+            Assert.False(Directory.Exists(Path.Combine(dir, "app", "sub")));
             Assert.False(File.Exists(saved));
         }
 
@@ -145,9 +152,11 @@ namespace Tests.InstInterface
             Environment.SetEnvironmentVariable("ProgramFiles(x86)", dir);
             try
             {
-                Directory.CreateDirectory(Path.Combine(dir, "ES3"));
                 Write("lib/x.dll", "dll");
                 var action = new RegisterDllAction { Processor = processor, LibDirectory = Path.Combine(dir, "lib") + Path.DirectorySeparatorChar, LibName = "x.dll" };
+                // Without the ES3 folder the copy fails and is reported.
+                Assert.False(action.Do());
+                Directory.CreateDirectory(Path.Combine(dir, "ES3"));
 
                 Assert.False(action.Do());
                 Assert.True(File.Exists(Path.Combine(dir, "ES3", "x.dll")));
@@ -181,6 +190,7 @@ namespace Tests.InstInterface
             {
                 key.SetValue("text", "a");
                 key.SetValue("number", 5, RegistryValueKind.DWord);
+                key.SetValue("expand", "%PATH%\\x", RegistryValueKind.ExpandString);
                 key.CreateSubKey("child").SetValue("inner", "b");
                 dump = RegistryUtilities.DumpKey(key);
             }
@@ -192,6 +202,7 @@ namespace Tests.InstInterface
             {
                 Assert.Equal("a", key.GetValue("text"));
                 Assert.Equal(RegistryValueKind.DWord, key.GetValueKind("number"));
+                Assert.Equal("%PATH%\\x", key.GetValue("expand", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
                 Assert.Equal("b", key.OpenSubKey("child").GetValue("inner"));
             }
             Registry.CurrentUser.DeleteSubKeyTree(path);

@@ -81,6 +81,12 @@ namespace Tests.InstInterface
         [Fact]
         public void UpdateFindsTheInstallFolderFirst()
         {
+            // Before an install the lookup fails and the update stops there.
+            var notInstalled = new ConsoleProcessor { InstallPath = "elsewhere" };
+            new ExampleProductInstruction { InstructionProcessor = notInstalled, Status = ProductInstructionStatusEnum.Update }.DoActions();
+            Assert.False(notInstalled.Succeeded);
+            Assert.Equal("elsewhere", notInstalled.InstallPath);
+
             Assert.True(Host(false));
             var processor = new ConsoleProcessor { InstallPath = "elsewhere" };
             var update = new ExampleProductInstruction { InstructionProcessor = processor, Status = ProductInstructionStatusEnum.Update };
@@ -102,8 +108,19 @@ namespace Tests.InstInterface
         }
 
         [Fact]
-        public void EntryOutsideTheTargetFolderStopsExtraction()
+        public void StreamedEntryIsExtractedAndOneOutsideTheTargetFolderStopsExtraction()
         {
+            // A zip written to a stream that cannot seek keeps each entry's sizes after its data.
+            var streamed = new UnseekableStream();
+            using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(streamed))
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("ok.txt"));
+                zip.Write(new byte[] { 1 }, 0, 1);
+            }
+            File.WriteAllBytes(Path.Combine(root, "streamed.zip"), streamed.ToArray());
+            Assert.True(new ExtractFilesAction { ArchivePath = Path.Combine(root, "streamed.zip"), TargetDir = Path.Combine(root, "target") }.Do());
+            Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(root, "target", "ok.txt")));
+
             string archive = Path.Combine(root, "evil.zip");
             using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(archive)))
             {
@@ -114,6 +131,11 @@ namespace Tests.InstInterface
 
             Assert.False(extract.Do());
             Assert.False(File.Exists(Path.Combine(root, "evil.txt")));
+        }
+
+        private class UnseekableStream : MemoryStream
+        {
+            public override bool CanSeek => false;
         }
 
         /// <summary>The example product with a last step that always fails.</summary>

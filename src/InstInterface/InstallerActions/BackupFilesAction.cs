@@ -152,9 +152,11 @@ namespace InstInterface.InstallerActions
                         if (!Directory.Exists(dirpath))
                             Directory.CreateDirectory(dirpath);
 
-                        // The file is moved, not copied, so the backup copy is used up. File.Move
-                        // fails if a file already exists at the source path, and the outer catch
-                        // then stops the rest of the rollback.
+                        // The file is moved, not copied, so the backup copy is used up. A file that
+                        // the install left at the source path is replaced, as File.Move does not
+                        // overwrite.
+                        if (File.Exists(history.SourcePath.FullName))
+                            File.Delete(history.SourcePath.FullName);
                         File.Move(history.BackupPath.FullName, history.SourcePath.FullName);
                     }
                 }

@@ -55,9 +55,9 @@ namespace InstInterface.InstallerActions
                     if (!(fi is DirectoryInfo))
                         continue;
 
-                    // Only the folder's Name is appended, so each entry becomes a direct child of
-                    // TargetDir.
-                    string newDir = TargetDir + "\\" + fi.Name;
+                    // The DirectoryInfo is turned into a string, which gives its relative path, so a
+                    // nested folder keeps its place under TargetDir.
+                    string newDir = TargetDir + "\\" + fi;
                     // Existing folders are neither created nor recorded, which keeps them out of
                     // rollback.
                     if (Directory.Exists(newDir))
@@ -72,6 +72,7 @@ namespace InstInterface.InstallerActions
                         this.currentProgress
                     );
                     pathList.Add(new DirectoryInfo(newDir));
+                    currentFileIndex++;
                     #endregion
                 }
 
@@ -111,6 +112,7 @@ namespace InstInterface.InstallerActions
                     // Recording happens only after a successful copy, so rollback deletes only
                     // files this step actually wrote.
                     pathList.Add(new FileInfo(TargetDir + "\\" + fi));
+                    currentFileIndex++;
                 }
 
                 if (WithRenameList != null)

@@ -168,8 +168,9 @@ namespace InstInterface.InstallerActions
             using (FileStream streamWriter = fi.Create()) {
               // The buffer is sized to the entry's declared length, and the loop still reads until
               // the stream returns 0. An entry of declared length 0 gets an empty buffer, so
-              // nothing is written and the file is created empty.
-              var data = new Byte[zis.Length];
+              // nothing is written and the file is created empty. An entry whose sizes follow its
+              // data (a streamed zip) has no declared length yet and is read in 4 KB parts.
+              var data = new Byte[entry.Size >= 0 ? entry.Size : 4096];
               int size;
               while ((size = zis.Read(data, 0, data.Length)) > 0) {
                 streamWriter.Write(data, 0, size);

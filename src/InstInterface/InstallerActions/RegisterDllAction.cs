@@ -49,8 +49,9 @@ namespace InstInterface.InstallerActions
         {
             var files = new List<string>();
             // libName is used as a search pattern, so a wildcard in it would match and delete
-            // several files.
-            files.AddRange(Directory.GetFiles(targetDirectory, libName, SearchOption.TopDirectoryOnly));
+            // several files. A missing target folder then fails the copy below, which reports it.
+            if (Directory.Exists(targetDirectory))
+                files.AddRange(Directory.GetFiles(targetDirectory, libName, SearchOption.TopDirectoryOnly));
             foreach (string file in files)
             {
                 try
@@ -79,7 +80,7 @@ namespace InstInterface.InstallerActions
             ProcStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             ProcStartInfo.FileName = "regsvr32.exe";
             ProcStartInfo.UseShellExecute = false;
-            ProcStartInfo.Arguments = "/s \"" + targetDirectory + libName;
+            ProcStartInfo.Arguments = "/s \"" + targetDirectory + libName + "\"";
 
             Process process = null;
             try
@@ -97,43 +98,47 @@ namespace InstInterface.InstallerActions
                 return false;
             }
 
-            // Polls once a second for up to ten tries, so the tool gets about ten seconds. Even a
-            // fast exit costs at least one second.
-            int Try = 0;
-            while (Try < 10)
+            // The process handle is released on every way out below.
+            using (process)
             {
-                Thread.Sleep(1000);
-                if (process.HasExited)
+                // Polls once a second for up to ten tries, so the tool gets about ten seconds. Even a
+                // fast exit costs at least one second.
+                int Try = 0;
+                while (Try < 10)
                 {
-                    break;
+                    Thread.Sleep(1000);
+                    if (process.HasExited)
+                    {
+                        break;
+                    }
+                    Try++;
                 }
-                Try++;
-            }
 
-            // After the timeout the tool is killed and the step fails, whether or not the kill
-            // succeeded.
-            if (!process.HasExited)
-            {
-                try
+                // After the timeout the tool is killed and the step fails, whether or not the kill
+                // succeeded.
+                if (!process.HasExited)
                 {
-                    process.Kill();
+                    try
+                    {
+                        process.Kill();
+                    }
+                    catch
+                    {
+                    }
+                    Processor.InstallProcessError("Превышено время ожидания регистрации библиотеки");
+                    Logger.WriteE("Ошибка при регистрации библиотеки");
+                    return false;
                 }
-                catch
-                {
-                }
-                Processor.InstallProcessError("Превышено время ожидания регистрации библиотеки");
-                Logger.WriteE("Ошибка при регистрации библиотеки");
-                return false;
-            }
 
-            // regsvr32 reports failure through a nonzero exit code.
-            if (process.ExitCode != 0)
-            {
-                Processor.InstallProcessError("Ошибка при регистрации библиотеки");
-                Logger.WriteE("Регистрация библиотеки завершилась с кодом " + process.ExitCode);
-                return false;
+                // regsvr32 reports failure through a nonzero exit code.
+                if (process.ExitCode != 0)
+                {
+                    Processor.InstallProcessError("Ошибка при регистрации библиотеки");
+                    Logger.WriteE("Регистрация библиотеки завершилась с кодом " + process.ExitCode);
+                    return false;
+                }
+                return true;
             }
-            return true;
         }
 
         public override void Undo()

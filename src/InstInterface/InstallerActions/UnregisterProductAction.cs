@@ -73,7 +73,7 @@ namespace InstInterface.InstallerActions
                 // rest from being restored.
                 foreach (var key in deletedKeys)
                 {
-                    RegistryUtilities.RestoreKey(key);
+                    RegistryUtilities.RestoreKey(key).Close();
                 }
             }
             catch (Exception ex)

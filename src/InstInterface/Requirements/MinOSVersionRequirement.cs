@@ -11,7 +11,7 @@ namespace InstInterface.Requirements
         private readonly Dictionary<OSNamesEnum, string> naming =
             new Dictionary<OSNamesEnum, string>
                 {
-                    {OSNamesEnum.Windows2000, "NT4"},
+                    {OSNamesEnum.Windows2000, "NT5.0"},
                     { OSNamesEnum.WindowsXP, "NT5.1"},
                     { OSNamesEnum.Windows2003, "NT5.2"},
                     { OSNamesEnum.WindowsVista, "NT6.0"},
@@ -61,12 +61,13 @@ namespace InstInterface.Requirements
                 var parsedVersion = exactVersions[Version].Split('.');
                 // Example: WindowsXP with ServicePack 3 yields 5.1.0.3.
                 var exactVersion = new Version(int.Parse(parsedVersion[0]), int.Parse(parsedVersion[1]), int.Parse(parsedVersion[2]), ServicePack);
-                // Environment.OSVersion.Version holds the build in its third component, so on a
-                // matching major.minor any real build number already exceeds the 0 required here.
+                // Environment.OSVersion.Version holds the build in its third component and the
+                // service pack's major number in the high word of its fourth. The build is left
+                // out, so on a matching major.minor the service pack decides.
                 var verFromEnv = Environment.OSVersion.Version;
                 // Version.CompareTo orders by major, minor, build, then revision, so the first
                 // differing component decides.
-                isAvailable = verFromEnv.CompareTo(exactVersion) >= 0;
+                isAvailable = new Version(verFromEnv.Major, verFromEnv.Minor, exactVersion.Build, Math.Max(verFromEnv.Revision, 0) >> 16).CompareTo(exactVersion) >= 0;
                 Logger.Write("Error in Requirement " + this.Name + ": " + isAvailable);
             }
             catch (Exception ex)
