@@ -91,10 +91,15 @@ namespace KqfWvB8lroiEAVZRmj
       public void Save(string e)
       {
         System.IO.StreamWriter writer = new System.IO.StreamWriter(e);
-        Save((System.IO.TextWriter)writer);
-        // If Save throws, this line is never reached and the file is left open until the writer is
-        // collected.
-        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.CloseTextWriter(writer);
+        try
+        {
+          Save((System.IO.TextWriter)writer);
+        }
+        finally
+        {
+          // Closed also when Save throws, so the file is not left open.
+          o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.CloseTextWriter(writer);
+        }
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace Tests.LicenseRuntime
         [Fact]
         public void SectionKeepsKeyOrderAndSkipsCommentsInKeys()
         {
-            var section = new RsaInterop.ConfigSection("S");
+            var section = new RsaInterop.ConfigSection("S", "section note");
             section.SetValue("a", "1", null);
             section.AddComment("note");
             section.AddBlankLine();
@@ -21,6 +21,9 @@ namespace Tests.LicenseRuntime
             Assert.Equal(4, section.Count);
             Assert.Equal("3", section.GetValue("a"));
             Assert.Equal("c", section.GetValueAt(0).Comment);
+            // Set without a comment, the value drops its own and does not take the section's.
+            section.SetValue("a", "4");
+            Assert.Null(section.GetValueAt(0).Comment);
             Assert.Equal(RsaInterop.ValueKind.Comment, section.GetValueAt(2).Kind);
             Assert.Null(section.GetValue("missing"));
 

@@ -133,7 +133,7 @@ namespace Security.Rsa
 				}
 				configValue = (ConfigValue)rikbopkQsf[key];
 				configValue.Value = value;
-				configValue.Comment = FXTb58LMAa;
+				configValue.Comment = null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -37,13 +37,16 @@ if(BEJBvecynZy43aQGLia(FooterText)>0){FooterText=chiAcvTK5Z(path,FooterText);}
 if(BEJBvecynZy43aQGLia(ConnectionString)>0){ConnectionString=chiAcvTK5Z(path,ConnectionString);}
 if(BEJBvecynZy43aQGLia(DatabaseName)>0){DatabaseName=chiAcvTK5Z(path,DatabaseName);}
 // FileMode.Create replaces any existing file at path.
+try{
 if(binary){data=cK0AMbVmE9();stream=new System.IO.FileStream(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite);WriteBytes(stream,data,0,data.Length);CloseStream(stream);}
 else{AppendText(RIuAFuTMVO(false,false),path);}
-// Puts back the values from before the rewrite, so the object keeps them once saving is done.
+}finally{
+// Puts back the values from before the rewrite, so the object keeps them once saving is done or fails.
 DateFormat=savedDateFormat;
 FontName=savedFontName;
 DatabaseName=savedDatabaseName;
 ConnectionString=savedConnectionString;
 HeaderText=savedHeaderText;
 FooterText=savedFooterText;
+}
 }}}}
