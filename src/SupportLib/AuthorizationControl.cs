@@ -58,8 +58,8 @@ namespace SupportLib
             // the hash flag. A caller that sets a hashed password must set IsHash to true after
             // assigning Password, or the flag is lost at once.
             PASSWORDBOX.TextChanged += OnPasswordChanged; // если сменили пароль
-            // The handler is attached to a static event and is never detached in Dispose. The
-            // service keeps a reference to this control for as long as the event lives.
+            // The handler is attached to a static event and detached in Dispose, so the service
+            // keeps no reference to a disposed control.
             InstallerService.OnCommand += ExecuteCommand; // ловим комманды
         }
 
@@ -148,6 +148,8 @@ namespace SupportLib
             {
                 _containers.Dispose();
             }
+            if (disposing)
+                InstallerService.OnCommand -= ExecuteCommand;
             base.Dispose(disposing);
         }
 

@@ -112,8 +112,8 @@ namespace SupportLib
 
             createAccountLaterLinkLabel.Click += OnCreateLaterLinkClick;
 
-            // The handler is subscribed to a static event and is never unsubscribed in Dispose, so
-            // the service keeps a reference to this control for as long as it lives.
+            // The handler is subscribed to a static event and unsubscribed in Dispose, so the
+            // service keeps no reference to a disposed control.
             InstallerService.OnCommand += OnInstallerCommand;
         }
 
@@ -205,7 +205,7 @@ namespace SupportLib
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("WTF?");
+                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
                     }
                     break;
                 case InstallerServiceCommand.UserLogIn:
@@ -222,7 +222,7 @@ namespace SupportLib
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("WTF?");
+                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
                     }
                     break;
                 case InstallerServiceCommand.UserSignIn:
@@ -234,7 +234,7 @@ namespace SupportLib
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("WTF?");
+                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
                     }
                     break;
             }
@@ -246,6 +246,8 @@ namespace SupportLib
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                InstallerService.OnCommand -= OnInstallerCommand;
             base.Dispose(disposing);
         }
 

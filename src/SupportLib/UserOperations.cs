@@ -83,7 +83,7 @@ namespace SupportLib
             ErrCode err;
             var sale = m_server.AddDemoSale(user.Login, user.PasswordHash, locale, productTypeId, out err);
 
-            AddDemoSaleDone(user, sale, err);
+            AddDemoSaleDone?.Invoke(user, sale, err);
         }
 
         public void CreateHardwareFile(string hidgenPath)
@@ -106,7 +106,8 @@ namespace SupportLib
                     var hideGenProcess = new System.Diagnostics.ProcessStartInfo(hidgenPath);
                     hideGenProcess.WorkingDirectory = folder;
                     hideGenProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    System.Diagnostics.Process.Start(hideGenProcess);
+                    // Only the handle is released; the generator runs on.
+                    System.Diagnostics.Process.Start(hideGenProcess)?.Dispose();
 
                     Logger.Write("Запуск процесса с консоли: " + hidgenPath);
                     Logger.Write("Рабочая директория: " + folder);

@@ -118,7 +118,7 @@ namespace SupportLib
 			            desc.Locale = (string)productKey.GetValue("locale");
 			            List<FileSystemInfo> entries = new List<FileSystemInfo>();
 			            string installDir = productKey.GetValue("installation_path") as string;
-			            RegistryKey filesKey = productKey.OpenSubKey(@"Files", false);
+			            using (RegistryKey filesKey = productKey.OpenSubKey(@"Files", false))
 			            foreach (string path in filesKey.GetValueNames())
 			            {
 			                // A value of "D" (a folder, as ExtractFilesAction writes it) is turned into a
@@ -198,29 +198,33 @@ namespace SupportLib
 			try
 			{
 			    Logger.Write("Enumerating manufacturer products " + manufacturer);
-			    RegistryKey manufacturerKey = Registry.CurrentUser.OpenSubKey(@"Software\" + manufacturer);
-			    if (manufacturerKey == null)
-			    return false;
-			
-			    string[] subKeyNames = manufacturerKey.GetSubKeyNames();
-			    List<string> productNames = new List<string>(subKeyNames);
-			    foreach (string productName in productNames)
+			    // The manufacturer key is closed also when a product's values abort the enumeration.
+			    using (RegistryKey manufacturerKey = Registry.CurrentUser.OpenSubKey(@"Software\" + manufacturer))
 			    {
-			            RegistryKey productKey = manufacturerKey.OpenSubKey(productName);
-			            ProductDescription description = new ProductDescription();
-			            description.Name = productName;
-			            description.TypeID = (string)productKey.GetValue("id");
-			            // A single product with a bad or missing "build" or "id" value aborts the
-			            // whole enumeration. The method then returns false with a partial list.
-			            description.BuildDate = DateTime.FromBinary(long.Parse((string)productKey.GetValue("build")));
-			            description.Version = (string)productKey.GetValue("version");
-			            description.Locale = (string)productKey.GetValue("locale");
-			            description.InstallDir = (string)productKey.GetValue("installation_path");
-			            products.Add(description);
-			    }
+			        if (manufacturerKey == null)
+			        return false;
 			
-			    manufacturerKey.Close();
-			    return true;
+			        string[] subKeyNames = manufacturerKey.GetSubKeyNames();
+			        List<string> productNames = new List<string>(subKeyNames);
+			        foreach (string productName in productNames)
+			        // Each product key is closed after it is read.
+			        using (RegistryKey productKey = manufacturerKey.OpenSubKey(productName))
+			        {
+			                ProductDescription description = new ProductDescription();
+			                description.Name = productName;
+			                description.TypeID = (string)productKey.GetValue("id");
+			                // A single product with a bad or missing "build" or "id" value aborts the
+			                // whole enumeration. The method then returns false with a partial list.
+			                description.BuildDate = DateTime.FromBinary(long.Parse((string)productKey.GetValue("build")));
+			                description.Version = (string)productKey.GetValue("version");
+			                description.Locale = (string)productKey.GetValue("locale");
+			                description.InstallDir = (string)productKey.GetValue("installation_path");
+			                products.Add(description);
+			        }
+			
+			        manufacturerKey.Close();
+			        return true;
+			    }
 			}
 			catch (Exception ex)
 			{

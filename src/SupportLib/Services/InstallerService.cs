@@ -12,6 +12,8 @@ namespace SupportLib.Services
 
         private static ServiceHost _serviceHost;
 
+        private static Thread _initThread;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CallEventOnCommand(ServiceCommandArgs args)
         {
@@ -34,7 +36,7 @@ namespace SupportLib.Services
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Init()
         {
-            new Thread(() =>
+            _initThread = new Thread(() =>
             {
                 // The host is created on a new thread, so Init returns before the endpoint is open
                 // and any open failure is only logged; callers cannot tell whether the pipe is
@@ -66,15 +68,19 @@ namespace SupportLib.Services
                 {
                     InstInterface.Logger.WriteE(ex.Message);
                 }
-            }).Start();
+            });
+            _initThread.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Close()
         {
             // Close never throws; a host that failed to open or is already faulted is ignored.
+            // It first waits for Init's thread, so a host still opening is closed too.
             try
             {
+                if (_initThread != null)
+                    _initThread.Join();
                 if (_serviceHost != null)
                 {
                     _serviceHost.Close();
