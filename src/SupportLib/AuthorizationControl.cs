@@ -84,7 +84,7 @@ namespace SupportLib
                 }
                 catch (Exception exp)
                 {
-                    InstInterface.Logger.WriteE("error in auth set login");
+                    InstInterface.Logger.WriteE("error in auth set login: " + exp.Message);
                 }
             }
             // вводим в интерфейс пароль
@@ -98,7 +98,7 @@ namespace SupportLib
                 }
                 catch (Exception exp)
                 {
-                    InstInterface.Logger.WriteE("error in auth set password");
+                    InstInterface.Logger.WriteE("error in auth set password: " + exp.Message);
                 }
             }
             // авторизация
@@ -112,7 +112,7 @@ namespace SupportLib
                 }
                 catch (Exception exp)
                 {
-                    InstInterface.Logger.WriteE("error in auth manual activation");
+                    InstInterface.Logger.WriteE("error in auth manual activation: " + exp.Message);
                 }
             }
         }
