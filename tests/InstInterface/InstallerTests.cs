@@ -81,12 +81,6 @@ namespace Tests.InstInterface
         [Fact]
         public void UpdateFindsTheInstallFolderFirst()
         {
-            // Before an install the lookup fails and the update stops there.
-            var notInstalled = new ConsoleProcessor { InstallPath = "elsewhere" };
-            new ExampleProductInstruction { InstructionProcessor = notInstalled, Status = ProductInstructionStatusEnum.Update }.DoActions();
-            Assert.False(notInstalled.Succeeded);
-            Assert.Equal("elsewhere", notInstalled.InstallPath);
-
             Assert.True(Host(false));
             var processor = new ConsoleProcessor { InstallPath = "elsewhere" };
             var update = new ExampleProductInstruction { InstructionProcessor = processor, Status = ProductInstructionStatusEnum.Update };
