@@ -568,8 +568,8 @@ namespace KqfWvB8lroiEAVZRmj {
                     p5rO6vDKp1 = true;
                 }
 
-                // v4xOreXBgv is assigned again at 523 from another entry, so only the result of
-                // the second read remains after both run.
+                // v4xOreXBgv is kept under two entries. The second one decides when it is present;
+                // when it is absent, the first one's value stays.
                 if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37576)) != null)
                     v4xOreXBgv = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37576)));
                 else
@@ -577,7 +577,7 @@ namespace KqfWvB8lroiEAVZRmj {
 
                 if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37318)) != null)
                     v4xOreXBgv = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37318)));
-                else
+                else if (CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(37576)) == null)
                     v4xOreXBgv = false;
 
                 // Always cleared here, whatever the sections contain.

@@ -18,7 +18,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 NETWORK_ADAPTER_CONFIGURATION.GetInstances()
                 ;
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc XmlSerializer = new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
-            foreach (ManagementObject MO in MOBJ_COLLECTION) {
+            foreach (ManagementObject MO in MOBJ_COLLECTION) using (MO) {
                 Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
                 // A null property still produces an entry with an empty value, so every record has
                 // the same set of entries whatever the machine reports.
@@ -46,9 +46,11 @@ namespace KqfWvB8lroiEAVZRmj {
                 // chosen entry depends on the enumeration order.
                 break;
             }
+            MOBJ_COLLECTION.Dispose();
+            NETWORK_ADAPTER_CONFIGURATION.Dispose();
             NETWORK_ADAPTER_CONFIGURATION = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
             MOBJ_COLLECTION = NETWORK_ADAPTER_CONFIGURATION.GetInstances();
-            foreach (ManagementObject MO in MOBJ_COLLECTION) {
+            foreach (ManagementObject MO in MOBJ_COLLECTION) using (MO) {
                 Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null) {
                     xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
@@ -58,9 +60,11 @@ namespace KqfWvB8lroiEAVZRmj {
                 KMURQ1y19KxXIW2LWyf(CHr5YEyZGKGGHJVtqdS(XmlSerializer), xml);
                 break;
             }
+            MOBJ_COLLECTION.Dispose();
+            NETWORK_ADAPTER_CONFIGURATION.Dispose();
             NETWORK_ADAPTER_CONFIGURATION = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28790));
             MOBJ_COLLECTION = NETWORK_ADAPTER_CONFIGURATION.GetInstances();
-            foreach (ManagementObject MO in MOBJ_COLLECTION) {
+            foreach (ManagementObject MO in MOBJ_COLLECTION) using (MO) {
                 Security.Rsa.RsaInterop.ConfigSection xml = new Security.Rsa.RsaInterop.ConfigSection(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
                 if (MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null) {
                     xml.SetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), MO.Properties[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
@@ -80,6 +84,8 @@ namespace KqfWvB8lroiEAVZRmj {
                 KMURQ1y19KxXIW2LWyf(CHr5YEyZGKGGHJVtqdS(XmlSerializer), xml);
                 break;
             }
+            MOBJ_COLLECTION.Dispose();
+            NETWORK_ADAPTER_CONFIGURATION.Dispose();
             MemoryStream ms = new MemoryStream();
             StreamWriter sw = new StreamWriter(ms);
             XmlSerializer.Save(sw);

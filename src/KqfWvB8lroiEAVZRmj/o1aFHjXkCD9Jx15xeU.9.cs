@@ -139,13 +139,13 @@ namespace KqfWvB8lroiEAVZRmj
               section = new Security.Rsa.RsaInterop.ConfigSection(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(Eblq5A25fC, section);
               break;
-            // Keys go to the current section, which is still null if a key comes before any
-            // section header. Whether that is tolerated depends on the section type, not on this
-            // loop.
+            // Keys go to the current section. A key that comes before any section header has no
+            // section to belong to and is skipped, so the rest of the document still loads.
             case Security.Rsa.RsaInterop.ValueKind.Entry:
               // SectionSet receives the name, value and inline comment together, so a key's
               // trailing comment is kept with it.
-              o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, e.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(e), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              if (inSection)
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, e.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(e), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               break;
           }
         }

@@ -405,8 +405,9 @@ namespace KqfWvB8lroiEAVZRmj
             }
             catch
             {
-                byte[] empty = new byte[1];
-                return empty;
+                // Data that does not decrypt (corrupt, or made with another key) is an error for
+                // the caller, not a one-byte result.
+                throw;
             }
         } 
     }

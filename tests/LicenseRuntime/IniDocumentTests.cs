@@ -36,6 +36,14 @@ namespace Tests.LicenseRuntime
         }
 
         [Fact]
+        public void KeyBeforeTheFirstSectionIsSkipped()
+        {
+            var doc = new Doc(new StringReader("a = 1\n[S]\nb = 2\n"));
+            Assert.Single(doc.GetSections());
+            Assert.Equal(new[] { "b" }, doc.GetSections()["S"].GetKeys());
+        }
+
+        [Fact]
         public void ColonModeSplitsAtTheColon()
         {
             var doc = new Doc(new StringReader("[S]\nkey: value = x\n"), o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.ColonDelimited);

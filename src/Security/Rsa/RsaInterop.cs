@@ -16,9 +16,11 @@ namespace Security.Rsa
                 try
                 {
                     String info = string.Empty;
-                    ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374));
-                    ManagementObjectCollection objCol = mgmt.GetInstances();
+                    // The class, the collection and each instance are released after the scan.
+                    using (ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374)))
+                    using (ManagementObjectCollection objCol = mgmt.GetInstances())
                     foreach (ManagementObject obj in objCol)
+                    using (obj)
                     {
                         // Only the first instance that passes the flag test and yields a non-empty
                         // value is used. Later instances are ignored.
@@ -82,9 +84,11 @@ namespace Security.Rsa
                     if (disk.Length == 0)
                     {
                         disk = string.Empty;
-                        ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374));
-                        ManagementObjectCollection objCol = mgmt.GetInstances();
+                        // The class, the collection and each instance are released after the scan.
+                        using (ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29374)))
+                        using (ManagementObjectCollection objCol = mgmt.GetInstances())
                         foreach (ManagementObject obj in objCol)
+                        using (obj)
                         {
                             if (disk != string.Empty)
                             {
@@ -220,9 +224,11 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
-                ManagementObjectCollection objCol = mgmt.GetInstances();
+                // The class, the collection and each instance are released after the scan.
+                using (ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742)))
+                using (ManagementObjectCollection objCol = mgmt.GetInstances())
                 foreach (ManagementObject obj in objCol)
+                using (obj)
                 {
                     try
                     {
@@ -284,9 +290,11 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
-                ManagementObjectCollection objCol = mgmt.GetInstances();
+                // The class, the collection and each instance are released after the scan.
+                using (ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742)))
+                using (ManagementObjectCollection objCol = mgmt.GetInstances())
                 foreach (ManagementObject obj in objCol)
+                using (obj)
                 {
                     try
                     {
@@ -349,9 +357,11 @@ namespace Security.Rsa
             try
             {
                 String info = string.Empty;
-                ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
-                ManagementObjectCollection objCol = mgmt.GetInstances();
+                // The class, the collection and each instance are released after the scan.
+                using (ManagementClass mgmt = new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742)))
+                using (ManagementObjectCollection objCol = mgmt.GetInstances())
                 foreach (ManagementObject obj in objCol)
+                using (obj)
                 {
                     try
                     {
