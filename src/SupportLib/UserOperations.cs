@@ -106,26 +106,28 @@ namespace SupportLib
                     var hideGenProcess = new System.Diagnostics.ProcessStartInfo(hidgenPath);
                     hideGenProcess.WorkingDirectory = folder;
                     hideGenProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    // Only the handle is released; the generator runs on.
-                    System.Diagnostics.Process.Start(hideGenProcess)?.Dispose();
+                    // The handle is kept until the generator's file is taken, and released then.
+                    var generator = System.Diagnostics.Process.Start(hideGenProcess);
 
                     Logger.Write("Запуск процесса с консоли: " + hidgenPath);
                     Logger.Write("Рабочая директория: " + folder);
 
                     string hidFile = "";
                     // This polls once a second for up to 300 tries, which is about five minutes.
-                    // The first matching file found wins.
+                    // The first matching file found wins, once the generator has exited, so a file
+                    // it is still writing is not read half-written.
                     int cnt = 300;
                     for (int i = 0; i < cnt; i++)
                     {
                         System.Threading.Thread.Sleep(1000);
                         List<string> list_of_files = new List<string>(Directory.GetFiles(folder, "*.hid.base64"));
-                        if (list_of_files.Count > 0)
+                        if (list_of_files.Count > 0 && (generator == null || generator.HasExited))
                         {
                             hidFile = list_of_files[0];
                             break;
                         }
                     }
+                    generator?.Dispose();
 
                     if (hidFile == "")
                     {
