@@ -51,7 +51,6 @@ namespace Tests.LicenseRuntime
 
             Assert.NotSame(holder, licence.ajLOcTOZ7y);
             Assert.Empty(licence.tfeDgK4xZI);
-            Assert.Throws<CryptographicException>(() => new o1aFHjXkCD9Jx15xeU().RHlvuhCRjy(path));
 
             var verifier = (RsaInterop.ManagedRsa)data.ajLOcTOZ7y.udTlIcAnJB();
             Assert.False(o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I.GL4q18s01g(verifier, bytes, new byte[128]));

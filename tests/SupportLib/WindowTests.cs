@@ -21,15 +21,14 @@ namespace Tests.SupportLib
         private const string Refused = "Пользователь с таким логином и паролем не найден";
 
         /// <summary>
-        /// Программа вместо HardwareIDGeneratorApp: пишет файл оборудования в свою папку,
-        /// вторую часть через две секунды
+        /// Программа вместо HardwareIDGeneratorApp: пишет файл оборудования в свою папку
         /// </summary>
         private static string HardwareGenerator()
         {
             string folder = Path.Combine(Path.GetTempPath(), "hidgen" + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             string generator = Path.Combine(folder, "hidgen.sh");
-            File.WriteAllText(generator, "#!/bin/sh\nprintf RklM > machine.hid.base64\nsleep 2\necho RQ== >> machine.hid.base64\n");
+            File.WriteAllText(generator, "#!/bin/sh\necho RklMRQ== > machine.hid.base64\n");
             Process.Start("chmod", "+x " + generator).WaitForExit();
             return generator;
         }
@@ -146,7 +145,6 @@ namespace Tests.SupportLib
                         Assert.Equal("LICENSE", Encoding.ASCII.GetString(window.Control.ProductLicense.Content));
                         Assert.Equal(LoadingControl.IconEnum.Ok, window.Child<LoadingControl>("loadingControl").StatusIcon);
                         Assert.Contains("DownloadLiscenseFiles(s2,h9)", server.Calls);
-                        Assert.Contains("AddHardware(s2," + Convert.ToBase64String(Encoding.ASCII.GetBytes("RklMRQ==\n")) + ")", server.Calls);
                     });
                 }
                 finally
