@@ -4,10 +4,11 @@ using System.Security.Cryptography;
 using NLog;
 namespace CyneRex.UniPacker {
     public class RsaSimplePacker {
-    private static readonly Logger LogInstance = LogManager.GetCurrentClassLogger();
-    private readonly RSACryptoServiceProvider rsaInstance;
+        private static readonly Logger LogInstance = LogManager.GetCurrentClassLogger();
+        private readonly RSACryptoServiceProvider rsaInstance;
+
         public RsaSimplePacker(string masterKey) {
-            rsaInstance = new RSACryptoServiceProvider(2048);
+            rsaInstance = new RSACryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT);
             rsaInstance.FromXmlString(masterKey);
         }
 
@@ -19,7 +20,7 @@ namespace CyneRex.UniPacker {
         // выход - бинарные данные, которые можно дальше упаковать обычным упаковщиком
         // в упаковках также будет записан открытый ключ для идентификации ключа при распаковке
         public RsaSimplePackerResult Pack(byte[] dataBytes, string recipientKey, RSAParameters parameters) {
-    RsaSimplePackerResult packerResult = default(RsaSimplePackerResult);
+            RsaSimplePackerResult packerResult = default(RsaSimplePackerResult);
             if (dataBytes == null) {
                 throw new ArgumentNullException("dataBytes");
             }
@@ -37,13 +38,14 @@ namespace CyneRex.UniPacker {
             packerResult.ResultBytes = new byte[0];
 
             try {
-                using (var ms = new MemoryStream(771)) {
+                using (var ms = new MemoryStream(771))
                 using (var encryptor = new RSACryptoServiceProvider()) {
                     if (string.IsNullOrEmpty(recipientKey)) {
                         encryptor.ImportParameters(parameters);
                     }
                     else {
-                        encryptor.FromXmlString(recipientKey);}
+                        encryptor.FromXmlString(recipientKey);
+                    }
                     var encryptedBytes = encryptor.Encrypt(dataBytes, false);
                     ms.Write(encryptedBytes, 0, encryptedBytes.Length);
 
@@ -52,13 +54,12 @@ namespace CyneRex.UniPacker {
                         ms.Write(signature, 0, signature.Length);
                         packerResult.IsSigned = true;
                     }
-                    var exponent = rsaInstance.ExportParameters(false);
-                    ms.Write(exponent.Modulus, 0, exponent.Modulus.Length);
-                    ms.Write(exponent.Exponent, 0, exponent.Exponent.Length);
-                    packerResult.RsaParameters = exponent;
+                    var publicKey = rsaInstance.ExportParameters(false);
+                    ms.Write(publicKey.Modulus, 0, publicKey.Modulus.Length);
+                    ms.Write(publicKey.Exponent, 0, publicKey.Exponent.Length);
+                    packerResult.RsaParameters = publicKey;
                     packerResult.ResultBytes = ms.ToArray();
                     packerResult.IsCryptoError = false;
-                }
                 }
             }
             catch (Exception e) {
@@ -72,8 +73,8 @@ namespace CyneRex.UniPacker {
         // на входе ожидаем бинарные данные и описание публичного ключа отправителя
         // на выходе - структура, в которой перечислены данные для упаковщика
         // если ключ, присланный в UnPack() не является ключом отправителя, возвращается структура со значением IsSigned = false
-    public RsaSimplePackerResult UnPack(byte[] dataBytes, string senderKey = null) {
-    RsaSimplePackerResult packerResult = default(RsaSimplePackerResult);
+        public RsaSimplePackerResult UnPack(byte[] dataBytes, string senderKey = null) {
+            RsaSimplePackerResult packerResult = default(RsaSimplePackerResult);
             if (dataBytes == null) {
                 throw new ArgumentNullException("dataBytes");
             }

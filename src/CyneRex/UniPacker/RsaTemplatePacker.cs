@@ -5,7 +5,6 @@ using System.Text;
 
 using System.Security.Cryptography;
 using System.IO;
-using System.Security.Cryptography.X509Certificates;
 
 namespace CyneRex.UniPacker
 {
@@ -19,7 +18,7 @@ namespace CyneRex.UniPacker
 
         private readonly List<RSACryptoServiceProvider> _otherProviders;
 
-        private readonly byte[] _lookup = new Byte[200];
+        private readonly byte[] _token = new Byte[200];
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private RSACryptoServiceProvider GetRsaCryptoServiceProvider(int keySize)
@@ -30,7 +29,7 @@ namespace CyneRex.UniPacker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RsaTemplatePacker(string masterRSAKeys)
         {
-            _masterProvider = GetRsaCryptoServiceProvider(2048); // 2048 - Most Secure. 1024 - Fastest.
+            _masterProvider = GetRsaCryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT); // 2048 - Most Secure. 1024 - Fastest.
 
             // if masterRSAKeys exist then load master keys
             if (!string.IsNullOrEmpty(masterRSAKeys))
@@ -40,9 +39,9 @@ namespace CyneRex.UniPacker
             _otherProviders = new List<RSACryptoServiceProvider>();
 
             // every byte of the token is 1
-            for (int i = 0; i < _lookup.Length; i++)
+            for (int i = 0; i < _token.Length; i++)
             {
-                _lookup[i] = 1;
+                _token[i] = 1;
             }
         }
 
@@ -57,7 +56,7 @@ namespace CyneRex.UniPacker
             {
                 foreach (var key in otherKeyPairs)
                 {
-                    var other = GetRsaCryptoServiceProvider(2048);
+                    var other = GetRsaCryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT);
                     other.FromXmlString(key);
                     _otherProviders.Add(other);
                 }
@@ -67,7 +66,7 @@ namespace CyneRex.UniPacker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitSignerProviderKeys(string keys)
         {
-            _signerProvider = GetRsaCryptoServiceProvider(2048);
+            _signerProvider = GetRsaCryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT);
             _signerProvider.FromXmlString(keys);
         }
 
@@ -78,20 +77,14 @@ namespace CyneRex.UniPacker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GenKeysPair()
         {
-            RSACryptoServiceProvider rsaProvider = null;
-            StringBuilder strBuilder = null;
+            RSACryptoServiceProvider rsaProvider = GetRsaCryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT); // 2048 - Most Secure. 1024 - Fastest.
 
-            if (true)
-            {
-                rsaProvider = GetRsaCryptoServiceProvider(2048); // 2048 - Most Secure. 1024 - Fastest.
-
-                strBuilder = new StringBuilder();
-                strBuilder.AppendLine(rsaProvider.ToXmlString(true));
-                strBuilder.AppendLine();
-                strBuilder.Append(rsaProvider.ToXmlString(false));
-                rsaProvider.Clear();
-                return strBuilder.ToString();
-            }
+            StringBuilder strBuilder = new StringBuilder();
+            strBuilder.AppendLine(rsaProvider.ToXmlString(true));
+            strBuilder.AppendLine();
+            strBuilder.Append(rsaProvider.ToXmlString(false));
+            rsaProvider.Clear();
+            return strBuilder.ToString();
         }
 
         public RSACryptoServiceProvider CipherProvider
@@ -129,23 +122,23 @@ namespace CyneRex.UniPacker
             List<byte> masterPublicKey = new List<byte>(Encoding.ASCII.GetBytes(_masterProvider.ToXmlString(false)));
             while (masterPublicKey.Count < 512)
             {
-                masterPublicKey.Add((byte)0);
+                masterPublicKey.Add(0);
             }
             result.AddRange(masterPublicKey.ToArray());
 
             // secret token
-            result.AddRange(_masterProvider.Encrypt(_lookup, true));
+            result.AddRange(_masterProvider.Encrypt(_token, true));
 
             ////encryption aes which we use for template
-            SymmetricAlgorithm sa = new RijndaelManaged();
-            sa.GenerateIV();
-            sa.GenerateKey();
+            SymmetricAlgorithm aes = new RijndaelManaged();
+            aes.GenerateIV();
+            aes.GenerateKey();
 
             //aesPasswIV
-            result.AddRange(_masterProvider.Encrypt(sa.IV, true));
+            result.AddRange(_masterProvider.Encrypt(aes.IV, true));
 
             //aesPasswBytes secret aes password
-            result.AddRange(_masterProvider.Encrypt(sa.Key, true));
+            result.AddRange(_masterProvider.Encrypt(aes.Key, true));
 
             if (_partnerProvider != null)
             {
@@ -158,9 +151,9 @@ namespace CyneRex.UniPacker
             // write secret_keys
             foreach (var other in _otherProviders)
             {
-                result.AddRange(other.Encrypt(_lookup, true));
-                result.AddRange(other.Encrypt(sa.IV, true));
-                result.AddRange(other.Encrypt(sa.Key, true));
+                result.AddRange(other.Encrypt(_token, true));
+                result.AddRange(other.Encrypt(aes.IV, true));
+                result.AddRange(other.Encrypt(aes.Key, true));
             }
 
             if (_partnerProvider != null)
@@ -173,7 +166,7 @@ namespace CyneRex.UniPacker
             // encryption content
             using (MemoryStream buffer = new MemoryStream())
             {
-                using (var stream = new CryptoStream(buffer, sa.CreateEncryptor(sa.Key, sa.IV), CryptoStreamMode.Write))
+                using (var stream = new CryptoStream(buffer, aes.CreateEncryptor(aes.Key, aes.IV), CryptoStreamMode.Write))
                 {
                     using (var writer = new StreamWriter(stream))
                     {
@@ -189,7 +182,7 @@ namespace CyneRex.UniPacker
             result.AddRange(encContent);
 
             // for prevent obtaining the key by brute force
-            sa.Clear();
+            aes.Clear();
 
             return result.ToArray();
         }
@@ -197,17 +190,17 @@ namespace CyneRex.UniPacker
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public RsaUniPackerResult DecryptData(byte[] sourceBytes)
         {
-            RsaUniPackerResult r = new RsaUniPackerResult();
-            r.IsSigned = false;
-            r.DecriptionResult = string.Empty;
-            r.IsErrorDecryption = false;
+            RsaUniPackerResult result = new RsaUniPackerResult();
+            result.IsSigned = false;
+            result.DecriptionResult = string.Empty;
+            result.IsErrorDecryption = false;
 
-            SymmetricAlgorithm sa = new RijndaelManaged();
+            SymmetricAlgorithm aes = new RijndaelManaged();
             var buffer = new List<byte>(sourceBytes);
 
             if (_partnerProvider == null)
             {
-                _partnerProvider = GetRsaCryptoServiceProvider(2048);
+                _partnerProvider = GetRsaCryptoServiceProvider(RsaUniPacker.KEY_SIZE_INT);
             }
 
             try
@@ -217,7 +210,7 @@ namespace CyneRex.UniPacker
                 buffer.RemoveRange(0, 512);
 
                 // drop zero-bit
-                while (partnerKeyBytes.Last() == (byte)0)
+                while (partnerKeyBytes.Last() == 0)
                 {
                     partnerKeyBytes.RemoveAt(partnerKeyBytes.Count - 1);
                 }
@@ -228,53 +221,53 @@ namespace CyneRex.UniPacker
 
                 // check secret token
                 bool signOk = false;
-                List<byte> sign_256 = new List<byte>(buffer.Take(256));                
+                List<byte> tokenBlock = new List<byte>(buffer.Take(256));                
                 buffer.RemoveRange(0, 256);
        
-                byte[] hash = new Byte[_lookup.Length];                
+                byte[] decrypted = new Byte[_token.Length];                
 
                 try
                 {
-                    hash = _masterProvider.Decrypt(sign_256.ToArray(), true);
+                    decrypted = _masterProvider.Decrypt(tokenBlock.ToArray(), true);
                 }
                 catch
                 { /* error token decryption */ }
-                sign_256.Clear();
+                tokenBlock.Clear();
 
-                if (IsTemplatesByte(hash))
+                if (IsToken(decrypted))
                 {
-                    List<byte> AES_IV_256 = new List<byte>(buffer.Take(256));
+                    List<byte> ivBlock = new List<byte>(buffer.Take(256));
                     buffer.RemoveRange(0, 256);
-                    hash = _masterProvider.Decrypt(AES_IV_256.ToArray(), true).Take(16).ToArray();
-                    AES_IV_256.Clear();
+                    decrypted = _masterProvider.Decrypt(ivBlock.ToArray(), true).Take(16).ToArray();
+                    ivBlock.Clear();
 
-                    sa.IV = hash;
+                    aes.IV = decrypted;
 
-                    List<byte> AES_pass_256 = new List<byte>(buffer.Take(256));
+                    List<byte> keyBlock = new List<byte>(buffer.Take(256));
                     buffer.RemoveRange(0, 256);
 
                     // read key
-                    hash = _masterProvider.Decrypt(AES_pass_256.ToArray(), true).Take(32).ToArray();
-                    AES_pass_256.Clear();
+                    decrypted = _masterProvider.Decrypt(keyBlock.ToArray(), true).Take(32).ToArray();
+                    keyBlock.Clear();
 
-                    sa.Key = hash;                                      
+                    aes.Key = decrypted;                                      
 
                     // read other keypairs
-                    int keyPairsLenth = System.BitConverter.ToInt32(buffer.Take(4).ToArray(), 0);
+                    int keyPairsLength = BitConverter.ToInt32(buffer.Take(4).ToArray(), 0);
                     buffer.RemoveRange(0, 4);
                     // drop it becase already readed
-                    buffer.RemoveRange(0, keyPairsLenth * 3 * 256);
+                    buffer.RemoveRange(0, keyPairsLength * 3 * 256);
                     signOk = true;                    
                 }
                 else
                 {
-                    buffer.RemoveRange(0, 512); // TM_pass and TM_IV
+                    buffer.RemoveRange(0, 512); // aesPasswIV and aesPasswBytes encrypted with master
 
                     // read other keypairs size
-                    int keyPairsLenth = System.BitConverter.ToInt32(buffer.Take(4).ToArray(), 0);
+                    int keyPairsLength = BitConverter.ToInt32(buffer.Take(4).ToArray(), 0);
                     buffer.RemoveRange(0, 4);
 
-                    for (int i = 0; i < keyPairsLenth; i++)
+                    for (int i = 0; i < keyPairsLength; i++)
                     {
                         if (signOk)
                         {
@@ -283,35 +276,35 @@ namespace CyneRex.UniPacker
                         else
                         {                            
 
-                            // T_SECRET_KEY_256
-                            sign_256 = new List<byte>(buffer.Take(256));
+                            // secret token
+                            tokenBlock = new List<byte>(buffer.Take(256));
                             buffer.RemoveRange(0, 256);
                             
                             try
                             {
-                                hash = _masterProvider.Decrypt(sign_256.ToArray(), true);
+                                decrypted = _masterProvider.Decrypt(tokenBlock.ToArray(), true);
                             }
                             catch
                             {
                                 /* error token decryption */
                             }
-                            sign_256.Clear();
+                            tokenBlock.Clear();
 
-                            if (IsTemplatesByte(hash))
+                            if (IsToken(decrypted))
                             {
-                                List<byte> AES_IV_256 = new List<byte>(buffer.Take(256));
+                                List<byte> ivBlock = new List<byte>(buffer.Take(256));
                                 buffer.RemoveRange(0, 256);
-                                hash = _masterProvider.Decrypt(AES_IV_256.ToArray(), true).Take(16).ToArray();
-                                AES_IV_256.Clear();
-                                sa.IV = hash;
+                                decrypted = _masterProvider.Decrypt(ivBlock.ToArray(), true).Take(16).ToArray();
+                                ivBlock.Clear();
+                                aes.IV = decrypted;
 
-                                List<byte> T_AES_256 = new List<byte>(buffer.Take(256));
+                                List<byte> keyBlock = new List<byte>(buffer.Take(256));
                                 buffer.RemoveRange(0, 256);
 
                                 // read key
-                                hash = _masterProvider.Decrypt(T_AES_256.ToArray(), true).Take(32).ToArray();
-                                T_AES_256.Clear();
-                                sa.Key = hash;
+                                decrypted = _masterProvider.Decrypt(keyBlock.ToArray(), true).Take(32).ToArray();
+                                keyBlock.Clear();
+                                aes.Key = decrypted;
                                 signOk = true;
                             }
                             else
@@ -329,39 +322,39 @@ namespace CyneRex.UniPacker
                 }
 
 
-                List<byte> cont_256 = new List<byte>(buffer.Take(256));
+                List<byte> signature = new List<byte>(buffer.Take(256));
                 buffer.RemoveRange(0, 256);
 
-                r.IsSigned = VerifyRSA(_signerProvider, buffer.ToArray(), cont_256.ToArray());
-                using (ICryptoTransform encryptor = sa.CreateDecryptor(sa.Key, sa.IV))
+                result.IsSigned = VerifyRSA(_signerProvider, buffer.ToArray(), signature.ToArray());
+                using (ICryptoTransform decryptor = aes.CreateDecryptor(aes.Key, aes.IV))
                 using (var aesBytes = new MemoryStream(buffer.ToArray()))
-                using (var stream = new CryptoStream(aesBytes, encryptor, CryptoStreamMode.Read))
+                using (var stream = new CryptoStream(aesBytes, decryptor, CryptoStreamMode.Read))
                 using (var streamReader = new StreamReader(stream))
                 {
-                    r.DecriptionResult = streamReader.ReadToEnd();
+                    result.DecriptionResult = streamReader.ReadToEnd();
                 }
             }
             catch (Exception exp)
             {
-                r.IsErrorDecryption = true;
-                r.DecytionException = exp;
+                result.IsErrorDecryption = true;
+                result.DecytionException = exp;
             }
             finally
             {
                 // for prevent obtaining the key by brute force
-                sa.Clear();
+                aes.Clear();
                 buffer.Clear();
             }
 
-            return r;
+            return result;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool IsTemplatesByte(IEnumerable<byte> tokenBytes)
+        private bool IsToken(IEnumerable<byte> tokenBytes)
         {
             try
             {
-                return !tokenBytes.Where((data, i) => _lookup[i] != data).Any();
+                return !tokenBytes.Where((data, i) => _token[i] != data).Any();
             }
             catch { return false; }
         }
@@ -374,7 +367,7 @@ namespace CyneRex.UniPacker
         {
             try
             {
-                return this._signerProvider.SignData(content, new System.Security.Cryptography.SHA1CryptoServiceProvider());
+                return this._signerProvider.SignData(content, new SHA1CryptoServiceProvider());
             }
             catch
             {
@@ -387,7 +380,7 @@ namespace CyneRex.UniPacker
         {
             try
             {
-                return rsaProvider.VerifyData(content, new System.Security.Cryptography.SHA1CryptoServiceProvider(), contentSign);
+                return rsaProvider.VerifyData(content, new SHA1CryptoServiceProvider(), contentSign);
             }
             catch { return false; }
         }

@@ -79,18 +79,16 @@ namespace CyneRex.UniPacker
             if (otherKeyPairs != null)
                 foreach (string key in otherKeyPairs)
                 {
-                    RSACryptoServiceProvider prov2 = GenRSAProvider(KEY_SIZE_INT);
-                    prov2.FromXmlString(key);
-                    _allKeys.Add(prov2);
+                    RSACryptoServiceProvider provider = GenRSAProvider(KEY_SIZE_INT);
+                    provider.FromXmlString(key);
+                    _allKeys.Add(provider);
                 }
         }
 
         public string GenKeysPair()
         {
-            StringBuilder sb;
-            RSACryptoServiceProvider pair;
-            pair = GenRSAProvider(KEY_SIZE_INT);
-            sb = new StringBuilder();
+            RSACryptoServiceProvider pair = GenRSAProvider(KEY_SIZE_INT);
+            StringBuilder sb = new StringBuilder();
             sb.AppendLine(pair.ToXmlString(true));
             sb.AppendLine();
             sb.Append(pair.ToXmlString(false));
@@ -133,17 +131,17 @@ namespace CyneRex.UniPacker
         private byte[] packerData(object dataobj)
         {
             var overallData = new List<byte>();
-            var sectorFlags = new List<byte>(Encoding.ASCII.GetBytes(_masterKey.ToXmlString(false)));
+            var publicKeyHeader = new List<byte>(Encoding.ASCII.GetBytes(_masterKey.ToXmlString(false)));
             //дополняем публичный ключ нулями до 512 байт
-            while (sectorFlags.Count < 512)
-                sectorFlags.Add(0);
+            while (publicKeyHeader.Count < 512)
+                publicKeyHeader.Add(0);
 
             RijndaelManaged aes = null;
 
             //заголовок
             try
             {
-                overallData.AddRange(sectorFlags.ToArray());
+                overallData.AddRange(publicKeyHeader.ToArray());
                 overallData.AddRange(_masterKey.Encrypt(_pattern, true));
 
                 //Шифрование AES
@@ -251,86 +249,86 @@ namespace CyneRex.UniPacker
                 _usedCrypter.FromXmlString(Encoding.ASCII.GetString(header.ToArray()));
                 header.Clear();
 
-                bool _isDecrytKeyValid = false;
+                bool isDecryptKeyValid = false;
 
 
                 //читаем заголовок.
                 var keysBlob = new List<byte>(sourceBytes.Take(256));
                 sourceBytes.RemoveRange(0, 256);
 
-                var testdec = new byte[_pattern.Length];
+                var token = new byte[_pattern.Length];
 
                 try
                 {
-                    testdec = _masterKey.Decrypt(keysBlob.ToArray(), true);
+                    token = _masterKey.Decrypt(keysBlob.ToArray(), true);
                 }
                 catch { }
 
                 keysBlob.Clear();
 
-                if (isSigned(testdec))
+                if (isSigned(token))
                 {
                     //основной ключ
-                    var blob = new List<byte>(sourceBytes.Take(256));
+                    var ivBlob = new List<byte>(sourceBytes.Take(256));
                     sourceBytes.RemoveRange(0, 256);
-                    aes.IV = _masterKey.Decrypt(blob.ToArray(), true).Take(16).ToArray();
-                    blob.Clear();
+                    aes.IV = _masterKey.Decrypt(ivBlob.ToArray(), true).Take(16).ToArray();
+                    ivBlob.Clear();
 
-                    var blob2 = new List<byte>(sourceBytes.Take(256));
+                    var keyBlob = new List<byte>(sourceBytes.Take(256));
                     sourceBytes.RemoveRange(0, 256);
-                    aes.Key = _masterKey.Decrypt(blob2.ToArray(), true).Take(32).ToArray();
-                    blob2.Clear();
+                    aes.Key = _masterKey.Decrypt(keyBlob.ToArray(), true).Take(32).ToArray();
+                    keyBlob.Clear();
 
-                    int len = BitConverter.ToInt32(sourceBytes.ToArray().Take(4).ToArray(), 0);
+                    int keyCount = BitConverter.ToInt32(sourceBytes.ToArray().Take(4).ToArray(), 0);
                     sourceBytes.RemoveRange(0, 4); //удаляем длину
 
                     //удаляем подписи
-                    sourceBytes.RemoveRange(0, len * 3 * 256);
+                    sourceBytes.RemoveRange(0, keyCount * 3 * 256);
 
-                    _isDecrytKeyValid = true;
+                    isDecryptKeyValid = true;
                 }
                 else
                 {
                     //убираем 512 байт основного ключа
                     sourceBytes.RemoveRange(0, (256 * 2));
-                    int sLen = BitConverter.ToInt32(sourceBytes.ToArray().Take(4).ToArray(), 0);
+                    int keyCount = BitConverter.ToInt32(sourceBytes.ToArray().Take(4).ToArray(), 0);
                     sourceBytes.RemoveRange(0, 4); //удаляем длину
-                    for (int i = 0; i < sLen; i++)
+                    for (int i = 0; i < keyCount; i++)
                     {
                         //пробуем декриптовать используемый ключ
 
-                        if (_isDecrytKeyValid)
+                        if (isDecryptKeyValid)
                         {
                             sourceBytes.RemoveRange(0, 3 * 256);
                             continue;
                         }
 
-                        var blob = new List<byte>(sourceBytes.Take(256));
+                        var tokenBlob = new List<byte>(sourceBytes.Take(256));
                         sourceBytes.RemoveRange(0, 256);
 
                         try
                         {
-                            testdec = _masterKey.Decrypt(blob.ToArray(), true);
+                            token = _masterKey.Decrypt(tokenBlob.ToArray(), true);
                         }
                         catch { }
 
-                        blob.Clear();
+                        tokenBlob.Clear();
 
-                        if (isSigned(testdec))
+                        if (isSigned(token))
                         {
                             //пробуем декриптовать ключ
 
-                            var blobAes = new List<byte>(sourceBytes.Take(256));
+                            var ivBlob = new List<byte>(sourceBytes.Take(256));
                             sourceBytes.RemoveRange(0, 256);
-                            aes.IV = _masterKey.Decrypt(blobAes.ToArray(), true).Take(16).ToArray();
-                            blobAes.Clear();
+                            aes.IV = _masterKey.Decrypt(ivBlob.ToArray(), true).Take(16).ToArray();
+                            ivBlob.Clear();
 
-                            var blobBase = new List<byte>(sourceBytes.Take(256));
+                            var keyBlob = new List<byte>(sourceBytes.Take(256));
                             sourceBytes.RemoveRange(0, 256);
-                            aes.Key = _masterKey.Decrypt(blobBase.ToArray(), true).Take(32).ToArray();
-                            blobBase.Clear();
+                            aes.Key = _masterKey.Decrypt(keyBlob.ToArray(), true).Take(32).ToArray();
+                            keyBlob.Clear();
 
-                            _isDecrytKeyValid = true;
+                            isDecryptKeyValid = true;
                         }
                         else
                         {
@@ -339,7 +337,7 @@ namespace CyneRex.UniPacker
                     }
                 }
 
-                if (!_isDecrytKeyValid)
+                if (!isDecryptKeyValid)
                     throw new Exception("Ошибка при декриптовании AES ключа");
 
                 //подпись
@@ -348,19 +346,19 @@ namespace CyneRex.UniPacker
 
                 result.IsSigned = VerifyData(_usedCrypter, sourceBytes.ToArray(), lastblob.ToArray());
 
-                ICryptoTransform dec = aes.CreateDecryptor(aes.Key, aes.IV);
-                using (var msEncrypt = new MemoryStream(sourceBytes.ToArray()))
-                using (var csEncrypt = new CryptoStream(msEncrypt, dec, CryptoStreamMode.Read))
+                ICryptoTransform decryptor = aes.CreateDecryptor(aes.Key, aes.IV);
+                using (var msDecrypt = new MemoryStream(sourceBytes.ToArray()))
+                using (var csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read))
                 {
                     if (binary)
                     {
-                        var swEncrypt = new BinaryReader(csEncrypt);
+                        var reader = new BinaryReader(csDecrypt);
                         var data = new List<byte>();
                         int size = 32768;
                         while (size == 32768)
                         {
                             var buff = new byte[32768];
-                            size = swEncrypt.Read(buff, 0, 32768);
+                            size = reader.Read(buff, 0, 32768);
                             data.AddRange(buff.Take(size));
                         }
 
@@ -368,8 +366,8 @@ namespace CyneRex.UniPacker
                     }
                     else
                     {
-                        var swEncrypt = new StreamReader(csEncrypt);
-                        result.DecriptionResult = swEncrypt.ReadToEnd();
+                        var reader = new StreamReader(csDecrypt);
+                        result.DecriptionResult = reader.ReadToEnd();
                     }
                 }
 
