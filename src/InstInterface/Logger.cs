@@ -37,27 +37,27 @@ namespace InstInterface
                     {
                         // Line layout is "time pid Level:  message"; ProcessId stays 0 unless a
                         // caller assigns it.
-                        string dateTime = DateTime.Now.ToLongTimeString() + " " + ProcessId.ToString() + " ";
+                        string logLine = DateTime.Now.ToLongTimeString() + " " + ProcessId.ToString() + " ";
 
                         switch (status)
                         {
                             case MessageStatus.Debug:
-                                dateTime += "Debug: ";
+                                logLine += "Debug: ";
                                 break;
                             case MessageStatus.Warning:
-                                dateTime += "Warning: ";
+                                logLine += "Warning: ";
                                 break;
                             case MessageStatus.Error:
-                                dateTime += "Error: ";
+                                logLine += "Error: ";
                                 break;
                             // None, and any unlisted value, is written as Info.
                             default:
-                                dateTime += "Info: ";
+                                logLine += "Info: ";
                                 break;
                         }
                         // Newlines are stripped so each message occupies exactly one log line.
-                        dateTime += " " + message.Replace("\n", "").Replace("\r", "");
-                        file.WriteLine(dateTime);
+                        logLine += " " + message.Replace("\n", "").Replace("\r", "");
+                        file.WriteLine(logLine);
                     }
                 }
                 catch

@@ -46,7 +46,7 @@ namespace InstInterface
             {
                 return false;
             }
-            var returnPart = true;
+            var allEqual = true;
             if (source.Count != target.Count)
             {
                 return false;
@@ -55,9 +55,9 @@ namespace InstInterface
             // lists unequal.
             for (int j = 0; j < source.Count; j++)
             {
-                returnPart &= source[j].CompareTo(target[j]) == 0;
+                allEqual &= source[j].CompareTo(target[j]) == 0;
             }
-            return returnPart;
+            return allEqual;
         }
 
         /// <summary>
@@ -140,12 +140,12 @@ namespace InstInterface
                         Directory.CreateDirectory(pathTarget);
                     }
 
-                    string[] directory = Directory.GetFileSystemEntries(pathSource);
-                    for (int i = 0; i < directory.Length; i++)
+                    string[] entries = Directory.GetFileSystemEntries(pathSource);
+                    for (int i = 0; i < entries.Length; i++)
                     {
                         // Each entry is copied recursively with the same filters, so they also
                         // apply in nested folders.
-                        Copy(directory[i], pathTarget + @"\" + Path.GetFileName(directory[i]), hasExtensions, notEndWith);
+                        Copy(entries[i], pathTarget + @"\" + Path.GetFileName(entries[i]), hasExtensions, notEndWith);
                     }
                 }
                 else
@@ -154,8 +154,8 @@ namespace InstInterface
                     {
                         // Extensions are matched exactly and case-sensitively, including the dot,
                         // for example ".dll" but not ".DLL".
-                        bool control = extensions.Aggregate(false, (current, ext) => current |=(Path.GetExtension(pathSource) == ext));
-                        if (!control)
+                        bool hasExtension = extensions.Aggregate(false, (current, ext) => current |=(Path.GetExtension(pathSource) == ext));
+                        if (!hasExtension)
                         {
                             return;
                         }
