@@ -122,14 +122,14 @@ namespace InstInterface
                     // An update first finds out where the product is installed. The install path
                     // has to be set on the processor before UpdateActions() builds its list, since
                     // those actions can rely on it.
-                    var get_file_list_action = new GetFileListAction();
-                    get_file_list_action.Product = this;
-                    get_file_list_action.Processor = InstructionProcessor;
+                    var getFileListAction = new GetFileListAction();
+                    getFileListAction.Product = this;
+                    getFileListAction.Processor = InstructionProcessor;
                     // A failed lookup has reported its error, and the update stops there.
-                    if (!get_file_list_action.Do())
+                    if (!getFileListAction.Do())
                         return false;
 
-                    InstructionProcessor.InstallPath = get_file_list_action.InstallDir;
+                    InstructionProcessor.InstallPath = getFileListAction.InstallDir;
 
                     actions.AddRange(UpdateActions());
                     shortcuts.AddRange(GetShortcuts());

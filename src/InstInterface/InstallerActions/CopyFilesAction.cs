@@ -10,7 +10,7 @@ namespace InstInterface.InstallerActions
     {
         private const string regKeyPathPrefix = @"Software\";
         int currentProgress = 0;
-        bool successfullCopied;
+        bool successfullyCopied;
 
         public override string Name
         {
@@ -34,7 +34,7 @@ namespace InstInterface.InstallerActions
 
         public override bool Do()
         {
-            successfullCopied = false;
+            successfullyCopied = false;
 
             try
             {
@@ -154,7 +154,7 @@ namespace InstInterface.InstallerActions
 
             // This is set before registration, so a failed registration still lets Undo clear any
             // values already written.
-            successfullCopied = true;
+            successfullyCopied = true;
 
             Processor.ReportProgress("Копирование файлов завершено.", this.EndPercent);
 
@@ -163,7 +163,7 @@ namespace InstInterface.InstallerActions
                 try
                 {
                     Processor.ReportProgress("Регистрация установленных файлов.", this.EndPercent);
-                    using (RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(regKeyPathPrefix + Product.ProductDescription.Manufacturer +
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regKeyPathPrefix + Product.ProductDescription.Manufacturer +
                         "\\" + Product.ProductDescription.Name, true))
                     {
                         if (PathList != null)
@@ -190,12 +190,12 @@ namespace InstInterface.InstallerActions
         {
             // Registry values exist only if copying finished, because registration runs after that
             // point. So they are removed only in that case.
-            if (successfullCopied)
+            if (successfullyCopied)
             {
                 try
                 {
                     using (RegistryKey key =
-                        Microsoft.Win32.Registry.CurrentUser.OpenSubKey
+                        Registry.CurrentUser.OpenSubKey
                         (
                             regKeyPathPrefix + Product.ProductDescription.Manufacturer +
                             "\\" + Product.ProductDescription.Name + "\\path",
@@ -252,8 +252,6 @@ namespace InstInterface.InstallerActions
                 Processor.ReportProgress("Удаление файлов: " + Path.GetFileName(filesInfo[i].FullName), this.currentProgress);
             }
 
-            int indexDir = 0;
-
             // Deepest paths sort first, so a child folder is deleted before its parent.
             // Directory.Delete without the recursive flag throws on a non-empty folder. For
             // example, C:\A\B has three segments and is removed before C:\A, which has two.
@@ -264,13 +262,12 @@ namespace InstInterface.InstallerActions
             {
                 try
                 {
-                    Directory.Delete(dirsInfo[indexDir].FullName);
+                    Directory.Delete(dirsInfo[i].FullName);
                 }
                 catch (Exception ex)
                 {
                     Logger.Write("Ошибка удаления файла. " + this.Name + ": " + ex.Message, Logger.MessageStatus.Error);
                 }
-                indexDir++;
             }
 
             Processor.ReportProgress("Удаление файлов завершено.", this.StartPercent);
