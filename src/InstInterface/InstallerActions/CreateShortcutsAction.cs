@@ -26,23 +26,23 @@ namespace InstInterface.InstallerActions
 
 				foreach (ProductShortcut shortcut in this.ShortcutsForCreate)
 				{
-					string desktopLocalization;
+					string shortcutPath;
 
 					if (shortcut.Destination == ShortcutDestinationEnum.Desktop)
 					{
 						string desktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 						IWshShell desktopWsh = new WshShell();
 
-						desktopLocalization = string.Concat(desktopFolder, @"\", shortcut.Name, ".lnk");
+						shortcutPath = string.Concat(desktopFolder, @"\", shortcut.Name, ".lnk");
 
-						IWshShortcut desktopSc = (IWshShortcut)desktopWsh.CreateShortcut(desktopLocalization);
-						desktopSc.TargetPath = shortcut.TargetPath;
-						desktopSc.WindowStyle = 1;
-						desktopSc.IconLocation = shortcut.IconLocation;
-						desktopSc.WorkingDirectory = Path.GetDirectoryName(shortcut.TargetPath);
-						desktopSc.Save();
+						IWshShortcut desktopShortcut = (IWshShortcut)desktopWsh.CreateShortcut(shortcutPath);
+						desktopShortcut.TargetPath = shortcut.TargetPath;
+						desktopShortcut.WindowStyle = 1;
+						desktopShortcut.IconLocation = shortcut.IconLocation;
+						desktopShortcut.WorkingDirectory = Path.GetDirectoryName(shortcut.TargetPath);
+						desktopShortcut.Save();
 
-						FileList.Add(new FileInfo(desktopLocalization));
+						FileList.Add(new FileInfo(shortcutPath));
 					}
 
 					// Desktop shortcuts stop here; only ProgramsMenu entries continue to the Start
@@ -67,17 +67,17 @@ namespace InstInterface.InstallerActions
 
 					IWshShell wsh = new WshShell();
 
-					desktopLocalization = string.Concat(pathToProductFolder, @"\", shortcut.Name, ".lnk");
+					shortcutPath = string.Concat(pathToProductFolder, @"\", shortcut.Name, ".lnk");
 
 
-					IWshShortcut sc = (IWshShortcut)wsh.CreateShortcut(desktopLocalization);
-					sc.TargetPath = shortcut.TargetPath;
-					sc.WorkingDirectory = Path.GetDirectoryName(shortcut.TargetPath);
-					sc.WindowStyle = 1;
-					sc.IconLocation = shortcut.IconLocation;
-					sc.Save();
+					IWshShortcut menuShortcut = (IWshShortcut)wsh.CreateShortcut(shortcutPath);
+					menuShortcut.TargetPath = shortcut.TargetPath;
+					menuShortcut.WorkingDirectory = Path.GetDirectoryName(shortcut.TargetPath);
+					menuShortcut.WindowStyle = 1;
+					menuShortcut.IconLocation = shortcut.IconLocation;
+					menuShortcut.Save();
 
-					FileList.Add(new FileInfo(desktopLocalization));
+					FileList.Add(new FileInfo(shortcutPath));
 				}
 			}
 			catch (Exception ex)

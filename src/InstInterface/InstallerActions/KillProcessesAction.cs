@@ -26,17 +26,17 @@ namespace InstInterface.InstallerActions
             try
             {
                 Processor.ReportProgress("Закрываем остальные процессы", StartPercent);
-                Process[] prcesses = Process.GetProcesses();
-                foreach (Process prc in prcesses)
+                Process[] processes = Process.GetProcesses();
+                foreach (Process process in processes)
                 {
                     try
                     {
                         // MainModule throws for processes that cannot be inspected, such as system
                         // processes. The inner catch skips such a process so the loop goes on.
-                        if (prc.MainModule.FileName.Contains(Path.GetFullPath(WorkingDirectory)))
+                        if (process.MainModule.FileName.Contains(Path.GetFullPath(WorkingDirectory)))
                         {
-                            Logger.Write("Процесс " + prc.ProcessName);
-                            prc.Kill();
+                            Logger.Write("Процесс " + process.ProcessName);
+                            process.Kill();
                         }
                     }
                     catch (Exception) {}

@@ -76,16 +76,16 @@ namespace InstInterface.InstallerActions
                 return false;
             }
 
-            ProcessStartInfo ProcStartInfo = new ProcessStartInfo();
-            ProcStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            ProcStartInfo.FileName = "regsvr32.exe";
-            ProcStartInfo.UseShellExecute = false;
-            ProcStartInfo.Arguments = "/s \"" + targetDirectory + libName + "\"";
+            ProcessStartInfo startInfo = new ProcessStartInfo();
+            startInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            startInfo.FileName = "regsvr32.exe";
+            startInfo.UseShellExecute = false;
+            startInfo.Arguments = "/s \"" + targetDirectory + libName + "\"";
 
             Process process = null;
             try
             {
-                process = Process.Start(ProcStartInfo);
+                process = Process.Start(startInfo);
                 if (process == null)
                 {
                     throw new Exception("Не удалось запустить процесс регистрации");
@@ -103,15 +103,15 @@ namespace InstInterface.InstallerActions
             {
                 // Polls once a second for up to ten tries, so the tool gets about ten seconds. Even a
                 // fast exit costs at least one second.
-                int Try = 0;
-                while (Try < 10)
+                int tries = 0;
+                while (tries < 10)
                 {
                     Thread.Sleep(1000);
                     if (process.HasExited)
                     {
                         break;
                     }
-                    Try++;
+                    tries++;
                 }
 
                 // After the timeout the tool is killed and the step fails, whether or not the kill

@@ -44,7 +44,7 @@ namespace InstInterface.InstallerActions
             List<FileInfo> files = new List<FileInfo>(PathList.FindAll(
                 delegate(FileSystemInfo e) { return e is FileInfo; }).Cast<FileInfo>());
 
-            List<DirectoryInfo> dires = new List<DirectoryInfo>(PathList.FindAll(
+            List<DirectoryInfo> dirs = new List<DirectoryInfo>(PathList.FindAll(
                 delegate(FileSystemInfo e) { return e is DirectoryInfo; }).Cast<DirectoryInfo>());
 
             // A file that fails to delete is logged as a warning and the loop goes on. The action
@@ -68,7 +68,7 @@ namespace InstInterface.InstallerActions
 
             // Sorts by path segment count, most segments first (f minus e), so child folders are
             // removed before their parents.
-            dires.Sort(delegate(DirectoryInfo e, DirectoryInfo f)
+            dirs.Sort(delegate(DirectoryInfo e, DirectoryInfo f)
             {
                 int first = f.FullName.Split(new string[] { je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(880), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3022), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3554), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3028) }, StringSplitOptions.RemoveEmptyEntries).Length;
                 int second = e.FullName.Split(new string[] { je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(880), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3022), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3554), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3028) }, StringSplitOptions.RemoveEmptyEntries).Length;
@@ -78,11 +78,11 @@ namespace InstInterface.InstallerActions
 
             // A folder that still holds anything fails to delete. The failure is logged, and its
             // parents will then fail the same way.
-            for (int j = 0; j < dires.Count; j++)
+            for (int j = 0; j < dirs.Count; j++)
             {
                 try
                 {
-                    Directory.Delete(dires[j].FullName);
+                    Directory.Delete(dirs[j].FullName);
                 }
                 catch (Exception ex)
                 {
