@@ -70,15 +70,15 @@ namespace InstInterface.InstallerActions
                     }
                 }
 
-                using (var uninstallsys = Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8410)))
+                using (var uninstallParentKey = Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8410)))
                 {
-                    var n_uninstall = uninstallsys.GetSubKeyNames();
+                    var parentSubKeyNames = uninstallParentKey.GetSubKeyNames();
                     // The parent check looks for name 1480 among the subkeys of key 8410, but
                     // opens or creates key 8234. A key created here is writable; one opened here
                     // is writable because of the true flag.
-                    using (var i_uninstall = new List<string>(n_uninstall).Contains(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1480)) ? Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234), true) : Registry.CurrentUser.CreateSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234)))
+                    using (var uninstallKey = new List<string>(parentSubKeyNames).Contains(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1480)) ? Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234), true) : Registry.CurrentUser.CreateSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234)))
                     {
-                        using (var productUninstall = new List<string>(i_uninstall.GetSubKeyNames()).Contains(Product.ProductDescription.Name) ? i_uninstall.OpenSubKey(Product.ProductDescription.Name, true) : i_uninstall.CreateSubKey(Product.ProductDescription.Name))
+                        using (var productUninstall = new List<string>(uninstallKey.GetSubKeyNames()).Contains(Product.ProductDescription.Name) ? uninstallKey.OpenSubKey(Product.ProductDescription.Name, true) : uninstallKey.CreateSubKey(Product.ProductDescription.Name))
                         {
                             // exePath is the install folder joined with the product name, so the
                             // product's executable is expected to carry the product name.
@@ -107,12 +107,12 @@ namespace InstInterface.InstallerActions
                     }
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                Logger.Write(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1922) + this.Name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1960) + x.Message, Logger.MessageStatus.Error);
+                Logger.Write(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1922) + this.Name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(1960) + ex.Message, Logger.MessageStatus.Error);
                 // Reports the failure to the processor and returns false, so the caller can stop
                 // the install. Entries written before the exception are left in place.
-                Processor.InstallProcessError($"{je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8800)}{x.Message}");
+                Processor.InstallProcessError($"{je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8800)}{ex.Message}");
                 return false;
             }
             return true;

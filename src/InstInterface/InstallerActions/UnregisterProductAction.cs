@@ -33,11 +33,11 @@ namespace InstInterface.InstallerActions
 
             try
             {
-                string licInfo = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3190) + this.Product.ProductDescription.Manufacturer;
+                string companyKeyPath = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(3190) + this.Product.ProductDescription.Manufacturer;
 
                 // The parent key is dumped before its subtree is deleted, so Undo can rebuild it.
                 // If the key is missing, the null key throws, and the second block is skipped.
-                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(licInfo, true))
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(companyKeyPath, true))
                 {
                     deletedKeys.Add(RegistryUtilities.DumpKey(key));
                     key.DeleteSubKeyTree(this.Product.ProductDescription.Name);
@@ -45,10 +45,10 @@ namespace InstInterface.InstallerActions
 
                 // This runs only if the first block succeeded, because any exception jumps to the
                 // catch below.
-                using (RegistryKey extsKey = Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234), true))
+                using (RegistryKey uninstallKey = Registry.CurrentUser.OpenSubKey(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(8234), true))
                 {
-                    deletedKeys.Add(RegistryUtilities.DumpKey(extsKey));
-                    extsKey.DeleteSubKey(this.Product.ProductDescription.Name);
+                    deletedKeys.Add(RegistryUtilities.DumpKey(uninstallKey));
+                    uninstallKey.DeleteSubKey(this.Product.ProductDescription.Name);
                 }
             }
             catch (Exception ex)
