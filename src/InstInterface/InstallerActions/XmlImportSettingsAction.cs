@@ -52,29 +52,29 @@ namespace InstInterface.InstallerActions
                 string confSearch = conf.ConfigSearch.Replace("{profiledir}", CyneRex.CommandCenter.PlugIn.GetProfilesDir());
 
                 //FileSystemInfo source whom importing
-                var o = _sourceFiles.FindAll(fsi => fsi.FullName.Contains(confSearch));
-                if (o.Count == 0)
+                var sourceMatches = _sourceFiles.FindAll(fsi => fsi.FullName.Contains(confSearch));
+                if (sourceMatches.Count == 0)
                 {
                     Logger.Write(string.Format("Файл конфигурации ({0}) для поиска не найден - импорт будет пропущен.", confSearch), Logger.MessageStatus.Warning);
                     continue;
                 }
                 // More than one match aborts the whole action rather than guessing which file to
                 // import from; files already handled earlier in the loop stay changed.
-                if (o.Count >= 2)
+                if (sourceMatches.Count >= 2)
                     throw new ArgumentException(string.Format("Файл конфигурации ({0}) для поиска найден и он неодинственный.", confSearch));
 
-                FileSystemInfo sourceFile = o[0];
+                FileSystemInfo sourceFile = sourceMatches[0];
                 //FileSystemInfo target whom importing
-                var t = _targetFiles.FindAll(fsi => fsi.FullName.Contains(confSearch));
-                if (t.Count == 0)
+                var targetMatches = _targetFiles.FindAll(fsi => fsi.FullName.Contains(confSearch));
+                if (targetMatches.Count == 0)
                 {
                     Logger.Write(string.Format("Файл конфигурации ({0}) для замены не найден - импорт будет пропущен.", confSearch), Logger.MessageStatus.Warning);
                     continue;
                 }
-                if (t.Count >= 2)
+                if (targetMatches.Count >= 2)
                     throw new ArgumentException(string.Format("Файл конфигурации ({0}) для замены найден и он неодинственный.", confSearch));
 
-                FileSystemInfo targetFile = t[0];
+                FileSystemInfo targetFile = targetMatches[0];
 
                 // With no parameters listed, the whole source file replaces the target; a failed
                 // copy is only logged and the next configuration continues.
@@ -123,29 +123,29 @@ namespace InstInterface.InstallerActions
                 }
 
 
-                foreach (var par in conf.ParamsList)
+                foreach (var param in conf.ParamsList)
                 {
                     try
                     {
                         // Both lookups use the same XPath; only the first match in each document
                         // is taken.
-                        XmlNode srcNode = sourceDoc.SelectSingleNode(par.NodeSearch);
-                        XmlNode trgNode = targetDoc.SelectSingleNode(par.NodeSearch);
+                        XmlNode srcNode = sourceDoc.SelectSingleNode(param.NodeSearch);
+                        XmlNode trgNode = targetDoc.SelectSingleNode(param.NodeSearch);
 
                         //задан аттрибут - копируем только его
-                        if (!string.IsNullOrEmpty(par.AttributeName))
+                        if (!string.IsNullOrEmpty(param.AttributeName))
                         {
                             // A missing node or attribute throws here, is logged below, and the
                             // remaining parameters are still applied.
-                            trgNode.Attributes[par.AttributeName].Value = srcNode.Attributes[par.AttributeName].Value;
-                            Logger.Write(string.Format("Скопирован атрибут {3} в узле {2} из {0} в {1}. Он равен {4}.", sourceFile.FullName, targetFile.FullName, par.NodeSearch, par.AttributeName, trgNode.Attributes[par.AttributeName].Value));
+                            trgNode.Attributes[param.AttributeName].Value = srcNode.Attributes[param.AttributeName].Value;
+                            Logger.Write(string.Format("Скопирован атрибут {3} в узле {2} из {0} в {1}. Он равен {4}.", sourceFile.FullName, targetFile.FullName, param.NodeSearch, param.AttributeName, trgNode.Attributes[param.AttributeName].Value));
                         }
                         else
                         {
                             // InnerText replaces all child content of the target node with plain
                             // text, so any child elements in it are dropped.
                             trgNode.InnerText = srcNode.InnerText;
-                            Logger.Write(string.Format("узел {2} из {0} в {1}: {3};", sourceFile.FullName, targetFile.FullName, par.NodeSearch, trgNode.InnerText));
+                            Logger.Write(string.Format("узел {2} из {0} в {1}: {3};", sourceFile.FullName, targetFile.FullName, param.NodeSearch, trgNode.InnerText));
                         }
                     }
                     catch (Exception e)
