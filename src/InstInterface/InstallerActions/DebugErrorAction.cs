@@ -9,7 +9,7 @@ namespace InstInterface.InstallerActions
         {
             get
             {
-                return ("涂强廜啉廣≰逯");
+                return "涂强廜啉廣≰逯";
             }
         }
 
@@ -17,7 +17,7 @@ namespace InstInterface.InstallerActions
         {
             // Needs a processor; a null one throws instead of returning false.
             Processor.InstallProcessError("涂强廜啉廣≰逯");
-            return (false);
+            return false;
         }
 
         public override void Undo()

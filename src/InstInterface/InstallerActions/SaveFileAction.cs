@@ -11,7 +11,7 @@ namespace InstInterface.InstallerActions
         {
             get
             {
-                return ("ドърבתоa3");
+                return "ドърבתоa3";
             }
         }
 
@@ -48,7 +48,7 @@ namespace InstInterface.InstallerActions
                 // WriteAllBytes creates or overwrites the whole file, so running this step twice
                 // leaves only the last content.
                 System.IO.File.WriteAllBytes(SavePath, FileContent);
-                return (true);
+                return true;
             }
             catch (Exception e)
             {
@@ -59,7 +59,7 @@ namespace InstInterface.InstallerActions
                 {
                     Processor.InstallProcessError(string.Format("ܔٕؖע۽\u0603", Name, e.Message));
                 }
-                return (false);
+                return false;
             }
         }
 

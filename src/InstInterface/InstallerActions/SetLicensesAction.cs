@@ -13,7 +13,7 @@ namespace InstInterface.InstallerActions
         {
             get
             {
-                return ("凙奔\u700b涇洍火潐Ā慔.");
+                return "凙奔\u700b涇洍火潐Ā慔.";
             }
         }
 
@@ -103,11 +103,11 @@ namespace InstInterface.InstallerActions
                 {
                     // Paths come from the processor when there is one, otherwise from the custom
                     // settings, so the step can run outside the installer process.
-                    string paths = Processor != null ? Processor.InstallPath : CustomInstallDir;
-                    ProductDescription desc = (Product != null) ? (Product.ProductDescription) : CustomProduct;
+                    string installDir = Processor != null ? Processor.InstallPath : CustomInstallDir;
+                    ProductDescription desc = (Product != null) ? Product.ProductDescription : CustomProduct;
                     // desc must be non-null here, or building the path throws before any step is
                     // queued.
-                    savePath = ((paths + "姑夊天丹丯J") + desc.Name + "姑夊天丹丯J" + LocalExtractDirectory) + "Г..." + "⁖倠摨൦ጢ";
+                    savePath = ((installDir + "姑夊天丹丯J") + desc.Name + "姑夊天丹丯J" + LocalExtractDirectory) + "Г..." + "⁖倠摨൦ጢ";
                 }
                 // Paths are collected but not read again within this method.
                 extractedPathList.Add(savePath);
@@ -120,8 +120,8 @@ namespace InstInterface.InstallerActions
                 // land next to it.
                 extractAction.TargetDir = System.IO.Path.GetDirectoryName(savePath);
                 extractAction.ArchivePath = savePath;
-                extractAction.NeedRegister = (true);
-                extractAction.FilesOnly = (true);
+                extractAction.NeedRegister = true;
+                extractAction.FilesOnly = true;
                 compositeAction.Actions.Add(extractAction);
                 CustomAction deleteArchiveAction = new CustomAction();
                 deleteArchiveAction.CustomName = "اٮ۸ฤขٌ\u06dationZAуθ";
@@ -129,10 +129,10 @@ namespace InstInterface.InstallerActions
                 // success without waiting for the file to be removed.
                 deleteArchiveAction.DoFunc = delegate()
                 {
-                    System.Threading.Thread.Sleep(1000);
+                    Thread.Sleep(1000);
                     try
                     {
-                        System.Threading.ThreadStart threadStart = delegate()
+                        ThreadStart threadStart = delegate()
                         {
                             try
                             {
@@ -142,13 +142,13 @@ namespace InstInterface.InstallerActions
                             {
                             }
                         };
-                        System.Threading.Thread deleteArchiveThread = new System.Threading.Thread(threadStart);
+                        Thread deleteArchiveThread = new Thread(threadStart);
                         deleteArchiveThread.Start();
                     }
                     catch { }
                     // Always succeeds, so a failed delete never triggers rollback of the extracted
                     // licenses.
-                    return (true);
+                    return true;
                 };
                 compositeAction.Actions.Add(deleteArchiveAction);
             }
@@ -158,7 +158,7 @@ namespace InstInterface.InstallerActions
             compositeAction.EndPercent = EndPercent;
             // Progress range and context are copied first because the composite reports progress
             // and errors through them.
-            return (compositeAction.Do());
+            return compositeAction.Do();
         }
 
         /// <summary>
