@@ -127,7 +127,7 @@ namespace SupportLib
             if (isDemoWithLicense)
             {
                 // Stored credentials hold the password hash, not the plain password, so IsHash is
-                // set to stop StartGetLicense2 from hashing it a second time. Without stored
+                // set to stop StartGetDemoUser from hashing it a second time. Without stored
                 // credentials the demo panel opens in registration mode.
                 if (Global.UserAuthInfo.GetAuthInfoFromRegistry(CurrentProduct.Manufacturer, out login, out passwordHash))
                 {
@@ -310,7 +310,7 @@ namespace SupportLib
             ShowControl(loadingControl, "Проверка авторизационных данных");
             // Network work runs on a new thread so the UI stays responsive; its result comes back
             // through UserOperations_OnGetUserDone.
-            new Thread(StartGetLicense).Start();
+            new Thread(StartGetUser).Start();
         }
 
         private void demoAuthorizationControl_ClickAuthorize()
@@ -320,7 +320,7 @@ namespace SupportLib
             if (demoAuthorizationControl.IsLoginMode)
             {
                 ShowControl(loadingControl, "Проверка авторизационных данных");
-                new Thread(StartGetLicense2).Start();
+                new Thread(StartGetDemoUser).Start();
             }
             else
             {
@@ -345,17 +345,17 @@ namespace SupportLib
             new Thread(StartCreateHardwareFiles).Start();            
         }
 
-        private void selectSaleControl_AccessibilitySelected(SaleHardwareAccessibility obj)
+        private void selectSaleControl_AccessibilitySelected(SaleHardwareAccessibility accessibility)
         {
             loadingControl.StatusIcon = LoadingControl.IconEnum.Planet;
             ShowControl(loadingControl, "Получение лицензии...");
             // The chosen purchase is passed to GetLicenses; the result arrives in
             // UserOperations_OnGetLicensesDone.
-            new Thread(() => userOperations.GetLicenses(loggedInControl.LoggedUser, CurrentProduct, obj)).Start();
+            new Thread(() => userOperations.GetLicenses(loggedInControl.LoggedUser, CurrentProduct, accessibility)).Start();
         }
 
 
-        void UserOperations_OnGetUserDone(User obj, ErrCode errCode)
+        void UserOperations_OnGetUserDone(User user, ErrCode errCode)
         {
             // Completion callbacks arrive on the worker thread that ran the request, so every UI
             // change is marshalled back with Invoke; touching child controls directly from that
@@ -367,14 +367,14 @@ namespace SupportLib
                 // AddDemoSaleDone before showing the logged-in view.
                 if (isDemoWithLicense)
                 {
-                    if (obj != null)
+                    if (user != null)
                     {
                         // Авторизации прошла, значит пароль корректен и будет валиден для текущего продукта
-                        Global.UserAuthInfo.StoreAuthInfoToRegistry(CurrentProduct.Manufacturer, obj.Login, obj.PasswordHash);
+                        Global.UserAuthInfo.StoreAuthInfoToRegistry(CurrentProduct.Manufacturer, user.Login, user.PasswordHash);
 
                         // Returns without changing the view; the loading screen stays until
                         // UserOperations_OnAddDemoSaleDone runs.
-                        userOperations.AddDemoSaleForUser(obj, CurrentProduct.Locale, CurrentProduct.TypeID);
+                        userOperations.AddDemoSaleForUser(user, CurrentProduct.Locale, CurrentProduct.TypeID);
                         return;
                     }
 
@@ -394,7 +394,7 @@ namespace SupportLib
                     return;
                 }
 
-                if (obj == null)
+                if (user == null)
                 {
                     InfoMessage.Show(errCode, ControlName, MessageBoxIcon.Error);
                     Reset();
@@ -402,14 +402,14 @@ namespace SupportLib
                 }
 
                 // Авторизации прошла, значит пароль корректен и будет валиден для текущего продукта
-                Global.UserAuthInfo.StoreAuthInfoToRegistry(CurrentProduct.Manufacturer, obj.Login, obj.PasswordHash);
+                Global.UserAuthInfo.StoreAuthInfoToRegistry(CurrentProduct.Manufacturer, user.Login, user.PasswordHash);
 
-                loggedInControl.LoggedUser = obj;
+                loggedInControl.LoggedUser = user;
                 ShowControl(loggedInControl, "Авторизация прошла успешно.");
             }));
         }
 
-        void UserOperations_OnAddDemoSaleDone(User obj, bool addDemoResult, ErrCode errCode)
+        void UserOperations_OnAddDemoSaleDone(User user, bool addDemoResult, ErrCode errCode)
         {
             Invoke(new MethodInvoker(() =>
             {
@@ -420,7 +420,7 @@ namespace SupportLib
                     return;
                 }
 
-                loggedInControl.LoggedUser = obj;
+                loggedInControl.LoggedUser = user;
                 ShowControl(loggedInControl, "Авторизация прошла успешно.");
             }));
         }
@@ -451,15 +451,15 @@ namespace SupportLib
             }));
         }
 
-        void UserOperations_OnCreateHardwareFileDone(string obj)
+        void UserOperations_OnCreateHardwareFileDone(string base64HidFile)
         {
             Invoke(new MethodInvoker(() =>
             {
                 // A null or empty path means the request file was not created; the flow returns to
                 // the logged-in view so the user can try again.
-                if (String.IsNullOrEmpty(obj))
+                if (String.IsNullOrEmpty(base64HidFile))
                 {
-                    InfoMessage.Show("Невозможно создать запрос (причина неизвестна)", MainSupportControl.ControlName, MessageBoxIcon.Error);
+                    InfoMessage.Show("Невозможно создать запрос (причина неизвестна)", ControlName, MessageBoxIcon.Error);
 
                     ShowControl(loggedInControl, "Авторизация прошла успешно.");
                     return;
@@ -468,7 +468,7 @@ namespace SupportLib
                 ShowControl(loadingControl, "Получение лицензии...");
                 // The file path is captured in the lambda; available purchases are checked against
                 // this request file.
-                new Thread(()=> userOperations.GetAvailableSales(loggedInControl.LoggedUser, CurrentProduct, obj)).Start();
+                new Thread(()=> userOperations.GetAvailableSales(loggedInControl.LoggedUser, CurrentProduct, base64HidFile)).Start();
             }));
         }
 
@@ -517,7 +517,7 @@ namespace SupportLib
         /// Результат выполнения обрабатывается
         /// при помощи UserOperations_OnGetUserDone
         /// </summary>
-        private void StartGetLicense()
+        private void StartGetUser()
         {
             // A password loaded from the registry is already a hash and is sent as is; a typed
             // password is hashed first. Hashing a stored hash again would send a value that never
@@ -533,7 +533,7 @@ namespace SupportLib
         /// Результат выполнения обрабатывается
         /// при помощи UserOperations_OnGetUserDone
         /// </summary>
-        private void StartGetLicense2()
+        private void StartGetDemoUser()
         {
             string password = (demoAuthorizationControl.IsHash ? demoAuthorizationControl.Password : demoAuthorizationControl.Password.HashString());
             // Загружает имя и хеш, возвращает через обработчик
