@@ -9,7 +9,6 @@ using InstInterface;
 using SupportLib.Properties;
 using SupportLib.Services;
 using CyneRex.InterfacesLibrary.Installer;
-using Object = System.Object;
 
 namespace SupportLib
 {
@@ -120,11 +119,10 @@ namespace SupportLib
         /// <summary>
         /// Обработчик кнопки эмуляции полной, ознакомительной лицензии
         /// </summary>
-        void OnCreateLaterLinkClick(Object e, EventArgs f)
+        void OnCreateLaterLinkClick(Object sender, EventArgs e)
         {
             var random = new Random(_random.Next());
-            string str = "demo" + random.Next() + "@demo.example";
-            loginTextEdit.Text = str;
+            loginTextEdit.Text = "demo" + random.Next() + "@demo.example";
             if (ClickAuthorize != null)
                 ClickAuthorize();
         }
@@ -132,18 +130,18 @@ namespace SupportLib
         /// <summary>
         /// Обработчик ссылки восстановления пароля
         /// </summary>
-        void OnResetPasswordLinkClick(Object e, EventArgs f)
+        void OnResetPasswordLinkClick(Object sender, EventArgs e)
         {
             // Any locale other than "ru", compared case-insensitively, falls back to "en". Locale
             // must be set before this link is clicked, because a null value throws here.
-            string rl = Locale.ToLowerInvariant() == "ru" ? "ru" : "en";
-            Process.Start("http://" + rl + ".demoaccount.team");
+            string siteLocale = Locale.ToLowerInvariant() == "ru" ? "ru" : "en";
+            Process.Start("http://" + siteLocale + ".demoaccount.team");
         }
 
         /// <summary>
         /// Обработчик ссылки <к созданию аккаунта>
         /// </summary>
-        void OnRegistrationLinkClick(Object e, EventArgs f)
+        void OnRegistrationLinkClick(Object sender, EventArgs e)
         {
             IsLoginMode = false;
         }
@@ -151,7 +149,7 @@ namespace SupportLib
         /// <summary>
         /// Обработчик ссылки <уже регистрировался>
         /// </summary>
-        void OnLoginLinkClick(Object e, EventArgs f)
+        void OnLoginLinkClick(Object sender, EventArgs e)
         {
             IsLoginMode = true;
         }
@@ -159,7 +157,7 @@ namespace SupportLib
         /// <summary>
         /// Обработчик события ввода символов в поле пароля
         /// </summary>
-        void OnPasswordTextChanged(Object e, EventArgs f)
+        void OnPasswordTextChanged(Object sender, EventArgs e)
         {
             // Any edit to the password, including setting Password from code or an installer
             // command, clears IsHash, so callers that set a hashed password must set IsHash after
@@ -170,7 +168,7 @@ namespace SupportLib
         /// <summary>
         /// Нажатие кнопки "Войти" в демо-режиме
         /// </summary>
-        private void OnSignInButtonClick(object e, EventArgs f)
+        private void OnSignInButtonClick(object sender, EventArgs e)
         {
             if (!CheckEmail())
             {
@@ -188,11 +186,11 @@ namespace SupportLib
         }
 
 
-        private void OnInstallerCommand(Object e, ServiceCommandArgs f)
+        private void OnInstallerCommand(Object sender, ServiceCommandArgs e)
         {
             #region Обработка входящих данных
 
-            switch (f.Command)
+            switch (e.Command)
             {
                 case InstallerServiceCommand.UserAuth:
                     try
@@ -201,11 +199,11 @@ namespace SupportLib
                         // commands from another thread and touching the editors off that thread is
                         // not allowed. The catch also absorbs the failure Invoke throws when the
                         // handle is not created yet or the control is already disposed.
-                        Invoke(new MethodInvoker(() => Login = f.Argument));
+                        Invoke(new MethodInvoker(() => Login = e.Argument));
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
+                        Logger.WriteE("Ошибка обработки команды установщика " + e.Command + ": " + ex.Message);
                     }
                     break;
                 case InstallerServiceCommand.UserLogIn:
@@ -217,12 +215,12 @@ namespace SupportLib
                             // before it receives the value; a null sender is fine because the
                             // handler ignores its arguments.
                             OnLoginLinkClick(null, null);
-                            Password = (string)f.Argument;
+                            Password = e.Argument;
                         }));
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
+                        Logger.WriteE("Ошибка обработки команды установщика " + e.Command + ": " + ex.Message);
                     }
                     break;
                 case InstallerServiceCommand.UserSignIn:
@@ -234,7 +232,7 @@ namespace SupportLib
                     }
                     catch (Exception ex)
                     {
-                        Logger.WriteE("Ошибка обработки команды установщика " + f.Command + ": " + ex.Message);
+                        Logger.WriteE("Ошибка обработки команды установщика " + e.Command + ": " + ex.Message);
                     }
                     break;
             }
