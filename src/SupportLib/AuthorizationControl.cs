@@ -11,10 +11,10 @@ namespace SupportLib
     {
         private System.ComponentModel.IContainer _containers;
 
-        private TableLayoutPanel TEBLLAYOUT4;
-        private TableLayoutPanel TEBLLAYOUT3;
-        private Label LABEL1;
-        private Label LABEL2;
+        private TableLayoutPanel MAINLAYOUT;
+        private TableLayoutPanel FIELDSLAYOUT;
+        private Label LOGINLABEL;
+        private Label PASSWORDLABEL;
         private DevExpress.XtraEditors.SimpleButton AUTH_BUTTON;
         private DevExpress.XtraEditors.TextEdit LOGINBOX;
         private DevExpress.XtraEditors.TextEdit PASSWORDBOX;
@@ -180,59 +180,59 @@ namespace SupportLib
         void InitializeComponents()
         {
             // Настравиаем компоненты
-            this.TEBLLAYOUT4 = new System.Windows.Forms.TableLayoutPanel();
-            this.TEBLLAYOUT3 = new System.Windows.Forms.TableLayoutPanel();
+            this.MAINLAYOUT = new System.Windows.Forms.TableLayoutPanel();
+            this.FIELDSLAYOUT = new System.Windows.Forms.TableLayoutPanel();
             this.PASSWORDBOX = new DevExpress.XtraEditors.TextEdit();
-            this.LABEL2 = new System.Windows.Forms.Label();
-            this.LABEL1 = new System.Windows.Forms.Label();
+            this.PASSWORDLABEL = new System.Windows.Forms.Label();
+            this.LOGINLABEL = new System.Windows.Forms.Label();
             this.LOGINBOX = new DevExpress.XtraEditors.TextEdit();
             this.AUTH_BUTTON = new DevExpress.XtraEditors.SimpleButton();
             this.REGLABEL = new System.Windows.Forms.LinkLabel();
             // Layout and property updates are held back from here until the matching ResumeLayout
             // and EndInit calls at the end of InitializeConfigurations. The two methods must
             // always run as a pair, in this order.
-            this.TEBLLAYOUT4.SuspendLayout();
-            this.TEBLLAYOUT3.SuspendLayout();
+            this.MAINLAYOUT.SuspendLayout();
+            this.FIELDSLAYOUT.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(PASSWORDBOX.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(LOGINBOX.Properties)).BeginInit();
             this.SuspendLayout();
         }
         void InitializeConfigurations()
         {
-            this.TEBLLAYOUT4.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.TEBLLAYOUT4.ColumnCount = 1;
+            this.MAINLAYOUT.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.MAINLAYOUT.ColumnCount = 1;
             // There is a single column at full width. The first row takes what the two fixed
             // 30-pixel rows leave over: 121 minus 60 gives about 61 pixels for the login fields.
-            this.TEBLLAYOUT4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TEBLLAYOUT4.Controls.Add(this.TEBLLAYOUT3, 0, 0);
-            this.TEBLLAYOUT4.Controls.Add(this.AUTH_BUTTON, 0, 1);
-            this.TEBLLAYOUT4.Controls.Add(this.REGLABEL, 0, 2);
-            this.TEBLLAYOUT4.Location = new System.Drawing.Point(109, 46);
-            this.TEBLLAYOUT4.Name = "tableLayoutPanel1";
-            this.TEBLLAYOUT4.RowCount = 3;
-            this.TEBLLAYOUT4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TEBLLAYOUT4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-            this.TEBLLAYOUT4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
-            this.TEBLLAYOUT4.Size = new System.Drawing.Size(203, 121);
-            this.TEBLLAYOUT4.TabIndex = 4;
-            this.TEBLLAYOUT3.BackColor = System.Drawing.Color.Transparent;
-            this.TEBLLAYOUT3.ColumnCount = 2;
-            this.TEBLLAYOUT3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.MAINLAYOUT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.MAINLAYOUT.Controls.Add(this.FIELDSLAYOUT, 0, 0);
+            this.MAINLAYOUT.Controls.Add(this.AUTH_BUTTON, 0, 1);
+            this.MAINLAYOUT.Controls.Add(this.REGLABEL, 0, 2);
+            this.MAINLAYOUT.Location = new System.Drawing.Point(109, 46);
+            this.MAINLAYOUT.Name = "tableLayoutPanel1";
+            this.MAINLAYOUT.RowCount = 3;
+            this.MAINLAYOUT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.MAINLAYOUT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.MAINLAYOUT.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
+            this.MAINLAYOUT.Size = new System.Drawing.Size(203, 121);
+            this.MAINLAYOUT.TabIndex = 4;
+            this.FIELDSLAYOUT.BackColor = System.Drawing.Color.Transparent;
+            this.FIELDSLAYOUT.ColumnCount = 2;
+            this.FIELDSLAYOUT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             // The label column sizes to its content, and the text box column takes the rest of the
             // width.
-            this.TEBLLAYOUT3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.TEBLLAYOUT3.Controls.Add(this.PASSWORDBOX, 1, 1);
-            this.TEBLLAYOUT3.Controls.Add(this.LABEL2, 0, 1);
-            this.TEBLLAYOUT3.Controls.Add(this.LABEL1, 0, 0);
-            this.TEBLLAYOUT3.Controls.Add(this.LOGINBOX, 1, 0);
-            this.TEBLLAYOUT3.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TEBLLAYOUT3.Location = new System.Drawing.Point(3, 3);
-            this.TEBLLAYOUT3.Name = "TEBLLAYOUT3";
-            this.TEBLLAYOUT3.RowCount = 2;
-            this.TEBLLAYOUT3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.TEBLLAYOUT3.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.TEBLLAYOUT3.Size = new System.Drawing.Size(197, 55);
-            this.TEBLLAYOUT3.TabIndex = 4;
+            this.FIELDSLAYOUT.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.FIELDSLAYOUT.Controls.Add(this.PASSWORDBOX, 1, 1);
+            this.FIELDSLAYOUT.Controls.Add(this.PASSWORDLABEL, 0, 1);
+            this.FIELDSLAYOUT.Controls.Add(this.LOGINLABEL, 0, 0);
+            this.FIELDSLAYOUT.Controls.Add(this.LOGINBOX, 1, 0);
+            this.FIELDSLAYOUT.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.FIELDSLAYOUT.Location = new System.Drawing.Point(3, 3);
+            this.FIELDSLAYOUT.Name = "TEBLLAYOUT3";
+            this.FIELDSLAYOUT.RowCount = 2;
+            this.FIELDSLAYOUT.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.FIELDSLAYOUT.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            this.FIELDSLAYOUT.Size = new System.Drawing.Size(197, 55);
+            this.FIELDSLAYOUT.TabIndex = 4;
             this.PASSWORDBOX.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PASSWORDBOX.EditValue = "";
             this.PASSWORDBOX.Location = new System.Drawing.Point(89, 29);
@@ -245,30 +245,30 @@ namespace SupportLib
             this.PASSWORDBOX.Properties.PasswordChar = '●';
             this.PASSWORDBOX.Size = new System.Drawing.Size(105, 20);
             this.PASSWORDBOX.TabIndex = 3;
-            this.LABEL2.AutoSize = true;
-            this.LABEL2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.LABEL2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.LABEL2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
-            this.LABEL2.Location = new System.Drawing.Point(3, 32);
-            this.LABEL2.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
-            this.LABEL2.Name = "LABEL2";
-            this.LABEL2.Size = new System.Drawing.Size(80, 13);
-            this.LABEL2.TabIndex = 1;
+            this.PASSWORDLABEL.AutoSize = true;
+            this.PASSWORDLABEL.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PASSWORDLABEL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.PASSWORDLABEL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
+            this.PASSWORDLABEL.Location = new System.Drawing.Point(3, 32);
+            this.PASSWORDLABEL.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
+            this.PASSWORDLABEL.Name = "LABEL2";
+            this.PASSWORDLABEL.Size = new System.Drawing.Size(80, 13);
+            this.PASSWORDLABEL.TabIndex = 1;
             // The label texts here are keys, not display text. They are expected to be replaced by
             // a localized string somewhere else.
-            this.LABEL2.Text = "AUTH_PASSMSG";
-            this.LABEL2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.LABEL1.AutoSize = true;
-            this.LABEL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.LABEL1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.LABEL1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
-            this.LABEL1.Location = new System.Drawing.Point(3, 6);
-            this.LABEL1.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
-            this.LABEL1.Name = "LABEL1";
-            this.LABEL1.Size = new System.Drawing.Size(80, 13);
-            this.LABEL1.TabIndex = 0;
-            this.LABEL1.Text = "AUTH_LOGINMSG";
-            this.LABEL1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.PASSWORDLABEL.Text = "AUTH_PASSMSG";
+            this.PASSWORDLABEL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.LOGINLABEL.AutoSize = true;
+            this.LOGINLABEL.Dock = System.Windows.Forms.DockStyle.Top;
+            this.LOGINLABEL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.LOGINLABEL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(50)))), ((int)(((byte)(50)))));
+            this.LOGINLABEL.Location = new System.Drawing.Point(3, 6);
+            this.LOGINLABEL.Margin = new System.Windows.Forms.Padding(3, 6, 3, 0);
+            this.LOGINLABEL.Name = "LABEL1";
+            this.LOGINLABEL.Size = new System.Drawing.Size(80, 13);
+            this.LOGINLABEL.TabIndex = 0;
+            this.LOGINLABEL.Text = "AUTH_LOGINMSG";
+            this.LOGINLABEL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.LOGINBOX.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LOGINBOX.EditValue = "";
             this.LOGINBOX.Location = new System.Drawing.Point(89, 3);
@@ -302,13 +302,13 @@ namespace SupportLib
             this.Appearance.Options.UseBackColor = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.TEBLLAYOUT4);
+            this.Controls.Add(this.MAINLAYOUT);
             this.Name = "AuthorizationControl";
             this.Size = new System.Drawing.Size(453, 256);
-            this.TEBLLAYOUT4.ResumeLayout(false);
-            this.TEBLLAYOUT4.PerformLayout();
-            this.TEBLLAYOUT3.ResumeLayout(false);
-            this.TEBLLAYOUT3.PerformLayout();
+            this.MAINLAYOUT.ResumeLayout(false);
+            this.MAINLAYOUT.PerformLayout();
+            this.FIELDSLAYOUT.ResumeLayout(false);
+            this.FIELDSLAYOUT.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(PASSWORDBOX.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(LOGINBOX.Properties)).EndInit();
             this.ResumeLayout(false);
