@@ -134,7 +134,7 @@ namespace SupportLib
 			msg.HyperLinkUrl = hyperlinkUrl;
 			// Only Hand chooses the first image; every other icon value, including Error, Warning
 			// and Asterisk, falls through to the second.
-			msg.StatusImage = icon == MessageBoxIcon.Hand ? Properties.Resources.GAy3PCgZ2K() : Properties.Resources.LCI3ohHODe();
+			msg.StatusImage = icon == MessageBoxIcon.Hand ? Properties.Resources.StatusError() : Properties.Resources.StatusInfo();
 			// ShowDialog blocks until the form closes, and Dispose after it releases the form and
 			// its components; if ShowDialog throws, Dispose is skipped.
 			msg.ShowDialog();

@@ -44,14 +44,14 @@ namespace SupportLib.Properties {
         /// <summary>
         ///   Картинка сообщения об ошибке (StatusError).
         /// </summary>
-        internal static global::System.Drawing.Bitmap GAy3PCgZ2K() {
+        internal static global::System.Drawing.Bitmap StatusError() {
             return GetBitmap("StatusError");
         }
         
         /// <summary>
         ///   Картинка остальных сообщений (StatusInfo).
         /// </summary>
-        internal static global::System.Drawing.Bitmap LCI3ohHODe() {
+        internal static global::System.Drawing.Bitmap StatusInfo() {
             return GetBitmap("StatusInfo");
         }
         
