@@ -84,8 +84,7 @@ namespace SupportLib
                 errCode = Utils.ToErrCode(parts[1]);
             else
                 errCode = ErrCode.None;
-            bool retValue = (result == Constants.RESPONSE_OK);
-            return retValue;
+            return result == Constants.RESPONSE_OK;
         }
 
 
@@ -143,12 +142,12 @@ namespace SupportLib
             try
             {
                 // Индустриальным методом извлекаем корректную строку ответа (приводим её к кодировке UTF-8)...
-                byte[] bArray = Encoding.Default.GetBytes(saleDataStr);
+                byte[] replyBytes = Encoding.Default.GetBytes(saleDataStr);
                 // Re-encodes the reply: the string is turned into bytes with the system ANSI code
                 // page and those bytes are read back as UTF-8. Text that is already proper Unicode
                 // is mangled by this, so it only fits a reply whose characters each carry one raw
                 // UTF-8 byte.
-                saleDataStr = Encoding.UTF8.GetString(bArray);
+                saleDataStr = Encoding.UTF8.GetString(replyBytes);
                 int xmlStartPos = saleDataStr.IndexOf('<');
                 // A '<' at position 0 needs no trimming, and -1 (no '<' at all) leaves the string
                 // as is, so LoadXml then throws and the catch below reports ErrorRequest.
@@ -189,7 +188,7 @@ namespace SupportLib
                     return null;
                 }
                 // Заранее создаём объект, обеспечивающий возможность ручного разбора строк, содержащих дату
-                CultureInfo temp = CultureInfo.CreateSpecificCulture(Constants.CULTURE_LOCALE);
+                CultureInfo serverCulture = CultureInfo.CreateSpecificCulture(Constants.CULTURE_LOCALE);
 
                 // One bad sale element (missing child node, unparsable date, number or bool)
                 // throws and fails the whole call, so partly parsed sales are never returned.
@@ -199,7 +198,7 @@ namespace SupportLib
                     SaleDescription sale = new SaleDescription();
                     sale.Id = saleNode.SelectSingleNode(Constants.XML_SALE_ID).InnerText;
                     sale.ProductPackName = saleNode.SelectSingleNode(Constants.XML_SALE_PRODUCT_PACK).InnerText;
-                    sale.SaleDate = DateTime.Parse(saleNode.SelectSingleNode(Constants.XML_SALE_DATE).InnerText, temp);
+                    sale.SaleDate = DateTime.Parse(saleNode.SelectSingleNode(Constants.XML_SALE_DATE).InnerText, serverCulture);
                     sale.HardwareLimit = Int32.Parse(saleNode.SelectSingleNode(Constants.XML_SALE_HARDWARE_LIMIT).InnerText);
                     sale.ActivatedLimit = Int32.Parse(saleNode.SelectSingleNode(Constants.XML_SALE_ACTIVATED_LIMIT).InnerText);
                     sale.CountOfAvailableRemovals = Int32.Parse(saleNode.SelectSingleNode(Constants.XML_SALE_COUNT_OF_AVAL_REMOVALS).InnerText);
@@ -214,7 +213,7 @@ namespace SupportLib
                             HardwareDescription hw = new HardwareDescription();
                             hw.Id = computerNode.Attributes[Constants.XML_HD_ID].Value;
                             hw.Name = computerNode.Attributes[Constants.XML_HD_NAME].Value;
-                            hw.UsageDate = DateTime.Parse(computerNode.Attributes[Constants.XML_HD_USAGE_DATE].Value, temp);
+                            hw.UsageDate = DateTime.Parse(computerNode.Attributes[Constants.XML_HD_USAGE_DATE].Value, serverCulture);
                             hw.IsActivated = Boolean.Parse(computerNode.Attributes[Constants.XML_HD_IS_ACTIVATED].Value);
 
                             // Добавляем информацию о компьютере в описание продажи
@@ -333,17 +332,17 @@ namespace SupportLib
             _login = login;
             _password = password;
 
-            string retval = _webService.RemoveHardware(login, password, sale.Id, hardware.Id);
+            string answer = _webService.RemoveHardware(login, password, sale.Id, hardware.Id);
             errCode = ErrCode.None;
             // Only an exact OK counts as success. An unexpected reply without ':' gives false with
             // ErrCode.None, so callers must check the return value, not only errCode.
-            if (retval == Constants.RESPONSE_OK)
+            if (answer == Constants.RESPONSE_OK)
             {
                 return true;
             }
             else
             {
-                string[] parts = retval.Split(new char[] { ':' });
+                string[] parts = answer.Split(new char[] { ':' });
                 if (parts.Length > 1)
                     errCode = Utils.ToErrCode(parts[1]);
             }
@@ -365,15 +364,15 @@ namespace SupportLib
             _login = login;
             _password = password;
 
-            string retval = _webService.SetHardwareActivateStatus(login, password, sale.Id, hardware.Id, status);
+            string answer = _webService.SetHardwareActivateStatus(login, password, sale.Id, hardware.Id, status);
             errCode = ErrCode.None;
-            if (retval == Constants.RESPONSE_OK)
+            if (answer == Constants.RESPONSE_OK)
             {
                 return true;
             }
             else
             {
-                string[] responseValues = retval.Split(new char[] { ':' });
+                string[] responseValues = answer.Split(new char[] { ':' });
                 if (responseValues.Length > 1)
                     errCode = Utils.ToErrCode(responseValues[1]);
             }
@@ -410,9 +409,9 @@ namespace SupportLib
                     errCode = Utils.ToErrCode(parts[1]);
                 return null;
             }
-            InstInterface.License l = new InstInterface.License();
-            l.Content = Convert.FromBase64String(answer);
-            return l;
+            InstInterface.License license = new InstInterface.License();
+            license.Content = Convert.FromBase64String(answer);
+            return license;
         }
 
         /// <summary>
