@@ -55,23 +55,23 @@ namespace SupportLib
 			{
 				if (this.m_ActivateHardwareClient == null)
 				{
-					this.m_ActivateHardwareClient = (ActivateHardwareSoapClient)((Global.WcfHelpers.WcfSoapHelper)Global.WcfHelpers.WcfSoapHelper.Instance).GetSoapClient<ActivateHardwareSoap>((ClientBase<ActivateHardwareSoap>)(object)new global::SupportLib.ServiceReference.ActivateHardwareSoapClient());
+					this.m_ActivateHardwareClient = (ActivateHardwareSoapClient)Global.WcfHelpers.WcfSoapHelper.Instance.GetSoapClient<ActivateHardwareSoap>(new ActivateHardwareSoapClient());
 				}
 				if (this.m_DemoServiceClient == null)
 				{
-					this.m_DemoServiceClient = (DemoServiceSoapClient)((Global.WcfHelpers.WcfSoapHelper)Global.WcfHelpers.WcfSoapHelper.Instance).GetSoapClient<DemoServiceSoap>((ClientBase<DemoServiceSoap>)(object)new global::SupportLib.DemoService.DemoServiceSoapClient());
+					this.m_DemoServiceClient = (DemoServiceSoapClient)Global.WcfHelpers.WcfSoapHelper.Instance.GetSoapClient<DemoServiceSoap>(new DemoServiceSoapClient());
 				}
 				// The generated key text is split on a fixed separator and only the first part
-				// goes into the packer. If the separator is absent, array[0] is the whole text.
-				string text = new CyneRex.UniPacker.RsaUniPacker((string)null).GenKeysPair();
-				string[] array = text.Split(new string[1]
+				// goes into the packer. If the separator is absent, keyParts[0] is the whole text.
+				string keysPair = new CyneRex.UniPacker.RsaUniPacker(null).GenKeysPair();
+				string[] keyParts = keysPair.Split(new string[1]
 				{
 					DecryptString(21902)
 				}, StringSplitOptions.None);
-				string text2 = array[0];
+				string masterKeys = keyParts[0];
 				// All replies from the activation client are decrypted and checked for a signature
 				// with this packer, so it must exist before any of those calls.
-				m_UniPacker = new CyneRex.UniPacker.RsaUniPacker(text2, new List<string>
+				m_UniPacker = new CyneRex.UniPacker.RsaUniPacker(masterKeys, new List<string>
 				{
 					DecryptString(21914)
 				});
@@ -160,8 +160,8 @@ namespace SupportLib
 				// The last argument is an empty string encrypted with the per-session packer and
 				// sent as Base64. A reply that is not valid Base64 makes FromBase64String throw,
 				// which is caught below like a service fault.
-				string text = m_ActivateHardwareClient.GetSaleForUser(login, password, productTypeID, locale, version, supportLibVersion, Convert.ToBase64String(m_UniPacker.EncryptData("")));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.GetSaleForUser(login, password, productTypeID, locale, version, supportLibVersion, Convert.ToBase64String(m_UniPacker.EncryptData("")));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				// Any decryption error or missing signature is turned into an exception so the
 				// reply never reaches the caller and the same catch path supplies the fallback
 				// string.
@@ -198,8 +198,8 @@ namespace SupportLib
 			{
 				// Same pattern as GetSaleForUser: empty encrypted payload, then decrypt and
 				// signature check of the reply.
-				string text = m_ActivateHardwareClient.AddHardware(login, password, saleId, base64HardwareIdFile, computerName, Convert.ToBase64String(m_UniPacker.EncryptData("")));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.AddHardware(login, password, saleId, base64HardwareIdFile, computerName, Convert.ToBase64String(m_UniPacker.EncryptData("")));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
@@ -232,8 +232,8 @@ namespace SupportLib
 			try
 			{
 				// Same request and reply handling as the other hardware calls.
-				string text = m_ActivateHardwareClient.GetHardwareID(login, password, saleId, base64HardwareIdFile, Convert.ToBase64String(m_UniPacker.EncryptData("")));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.GetHardwareID(login, password, saleId, base64HardwareIdFile, Convert.ToBase64String(m_UniPacker.EncryptData("")));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
@@ -264,8 +264,8 @@ namespace SupportLib
 			try
 			{
 				// Same request and reply handling as the other hardware calls.
-				string text = m_ActivateHardwareClient.RemoveHardware(login, password, saleId, hardwareId, Convert.ToBase64String(m_UniPacker.EncryptData("")));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.RemoveHardware(login, password, saleId, hardwareId, Convert.ToBase64String(m_UniPacker.EncryptData("")));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
@@ -299,8 +299,8 @@ namespace SupportLib
 			{
 				// The status flag is sent as a plain SOAP argument; only the empty payload goes
 				// through the packer.
-				string text = m_ActivateHardwareClient.SetHardwareActivateStatus(login, password, saleId, hardwareId, status, Convert.ToBase64String(m_UniPacker.EncryptData("")));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.SetHardwareActivateStatus(login, password, saleId, hardwareId, status, Convert.ToBase64String(m_UniPacker.EncryptData("")));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
@@ -335,8 +335,8 @@ namespace SupportLib
 				// Unlike the other calls, the encrypted payload carries the product version behind
 				// a fixed prefix instead of an empty string. A null productVersion concatenates as
 				// empty.
-				string text = m_ActivateHardwareClient.DownloadLiscenseFiles(login, pass, saleid, hardwareId, Convert.ToBase64String(m_UniPacker.EncryptData(DecryptString(24282) + productVersion)));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.DownloadLiscenseFiles(login, pass, saleid, hardwareId, Convert.ToBase64String(m_UniPacker.EncryptData(DecryptString(24282) + productVersion)));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
@@ -369,8 +369,8 @@ namespace SupportLib
 			{
 				// The product type id travels only inside the encrypted payload, not as a plain
 				// argument.
-				string text = m_ActivateHardwareClient.AddDemoSale(login, pass, locale, Convert.ToBase64String(m_UniPacker.EncryptData(productTypeId)));
-				rsaUniPackerResult = (CyneRex.UniPacker.RsaUniPackerResult)m_UniPacker.DecryptData(Convert.FromBase64String(text));
+				string reply = m_ActivateHardwareClient.AddDemoSale(login, pass, locale, Convert.ToBase64String(m_UniPacker.EncryptData(productTypeId)));
+				rsaUniPackerResult = m_UniPacker.DecryptData(Convert.FromBase64String(reply));
 				if (rsaUniPackerResult.IsErrorDecryption || !rsaUniPackerResult.IsSigned)
 				{
 					throw new Exception(DecryptString(23288));
