@@ -22,7 +22,7 @@ namespace SupportLib
 
         public Action<List<SaleHardwareAccessibility>, ErrCode> GetAvailableSalesDone { get; set; }
 
-        public Action<InstInterface.License, ErrCode> GetLicensesDone { get; set; }
+        public Action<License, ErrCode> GetLicensesDone { get; set; }
 
         public bool Initialized => m_server != null && m_server.Initialized;
 
@@ -42,11 +42,9 @@ namespace SupportLib
 
             if (m_server.IsUserExists(login, passwordHash, out err))
             {
-                User tmpUser = new User();
-                tmpUser.Login = login;
-                tmpUser.PasswordHash = passwordHash;
-
-                user = tmpUser;
+                user = new User();
+                user.Login = login;
+                user.PasswordHash = passwordHash;
             }
 
             // The user is null when the login check fails. The error code is passed either way.
@@ -67,12 +65,11 @@ namespace SupportLib
 
             if (err == ErrCode.None)
             {
-                User tmpUser = new User();
-                tmpUser.Login = email;
+                user = new User();
+                user.Login = email;
                 // The stored hash is built from the uid the server returns, not from the password
                 // sent to it. Later calls authenticate with this value.
-                tmpUser.PasswordHash = Utils.HashString(uid);
-                user = tmpUser;
+                user.PasswordHash = Utils.HashString(uid);
             }
 
             GetUserDone?.Invoke(user, err);
@@ -81,63 +78,61 @@ namespace SupportLib
         public void AddDemoSaleForUser(User user, string locale, string productTypeId)
         {
             ErrCode err;
-            var sale = m_server.AddDemoSale(user.Login, user.PasswordHash, locale, productTypeId, out err);
+            var added = m_server.AddDemoSale(user.Login, user.PasswordHash, locale, productTypeId, out err);
 
-            AddDemoSaleDone?.Invoke(user, sale, err);
+            AddDemoSaleDone?.Invoke(user, added, err);
         }
 
         public void CreateHardwareFile(string hidgenPath)
         {
-            string file = "";
+            string base64HidFile = "";
 
             try
             {
                 string folder = Path.GetDirectoryName(hidgenPath);
                 // Old fingerprint files are deleted first so the polling below can only pick up a
                 // file produced by this run.
-                List<string> files_paths = new List<string>(Directory.GetFiles(folder, "*.hid.base64"));
+                List<string> oldFiles = new List<string>(Directory.GetFiles(folder, "*.hid.base64"));
 
-                foreach (string path in files_paths)
+                foreach (string path in oldFiles)
                 {
                     File.Delete(path);
                 }
 
+                var startInfo = new System.Diagnostics.ProcessStartInfo(hidgenPath);
+                startInfo.WorkingDirectory = folder;
+                startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                // The handle is kept until the generator's file is taken, and released then.
+                var generator = System.Diagnostics.Process.Start(startInfo);
+
+                Logger.Write("Запуск процесса с консоли: " + hidgenPath);
+                Logger.Write("Рабочая директория: " + folder);
+
+                string hidFile = "";
+                // This polls once a second for up to 300 tries, which is about five minutes.
+                // The first matching file found wins, once the generator has exited, so a file
+                // it is still writing is not read half-written.
+                int tries = 300;
+                for (int i = 0; i < tries; i++)
                 {
-                    var hideGenProcess = new System.Diagnostics.ProcessStartInfo(hidgenPath);
-                    hideGenProcess.WorkingDirectory = folder;
-                    hideGenProcess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                    // The handle is kept until the generator's file is taken, and released then.
-                    var generator = System.Diagnostics.Process.Start(hideGenProcess);
-
-                    Logger.Write("Запуск процесса с консоли: " + hidgenPath);
-                    Logger.Write("Рабочая директория: " + folder);
-
-                    string hidFile = "";
-                    // This polls once a second for up to 300 tries, which is about five minutes.
-                    // The first matching file found wins, once the generator has exited, so a file
-                    // it is still writing is not read half-written.
-                    int cnt = 300;
-                    for (int i = 0; i < cnt; i++)
+                    System.Threading.Thread.Sleep(1000);
+                    List<string> foundFiles = new List<string>(Directory.GetFiles(folder, "*.hid.base64"));
+                    if (foundFiles.Count > 0 && (generator == null || generator.HasExited))
                     {
-                        System.Threading.Thread.Sleep(1000);
-                        List<string> list_of_files = new List<string>(Directory.GetFiles(folder, "*.hid.base64"));
-                        if (list_of_files.Count > 0 && (generator == null || generator.HasExited))
-                        {
-                            hidFile = list_of_files[0];
-                            break;
-                        }
+                        hidFile = foundFiles[0];
+                        break;
                     }
-                    generator?.Dispose();
-
-                    if (hidFile == "")
-                    {
-                        throw new Exception("Время ожидания ответа от HideGen'а истекло");
-                    }
-
-                    // The file's raw bytes are base64-encoded again, even though its extension
-                    // already says base64.
-                    file = Convert.ToBase64String(File.ReadAllBytes(hidFile));
                 }
+                generator?.Dispose();
+
+                if (hidFile == "")
+                {
+                    throw new Exception("Время ожидания ответа от HideGen'а истекло");
+                }
+
+                // The file's raw bytes are base64-encoded again, even though its extension
+                // already says base64.
+                base64HidFile = Convert.ToBase64String(File.ReadAllBytes(hidFile));
             }
             catch (Exception e)
             {
@@ -146,7 +141,7 @@ namespace SupportLib
                 Logger.WriteE("Ошибка создания файла харда: " + e.Message);
             }
 
-            CreateHardwareFileDone?.Invoke(file);
+            CreateHardwareFileDone?.Invoke(base64HidFile);
         }
 
         public void GetAvailableSales(User user, ProductDescription product, string base64HidFile)
@@ -165,40 +160,40 @@ namespace SupportLib
                     return;
                 }
 
-                var sale_hard_dict = new Dictionary<SaleDescription, HardwareDescription>();
+                var hardwareBySale = new Dictionary<SaleDescription, HardwareDescription>();
 
                 foreach (var sale in sales)
                 {
-                    HardwareDescription hard;
+                    HardwareDescription hardware;
 
-                    hard = m_server.GetHardware(user.Login, user.PasswordHash, sale, base64HidFile, out err);
+                    hardware = m_server.GetHardware(user.Login, user.PasswordHash, sale, base64HidFile, out err);
 
                     if (err != ErrCode.None)
                     {
                         return;
                     }
 
-                    sale_hard_dict.Add(sale, hard);
+                    hardwareBySale.Add(sale, hardware);
                 }
 
-                List<SaleHardwareAccessibility> list = new List<SaleHardwareAccessibility>();
+                List<SaleHardwareAccessibility> accessibilities = new List<SaleHardwareAccessibility>();
 
-                foreach (var s_h in sale_hard_dict)
+                foreach (var saleHardware in hardwareBySale)
                 {
                     var item = new SaleHardwareAccessibility();
 
                     item.User = user;
-                    item.Sale = s_h.Key;
-                    item.Hardware = s_h.Value;
+                    item.Sale = saleHardware.Key;
+                    item.Hardware = saleHardware.Value;
 
-                    list.Add(item);
+                    accessibilities.Add(item);
                 }
 
                 // Each item's operations must be defined before IsAvailable is read by the filter
                 // below.
-                list.ForEach((e) => e.DefineOperations());
+                accessibilities.ForEach((e) => e.DefineOperations());
 
-                result = list.FindAll((e) => e.IsAvailable);
+                result = accessibilities.FindAll((e) => e.IsAvailable);
             }
             finally
             {
@@ -212,14 +207,14 @@ namespace SupportLib
         {
             ErrCode err = ErrCode.None;
 
-            License lic = null;
+            License license = null;
             try
             {
-                var answer = accessibility.ExecuteOperations();
+                var executed = accessibility.ExecuteOperations();
 
                 // When the operations fail, the error comes from the accessibility object and the
                 // callback gets a null licence.
-                if (answer == false)
+                if (executed == false)
                 {
                     err = accessibility.ErrorCode;
 
@@ -230,9 +225,9 @@ namespace SupportLib
                 // object.
                 accessibility.ProductVersion = product.Version;
 
-                lic = accessibility.GetLicensesForThisAccessibility();
+                license = accessibility.GetLicensesForThisAccessibility();
 
-                if (lic == null)
+                if (license == null)
                 {
                     err = accessibility.ErrorCode;
                 }
@@ -241,7 +236,7 @@ namespace SupportLib
             {
                 // The callback always fires. A null licence comes with the accessibility's error
                 // code.
-                GetLicensesDone?.Invoke(lic, err);
+                GetLicensesDone?.Invoke(license, err);
             }
 
         }
