@@ -46,7 +46,7 @@ namespace SupportLib
 				case "no_such_hardware_for_this_sale":
 				    return ErrCode.NoSuchHardwareForThisSale;
 				default:
-				    InstInterface.Logger.WriteE(string.Format("Неизвестная ошибка {0}", errorText));
+				    Logger.WriteE(string.Format("Неизвестная ошибка {0}", errorText));
 				    return ErrCode.UnknownError;
 			}
 		}
@@ -59,16 +59,15 @@ namespace SupportLib
 		public static string ToMessage(this ErrCode errCode)
 		{
 			System.Reflection.FieldInfo field = errCode.GetType().GetField(errCode.ToString());
-			System.ComponentModel.DescriptionAttribute description = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
-			object text;
+			DescriptionAttribute description = (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));
+			string message;
 			if (description != null)
 			{
-			    text = description.Description;
+			    message = description.Description;
 			}
 			else {
-			    text = errCode.ToString();
+			    message = errCode.ToString();
 			}
-			string message = (string)text;
 			UserAreaFunctions.Instance.ReportBug(message);
 			return message;
 		}
@@ -124,7 +123,7 @@ namespace SupportLib
 			                // A value of "D" (a folder, as ExtractFilesAction writes it) is turned into a
 			                // DirectoryInfo and anything else into a FileInfo. Only Exists and FullName
 			                // are read below.
-			                entries.Add(String.Equals(filesKey.GetValue(path) as string, "D") ? (FileSystemInfo)new System.IO.DirectoryInfo(path) : new System.IO.FileInfo(path));
+			                entries.Add(String.Equals(filesKey.GetValue(path) as string, "D") ? (FileSystemInfo)new DirectoryInfo(path) : new FileInfo(path));
 			            }
 			            // Only entries under "<installation_path>\<name>\" are checked; the folder is
 			            // taken as a full path, as FullName gives it, so a path that already ends in "\"
@@ -153,12 +152,11 @@ namespace SupportLib
 			
 			try
 			{
-			    lastStart = default(DateTime);
 			    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\" + manufacturer + @"\" + product))
 			    {
 			        object value = key.GetValue("lh_last_start");
 			        if (value != null)
-			        lastStart = DateTime.FromBinary(long.Parse(key.GetValue("lh_last_start").ToString()));
+			        lastStart = DateTime.FromBinary(long.Parse(value.ToString()));
 			    }
 			}
 			catch (Exception ex)
