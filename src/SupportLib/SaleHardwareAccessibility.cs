@@ -136,27 +136,27 @@ namespace SupportLib
                 addedValue = addOp.AddedHardware;
             }
 
-            SaleOperations.ResultValue<HardwareDescription> testValue = null;
+            SaleOperations.ResultValue<HardwareDescription> activateValue = null;
 
             if (addedValue == null)
             {
-                testValue = new SaleOperations.ResultValue<HardwareDescription>();
+                activateValue = new SaleOperations.ResultValue<HardwareDescription>();
                 // Reached only when the hardware is already in the list, so Find is expected to
                 // return a match with the same Id.
-                testValue.Value = Sale.HardwareList.Find(e => e.Id == Hardware.Id);
+                activateValue.Value = Sale.HardwareList.Find(e => e.Id == Hardware.Id);
 
                 // оборудование уже активировано
-                if (testValue.Value.IsActivated)
+                if (activateValue.Value.IsActivated)
                 {
                     IsAvailable = true;
                     // Already activated: no operations are queued, IsAvailable is true and Cost is
                     // 0.
-                    hardwareValue = testValue;
+                    hardwareValue = activateValue;
                     return;
                 }
             }
             else
-                testValue = addedValue;
+                activateValue = addedValue;
 
             // Counted after any planned add or removal has been queued but not yet run, so the
             // list still holds the oldest item even when it is about to be removed.
@@ -169,18 +169,18 @@ namespace SupportLib
                 if (hardwares.Count > 1)
                     hardwares.Sort((e, f) => e.UsageDate.CompareTo(f.UsageDate));
 
-                HardwareDescription old = hardwares[0];
+                HardwareDescription oldestActivated = hardwares[0];
 
                 // If the oldest activated item is the one already queued for removal, no separate
                 // deactivation is added, so the slot is freed by the removal alone.
-                if (old != lastDeleted)
-                    operations.Add(new SaleOperations.DeactivateHardwareSaleOperation() { HardwareValue = new SaleOperations.ResultValue<HardwareDescription>(old) });
+                if (oldestActivated != lastDeleted)
+                    operations.Add(new SaleOperations.DeactivateHardwareSaleOperation() { HardwareValue = new SaleOperations.ResultValue<HardwareDescription>(oldestActivated) });
             }
 
-            operations.Add(new SaleOperations.ActivateHardwareSaleOperation() { HardwareValue = testValue });
+            operations.Add(new SaleOperations.ActivateHardwareSaleOperation() { HardwareValue = activateValue });
             IsAvailable = true;
 
-            hardwareValue = testValue;
+            hardwareValue = activateValue;
         }
 
         /// <summary>
@@ -224,11 +224,11 @@ namespace SupportLib
             ErrCode outCode = ErrCode.None;
 
             // Uses the login and password hash of User, which must have been set before this call.
-            var lic = UserAreaFunctions.Instance.DownloadLiscenseFiles(User.Login, User.PasswordHash, ProductVersion, Sale, hardwareValue.Value, out outCode);
+            var license = UserAreaFunctions.Instance.DownloadLiscenseFiles(User.Login, User.PasswordHash, ProductVersion, Sale, hardwareValue.Value, out outCode);
 
             ErrorCode = outCode;
 
-            return lic;
+            return license;
         }
 
         /// <summary>
