@@ -12,7 +12,7 @@ namespace SupportLib
         #region Private fields
 
         private User _LoggedUser;
-        private System.Action _ClickGetLicense;
+        private Action _ClickGetLicense;
 
         #endregion
 
@@ -32,7 +32,7 @@ namespace SupportLib
             }
         }
 
-        public System.Action ClickGetLicense { get => _ClickGetLicense; set => _ClickGetLicense = value; }
+        public Action ClickGetLicense { get => _ClickGetLicense; set => _ClickGetLicense = value; }
 
         #endregion
         #region Constructors
