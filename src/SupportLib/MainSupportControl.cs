@@ -455,7 +455,7 @@ namespace SupportLib
         {
             Invoke(new MethodInvoker(() =>
             {
-                // A null or empty path means the request file was not created; the flow returns to
+                // A null or empty content means the request file was not created; the flow returns to
                 // the logged-in view so the user can try again.
                 if (String.IsNullOrEmpty(base64HidFile))
                 {
@@ -466,7 +466,7 @@ namespace SupportLib
                 }
                 loadingControl.StatusIcon = LoadingControl.IconEnum.Planet;
                 ShowControl(loadingControl, "Получение лицензии...");
-                // The file path is captured in the lambda; available purchases are checked against
+                // The file content is captured in the lambda; available purchases are checked against
                 // this request file.
                 new Thread(()=> userOperations.GetAvailableSales(loggedInControl.LoggedUser, CurrentProduct, base64HidFile)).Start();
             }));
