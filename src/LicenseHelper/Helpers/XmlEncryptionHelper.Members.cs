@@ -6,9 +6,9 @@ namespace LicenseHelper.Helpers
     {
         // The key and IV texts, from the same hidden lookups as o1aFHjXkCD9Jx15xeU's; the second
         // pair (search) is the managed one.
-        private string faPvWYnsw1 = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28418);
-        private string f7NvpQy5Dy = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28486);
-        private string qKJv2JLaxe = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28522);
-        private string NqKvzMVl2k = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28590);
+        private string keyText = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28418);
+        private string ivText = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28486);
+        private string managedKeyText = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28522);
+        private string managedIvText = da8dlKupEfgP1XXOpJ.lHMSPqtidu(28590);
     }
 }

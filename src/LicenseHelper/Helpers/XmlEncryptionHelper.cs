@@ -11,21 +11,20 @@ namespace LicenseHelper.Helpers
         {
             try
             {
-                string sKey1 = f7NvpQy5Dy;
+                string sIv = ivText;
 
                 if (search)
-                    sKey1 = NqKvzMVl2k;
+                    sIv = managedIvText;
 
-                byte[] keys = key;
-                byte[] iv = new byte[sKey1.Length];
+                byte[] iv = new byte[sIv.Length];
 
-                for (int i = 0; i < sKey1.Length; i++)
-                    iv[i] = Convert.ToByte(sKey1[i]);
+                for (int i = 0; i < sIv.Length; i++)
+                    iv[i] = Convert.ToByte(sIv[i]);
 
-                SymmetricAlgorithm SA = RijndaelManaged.Create();
-                SA.Mode = CipherMode.CBC;
+                SymmetricAlgorithm sa = RijndaelManaged.Create();
+                sa.Mode = CipherMode.CBC;
 
-                ICryptoTransform ct = SA.CreateDecryptor(keys, iv);
+                ICryptoTransform ct = sa.CreateDecryptor(key, iv);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
                 byte[] data = encryptedData.ToArray();
@@ -47,25 +46,24 @@ namespace LicenseHelper.Helpers
         {
             try
             {
-                string sKey1 = f7NvpQy5Dy;
+                string sIv = ivText;
 
-                byte[] IV = new byte[sKey1.Length];
-                for (int i = 0; i < sKey1.Length; i++)
-                    IV[i] = Convert.ToByte(sKey1[i]);
+                byte[] iv = new byte[sIv.Length];
+                for (int i = 0; i < sIv.Length; i++)
+                    iv[i] = Convert.ToByte(sIv[i]);
 
-                SymmetricAlgorithm SA = RijndaelManaged.Create();
-                SA.Mode = CipherMode.CBC;
+                SymmetricAlgorithm sa = RijndaelManaged.Create();
+                sa.Mode = CipherMode.CBC;
 
-                ICryptoTransform ct = SA.CreateEncryptor(key, IV);
+                ICryptoTransform ct = sa.CreateEncryptor(key, iv);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
-                byte[] data = clearData;
-                cs.Write(data, 0, data.Length);
+                cs.Write(clearData, 0, clearData.Length);
                 cs.FlushFinalBlock();
-                byte[] buffer1 = ms.ToArray();
+                byte[] buffer = ms.ToArray();
                 ms.Close();
                 cs.Close();
-                return buffer1;
+                return buffer;
             }
             catch
             {
@@ -78,16 +76,16 @@ namespace LicenseHelper.Helpers
         {
             try
             {
-                string sKey1 = f7NvpQy5Dy;
+                string sIv = ivText;
 
-                byte[] IV = new byte[sKey1.Length];
-                for (int i = 0; i < sKey1.Length; i++)
-                    IV[i] = Convert.ToByte(sKey1[i]);
+                byte[] iv = new byte[sIv.Length];
+                for (int i = 0; i < sIv.Length; i++)
+                    iv[i] = Convert.ToByte(sIv[i]);
 
-                SymmetricAlgorithm SA = RijndaelManaged.Create();
-                SA.Mode = CipherMode.CBC;
+                SymmetricAlgorithm sa = RijndaelManaged.Create();
+                sa.Mode = CipherMode.CBC;
 
-                ICryptoTransform ct = SA.CreateDecryptor(key, IV);
+                ICryptoTransform ct = sa.CreateDecryptor(key, iv);
                 MemoryStream ms = new MemoryStream();
                 CryptoStream cs = new CryptoStream(ms, ct, CryptoStreamMode.Write);
                 byte[] data = encryptedData.ToArray();
@@ -109,18 +107,18 @@ namespace LicenseHelper.Helpers
         {
             try
             {
-                string sKey1 = faPvWYnsw1;
-                string sIv = f7NvpQy5Dy;
+                string sKey = keyText;
+                string sIv = ivText;
 
                 if (search)
                 {
-                    sKey1 = qKJv2JLaxe;
-                    sIv = NqKvzMVl2k;
+                    sKey = managedKeyText;
+                    sIv = managedIvText;
                 }
 
-                byte[] keys = new byte[sKey1.Length];
-                for (int i = 0; i < sKey1.Length; i++)
-                    keys[i] = Convert.ToByte(sKey1[i]);
+                byte[] key = new byte[sKey.Length];
+                for (int i = 0; i < sKey.Length; i++)
+                    key[i] = Convert.ToByte(sKey[i]);
 
                 byte[] iv = new byte[sIv.Length];
                 for (int i = 0; i < sIv.Length; i++)
@@ -129,7 +127,7 @@ namespace LicenseHelper.Helpers
                 SymmetricAlgorithm sa = RijndaelManaged.Create();
                 sa.Mode = CipherMode.CBC;
 
-                ICryptoTransform ct = sa.CreateDecryptor(keys, iv);
+                ICryptoTransform ct = sa.CreateDecryptor(key, iv);
                 MemoryStream dataMemStream = new MemoryStream();
                 CryptoStream cs = new CryptoStream(dataMemStream, ct, CryptoStreamMode.Write);
                 byte[] data = encryptedData.ToArray();
