@@ -19,37 +19,37 @@ namespace LicenseHelper
 			KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc hardwareInfo = new KqfWvB8lroiEAVZRmj.o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
 			try
 			{
-				ManagementClass managementClass = new ManagementClass("Win32_Processor");
-				ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();
-				using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator = managementObjectCollection.GetEnumerator())
+				ManagementClass processorClass = new ManagementClass("Win32_Processor");
+				ManagementObjectCollection processors = processorClass.GetInstances();
+				using (ManagementObjectCollection.ManagementObjectEnumerator processorEnumerator = processors.GetEnumerator())
 				{
-					while (managementObjectEnumerator.MoveNext())
+					while (processorEnumerator.MoveNext())
 					{
-						ManagementObject managementObject;
+						ManagementObject processor;
 						Security.Rsa.RsaInterop.ConfigSection component;
 						// A null property is stored as an empty string, so every component always
 						// carries each property name even when the system reports no value.
-						if ((managementObject = ((ManagementObject)managementObjectEnumerator.Current)).Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
+						if ((processor = ((ManagementObject)processorEnumerator.Current)).Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
 							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), processor.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
 							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28664));
 							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
-						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value != null)
+						if (processor.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value != null)
 						{
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), processor.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354)].Value.ToString(), "");
 						}
 						else
 						{
 							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(8354), "", "");
 						}
-						if (managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value != null)
+						if (processor.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value != null)
 						{
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), managementObject.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704), processor.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28704)].Value.ToString(), "");
 						}
 						else
 						{
@@ -67,18 +67,18 @@ namespace LicenseHelper
 			}
 			try
 			{
-				ManagementClass managementClass2 = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
-				ManagementObjectCollection managementObjectCollection2 = managementClass2.GetInstances();
-				using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator2 = managementObjectCollection2.GetEnumerator())
+				ManagementClass wmiClass = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28742));
+				ManagementObjectCollection instances = wmiClass.GetInstances();
+				using (ManagementObjectCollection.ManagementObjectEnumerator enumerator = instances.GetEnumerator())
 				{
-					while (managementObjectEnumerator2.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						ManagementObject managementObject2 = (ManagementObject)managementObjectEnumerator2.Current;
+						ManagementObject instance = (ManagementObject)enumerator.Current;
 						Security.Rsa.RsaInterop.ConfigSection component;
-						if (managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
+						if (instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
 							component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28776));
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject2.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
@@ -96,33 +96,33 @@ namespace LicenseHelper
 			}
 			try
 			{
-				ManagementClass managementClass3 = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28790));
-				ManagementObjectCollection managementObjectCollection3 = managementClass3.GetInstances();
-				using (ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator3 = managementObjectCollection3.GetEnumerator())
+				ManagementClass wmiClass = new ManagementClass(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28790));
+				ManagementObjectCollection instances = wmiClass.GetInstances();
+				using (ManagementObjectCollection.ManagementObjectEnumerator enumerator = instances.GetEnumerator())
 				{
-					while (managementObjectEnumerator3.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						ManagementObject managementObject3 = (ManagementObject)managementObjectEnumerator3.Current;
+						ManagementObject instance = (ManagementObject)enumerator.Current;
 						Security.Rsa.RsaInterop.ConfigSection component = new Security.Rsa.RsaInterop.ConfigSection(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28824));
-						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
+						if (instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value != null)
 						{
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676)].Value.ToString(), "");
 						}
 						else
 						{
 							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28676), "", "");
 						}
-						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value != null)
+						if (instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value != null)
 						{
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426)].Value.ToString(), "");
 						}
 						else
 						{
 							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(20426), "", "");
 						}
-						if (managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value != null)
+						if (instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value != null)
 						{
-							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), managementObject3.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
+							component.SetValue(da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846), instance.Properties[da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].Value.ToString(), "");
 						}
 						else
 						{
@@ -146,13 +146,13 @@ namespace LicenseHelper
 		{
 			// Each byte becomes two lowercase hex digits, so the string is twice the key length.
 			// For example, 0x0A gives "0a".
-			byte[] array = this.GetMachineKey();
-			string text = "";
-			for (int i = 0; i < array.Length; i++)
+			byte[] machineKey = this.GetMachineKey();
+			string hex = "";
+			for (int i = 0; i < machineKey.Length; i++)
 			{
-				text = text + array[i].ToString("x2");
+				hex = hex + machineKey[i].ToString("x2");
 			}
-			return text;
+			return hex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -174,32 +174,32 @@ namespace LicenseHelper
 			// example, "020024" gives the bytes 20 and 24. Any trailing characters beyond a
 			// multiple of three are ignored. A group above 255, or one that is not a number,
 			// throws.
-			byte[] array = new byte[encodedDate.Length / 3];
+			byte[] bytes = new byte[encodedDate.Length / 3];
 			MemoryStream memoryStream = new MemoryStream();
 			for (int i = 0; i < encodedDate.Length / 3; i++)
 			{
-				array[i] = Convert.ToByte(encodedDate.Substring(i * 3, 3));
+				bytes[i] = Convert.ToByte(encodedDate.Substring(i * 3, 3));
 			}
-			memoryStream.Write(array, 0, array.Length);
+			memoryStream.Write(bytes, 0, bytes.Length);
 			// The stream is rewound because the write left its position at the end.
 			memoryStream.Seek(0L, SeekOrigin.Begin);
 			LicenseCodec codec = new LicenseCodec();
-			array = codec.Decrypt(memoryStream, true);
+			bytes = codec.Decrypt(memoryStream, true);
 			// The year is rebuilt by joining the decimal text of the first two decrypted bytes.
 			// For example, 20 and 24 give 2024. The third and fourth bytes are the month and the
 			// day, and an out-of-range value throws.
-			return new DateTime((int)Convert.ToInt64(array[0].ToString() + array[1].ToString()), (int)array[2], (int)array[3]);
+			return new DateTime((int)Convert.ToInt64(bytes[0].ToString() + bytes[1].ToString()), bytes[2], bytes[3]);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string ToHexString(byte[] bytes)
 		{
-			string text = "";
+			string hex = "";
 			for (int i = 0; i < bytes.Length; i++)
 			{
-				text = text + bytes[i].ToString("x2");
+				hex = hex + bytes[i].ToString("x2");
 			}
-			return text;
+			return hex;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -217,18 +217,18 @@ namespace LicenseHelper
 		{
 			// Each character becomes one byte holding its code. A character above 255 makes
 			// Convert.ToByte throw an OverflowException.
-			byte[] array = new byte[text.Length];
+			byte[] bytes = new byte[text.Length];
 			MemoryStream memoryStream = new MemoryStream();
 			for (int i = 0; i < text.Length; i++)
 			{
-				array[i] = Convert.ToByte(text[i]);
+				bytes[i] = Convert.ToByte(text[i]);
 			}
-			memoryStream.Write(array, 0, array.Length);
+			memoryStream.Write(bytes, 0, bytes.Length);
 			// The stream is rewound so the decryption reads from the start.
 			memoryStream.Seek(0L, SeekOrigin.Begin);
 			LicenseCodec codec = new LicenseCodec();
-			array = codec.Decrypt(memoryStream, key, true);
-			return LicenseCodec.ToHexString(array);
+			bytes = codec.Decrypt(memoryStream, key, true);
+			return LicenseCodec.ToHexString(bytes);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -236,17 +236,17 @@ namespace LicenseHelper
 		{
 			// Each character becomes one byte holding its code, as in DecryptToHex. Only the
 			// output form differs here: Base64 instead of hex.
-			byte[] array = new byte[text.Length];
+			byte[] bytes = new byte[text.Length];
 			MemoryStream memoryStream = new MemoryStream();
 			for (int i = 0; i < text.Length; i++)
 			{
-				array[i] = Convert.ToByte(text[i]);
+				bytes[i] = Convert.ToByte(text[i]);
 			}
-			memoryStream.Write(array, 0, array.Length);
+			memoryStream.Write(bytes, 0, bytes.Length);
 			memoryStream.Seek(0L, SeekOrigin.Begin);
 			LicenseCodec codec = new LicenseCodec();
-			array = codec.Decrypt(memoryStream, key, true);
-			return Convert.ToBase64String(array);
+			bytes = codec.Decrypt(memoryStream, key, true);
+			return Convert.ToBase64String(bytes);
 		}
 	}
 }
