@@ -10,7 +10,6 @@ using Global;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
 using Utils = SupportLib.Utils;
-using InstallerActions = InstInterface.InstallerActions;
 
 namespace LicenseHelper
 {
@@ -132,8 +131,7 @@ namespace LicenseHelper
                         return;
                     }
                     //Ответ непустой - сохранить файл с лицензиями в папку
-                    InstallerActions.SetLicensesAction act; 
-                    act = new InstallerActions.SetLicensesAction();
+                    SetLicensesAction act = new SetLicensesAction();
                     // Both paths save to the same folder under the startup directory, so a later
                     // save goes to the same place as an earlier one.
                     act.CustomSaveDir = Application.StartupPath + @"\LastDownloadedLicenses\";
@@ -187,44 +185,44 @@ namespace LicenseHelper
                 saleHardw.Add(sale, hw);
             }
 
-            List<SaleHardwareAccessibility> available = new List<SaleHardwareAccessibility>();
+            List<SaleHardwareAccessibility> accessibilities = new List<SaleHardwareAccessibility>();
             //проверка возможности (остаток в пакете и наличие лицензий) для каждого оборудования
-            foreach (var varSale in saleHardw)
+            foreach (var entry in saleHardw)
             {
-                SaleHardwareAccessibility shA = new SaleHardwareAccessibility();
-                shA.User = user; shA.Sale = varSale.Key; shA.Hardware = varSale.Value;
-                available.Add(shA);
+                SaleHardwareAccessibility accessibility = new SaleHardwareAccessibility();
+                accessibility.User = user; accessibility.Sale = entry.Key; accessibility.Hardware = entry.Value;
+                accessibilities.Add(accessibility);
             }
             // DefineOperations must run before IsAvailable and Cost are read.
-            available.ForEach(e => e.DefineOperations());
-            SaleHardwareAccessibility succSHA;
-            List<SaleHardwareAccessibility> saved = available.FindAll(e => e.IsAvailable);
-            if (saved.Count == 0) //нет имеющихся лицензий или активаций
+            accessibilities.ForEach(e => e.DefineOperations());
+            SaleHardwareAccessibility cheapest;
+            List<SaleHardwareAccessibility> available = accessibilities.FindAll(e => e.IsAvailable);
+            if (available.Count == 0) //нет имеющихся лицензий или активаций
             {
                 errCode = ErrCode.CannotActivateThisHardware;
                 return false;
             }
             // This sorts ascending by Cost, so First is the cheapest. Costs 5, 2 and 9 give 2.
-            saved.Sort((first, second) => first.Cost - second.Cost);
-            succSHA = saved.First(); //выбрать самый дешёвый вариант
+            available.Sort((first, second) => first.Cost - second.Cost);
+            cheapest = available.First(); //выбрать самый дешёвый вариант
             //operations
-            if (!succSHA.ExecuteOperations())
+            if (!cheapest.ExecuteOperations())
             {
-                errCode = succSHA.ErrorCode;
+                errCode = cheapest.ErrorCode;
                 return false;
             }
             // ProductVersion is set after the operations run and before the licences are
             // requested.
-            succSHA.ProductVersion = product.Version;
+            cheapest.ProductVersion = product.Version;
             //Ответ непустой - сохранить файл с лицензиями в папку
-            License license = (License)succSHA.GetLicensesForThisAccessibility();
+            License license = cheapest.GetLicensesForThisAccessibility();
             // Returns false with the accessibility's own error code so the caller can show it.
             if (license == null)
             {
-                errCode = succSHA.ErrorCode;
+                errCode = cheapest.ErrorCode;
                 return false;
             }
-            InstallerActions.SetLicensesAction act = new InstallerActions.SetLicensesAction();
+            SetLicensesAction act = new SetLicensesAction();
             act.CustomSaveDir = Application.StartupPath + @"\LastDownloadedLicenses\";
             act.Licenses = new List<ILicense>() { license };
             if (!act.Do())
