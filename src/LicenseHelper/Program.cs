@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
-using LicenseHelper;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 namespace LicenseHelper
@@ -51,17 +50,16 @@ namespace LicenseHelper
 
                 if (HasArgument(args, "-GetServerKey"))
                 {
-                    String serial = null;
-                    if (!TryGetArgumentValue(args, "-GetServerKey", out serial))
+                    String productName = null;
+                    if (!TryGetArgumentValue(args, "-GetServerKey", out productName))
                         return;
 
                     // Quotes are stripped in two passes, single then double, and underscores
-                    // become spaces, so a key can be passed without spaces on the command line,
-                    // e.g. -GetServerKey:'AB_CD' gives "AB CD".
-                    string s1 = serial.Trim(new char[] { '\'' });
-                    serial = s1.Trim(new char[] { '\"' }).Replace('_', ' ');
+                    // become spaces, so a product name can be passed without spaces on the command
+                    // line, e.g. -GetServerKey:'AB_CD' gives "AB CD".
+                    productName = productName.Trim(new char[] { '\'' }).Trim(new char[] { '\"' }).Replace('_', ' ');
                     
-                    bool res = HelperActions.ActivateHardwareAndReloadLicenses(serial);
+                    bool res = HelperActions.ActivateHardwareAndReloadLicenses(productName);
                     // A failed activation ends the run here, so -ShowLogFile in the same call is
                     // skipped.
                     if(!res)
@@ -142,11 +140,11 @@ namespace LicenseHelper
             {
                 // Only the text between the first and second colon is used; with no colon the
                 // index fails and false is returned.
-                String p = found.Split(new char[] { ':' })[1];
-                String q = p.Trim(new char[] { '\"' });
+                String field = found.Split(new char[] { ':' })[1];
+                String unquoted = field.Trim(new char[] { '\"' });
                 // Items are separated by "~;~" and empty items dropped, e.g. "a~;~~;~b" gives [a,
                 // b].
-                values = q.Split(new string[] { "~;~" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                values = unquoted.Split(new string[] { "~;~" }, StringSplitOptions.RemoveEmptyEntries).ToList();
                 if (values.Count == 0)
                     throw new Exception();
             }
