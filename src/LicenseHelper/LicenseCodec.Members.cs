@@ -6,7 +6,7 @@ using LicenseHelper.Helpers;
 namespace LicenseHelper
 {
 	/// <summary>
-	/// Readable copy of the K-tree's codec (o1aFHjXkCD9Jx15xeU): its members hand on to that one.
+	/// Readable front to the runtime codec o1aFHjXkCD9Jx15xeU: its members hand on to that one.
 	/// </summary>
 	internal sealed partial class LicenseCodec
 	{
