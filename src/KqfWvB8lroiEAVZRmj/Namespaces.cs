@@ -1,4 +1,4 @@
-// The namespaces that o1aFHjXkCD9Jx15xeU.10.cs imports. Nothing in that file uses a type from
+// The namespaces that o1aFHjXkCD9Jx15xeU.LicenceDefaults.cs imports. Nothing in that file uses a type from
 // them, so they are declared here empty (DevExpress.XtraEditors is the DevExpress stand-in's).
 namespace ns0 { }
 namespace ns2 { }
