@@ -15,7 +15,7 @@ namespace KqfWvB8lroiEAVZRmj
 			StringBuilder wjPAXaJOUu;
 			TextWriter mRkAnDiZBg;
 			Stream VDRAUqdhfj;
-			hQMrO5Cgib9u6bZ7QBW RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.Start;
+			WriterState RQ1AOKshPl = WriterState.Start;
 			bool V3AAa8yJhX;
 			// Writes values in double quotes when set.
 			bool wCvAAC4O1t;
@@ -24,7 +24,7 @@ namespace KqfWvB8lroiEAVZRmj
 		/// <summary>
 		/// Where IndentedTextWriter stands: keys are taken only in Section.
 		/// </summary>
-		internal enum hQMrO5Cgib9u6bZ7QBW
+		internal enum WriterState
 		{
 			Start,
 			BeforeFirstSection,

@@ -44,7 +44,7 @@ namespace KqfWvB8lroiEAVZRmj
 			public void Close()
 			{
 				mRkAnDiZBg.Close();
-				RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.Closed;
+				RQ1AOKshPl = WriterState.Closed;
 			}
 
 			public void Flush()
@@ -64,14 +64,14 @@ namespace KqfWvB8lroiEAVZRmj
 			public void WriteSection(string name)
 			{
 				EnsureNotClosed();
-				RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.Section;
+				RQ1AOKshPl = WriterState.Section;
 				WriteLine(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31160) + name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31166));
 			}
 
 			public void WriteSection(string name, string comment)
 			{
 				EnsureNotClosed();
-				RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.Section;
+				RQ1AOKshPl = WriterState.Section;
 				WriteLine(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31160) + name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31166) + GetComment(comment));
 			}
 
@@ -94,16 +94,16 @@ namespace KqfWvB8lroiEAVZRmj
 			public void WriteEmpty()
 			{
 				EnsureNotClosed();
-				if (RQ1AOKshPl == hQMrO5Cgib9u6bZ7QBW.Start)
-					RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.BeforeFirstSection;
+				if (RQ1AOKshPl == WriterState.Start)
+					RQ1AOKshPl = WriterState.BeforeFirstSection;
 				WriteLine("");
 			}
 
 			public void WriteEmpty(string comment)
 			{
 				EnsureNotClosed();
-				if (RQ1AOKshPl == hQMrO5Cgib9u6bZ7QBW.Start)
-					RQ1AOKshPl = hQMrO5Cgib9u6bZ7QBW.BeforeFirstSection;
+				if (RQ1AOKshPl == WriterState.Start)
+					RQ1AOKshPl = WriterState.BeforeFirstSection;
 
 				// A null comment writes a blank line instead of a bare comment delimiter.
 				if (comment == null)
@@ -174,19 +174,19 @@ namespace KqfWvB8lroiEAVZRmj
 				EnsureNotClosed();
 				switch (RQ1AOKshPl)
 				{
-					case hQMrO5Cgib9u6bZ7QBW.Start:
-					case hQMrO5Cgib9u6bZ7QBW.BeforeFirstSection:
+					case WriterState.Start:
+					case WriterState.BeforeFirstSection:
 						throw new InvalidOperationException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31172));
-					case hQMrO5Cgib9u6bZ7QBW.Closed:
+					case WriterState.Closed:
 						throw new InvalidOperationException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31234));
-					case hQMrO5Cgib9u6bZ7QBW.Section:
+					case WriterState.Section:
 						return;
 				}
 			}
 
 			void EnsureNotClosed()
 			{
-				if (RQ1AOKshPl == hQMrO5Cgib9u6bZ7QBW.Closed)
+				if (RQ1AOKshPl == WriterState.Closed)
 					throw new InvalidOperationException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31234));
 			}
 

@@ -8,7 +8,7 @@ namespace KqfWvB8lroiEAVZRmj
 {
 	internal sealed partial class o1aFHjXkCD9Jx15xeU
 	{
-		internal class ayBEAwKItbBtQWgmoB
+		internal class NetworkAdapters
 		{
 			private const int ErrorBufferOverflow = 111;
 
@@ -23,7 +23,7 @@ namespace KqfWvB8lroiEAVZRmj
 				{
 					// The first call is sized for a single adapter entry, and that call tells us
 					// whether more room is needed.
-					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					long size = SizeOf(GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 					IntPtr buffer = AllocateBuffer(new IntPtr(size));
 					int error = GetAdaptersInfo(buffer, ref size);
 					// GetAdaptersInfo returns 111 when the buffer is too small and writes the size
@@ -42,7 +42,7 @@ namespace KqfWvB8lroiEAVZRmj
 					}
 					else
 					{
-						AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(buffer, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+						IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(buffer, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 						// m66fdNyXBH bounds how many bytes of the fixed array XY6fkK69ue belong to
 						// the address. Bytes past it are not part of the result.
 						for (int index = 0; index < adapter.m66fdNyXBH; index++)
@@ -69,7 +69,7 @@ namespace KqfWvB8lroiEAVZRmj
 				string address = string.Empty;
 				try
 				{
-					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					long size = SizeOf(GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 					IntPtr buffer = AllocateBuffer(new IntPtr(size));
 					int error = GetAdaptersInfo(buffer, ref size);
 					if (error == ErrorBufferOverflow)
@@ -91,7 +91,7 @@ namespace KqfWvB8lroiEAVZRmj
 							// Reset on each pass so that one adapter's bytes never carry over into
 							// the next string.
 							address = string.Empty;
-							AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(current, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+							IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(current, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 							for (int index = 0; index < adapter.m66fdNyXBH; index++)
 							{
 								address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
@@ -115,7 +115,7 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public ayBEAwKItbBtQWgmoB()
+			public NetworkAdapters()
 			{
 				InitializeRuntime();
 			}
@@ -175,7 +175,7 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 		}
 
-		internal partial class LxVAoTxNPisItdpW9N
+		internal partial class NativeMethods
 		{
 			// Create or open a file or I/O device.
 			[DllImport("Kernel32.dll", EntryPoint = "CreateFile")]
@@ -190,7 +190,7 @@ namespace KqfWvB8lroiEAVZRmj
 			internal static extern bool Qy8qTBAEZV([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
 		}
 
-		private sealed partial class c9alSX9AHLRhRoQXs0
+		private sealed partial class ModularInverse
 		{
 			/// <summary>
 			/// Extended Euclid on f and e. When it succeeds, the result times e leaves remainder 1
@@ -214,7 +214,7 @@ namespace KqfWvB8lroiEAVZRmj
 				int step = 0;
 				Security.Rsa.RsaInterop.BigNumber dividend = f;
 				Security.Rsa.RsaInterop.BigNumber divisor = e;
-				oS7QIuyCG4XmSGx4Pn reducer = new oS7QIuyCG4XmSGx4Pn(f);
+				ModularArithmetic reducer = new ModularArithmetic(f);
 				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
 				// remainder pairs, so index 0 always holds the previous step's value.
 				while (f9EYHodz7NHf8mCq15k(divisor, 0u))
@@ -251,7 +251,7 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public c9alSX9AHLRhRoQXs0()
+			public ModularInverse()
 			{
 				xaKqxZObq15HGGKVdSA();
 				yTbaXaO4lxR6MulhC7Y(this);
@@ -332,7 +332,7 @@ namespace KqfWvB8lroiEAVZRmj
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			internal static object rDojPDdWaglouo2ZjOs(object e, object f, object o)
 			{
-				return ((oS7QIuyCG4XmSGx4Pn)e).fNtfnZ58IW((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
+				return ((ModularArithmetic)e).fNtfnZ58IW((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,7 +10,7 @@ namespace KqfWvB8lroiEAVZRmj
         /// <summary>
         /// How a document reads its text: the default takes "key = value" lines.
         /// </summary>
-        internal enum vnLLG0chv70JcI8yih
+        internal enum IniReaderMode
         {
             Standard,
             ColonDelimited,
@@ -22,7 +22,7 @@ namespace KqfWvB8lroiEAVZRmj
         /// line, each with an optional trailing comment. A blank line reads as a comment with no
         /// text.
         /// </summary>
-        internal sealed partial class ssomfqCWmt2pQJJJHVv
+        internal sealed partial class IniReader
         {
             private TextReader reader;
             private RsaInterop.ValueKind type;
@@ -38,7 +38,7 @@ namespace KqfWvB8lroiEAVZRmj
             private char[] commentDelimiters = { ';' };
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public ssomfqCWmt2pQJJJHVv(TextReader reader)
+            public IniReader(TextReader reader)
             {
                 this.reader = reader;
             }
@@ -230,18 +230,18 @@ namespace KqfWvB8lroiEAVZRmj
             }
         }
 
-        internal sealed partial class eWsBGgMhHBErmJGGGv
+        internal sealed partial class IniException
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static int q27175XrbY3NuYFNBw3(object reader)
             {
-                return ((ssomfqCWmt2pQJJJHVv)reader).LinePosition;
+                return ((IniReader)reader).LinePosition;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static int GAWiXOXSTPXxuqQoYI2(object reader)
             {
-                return ((ssomfqCWmt2pQJJJHVv)reader).LineNumber;
+                return ((IniReader)reader).LineNumber;
             }
 
             /// <summary>
@@ -250,7 +250,7 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object vndf14XYPQhsfw7x6W0(object exception)
             {
-                return ((eWsBGgMhHBErmJGGGv)exception).stHqhatMiP;
+                return ((IniException)exception).stHqhatMiP;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

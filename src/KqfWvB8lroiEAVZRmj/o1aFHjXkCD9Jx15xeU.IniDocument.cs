@@ -4,11 +4,11 @@ namespace KqfWvB8lroiEAVZRmj {
             private Security.Rsa.RsaInterop.ConfigSectionCollection Eblq5A25fC;
             private System.Collections.ArrayList VIXqeW93tq;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader) : this(reader, default(o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih)) {
+            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader) : this(reader, default(o1aFHjXkCD9Jx15xeU.IniReaderMode)) {
                 WMncy2EdNCLlbVDChbE();
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader, o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih mode) {
+            public MMDqfEV8L4s737KsZc(System.IO.TextReader reader, o1aFHjXkCD9Jx15xeU.IniReaderMode mode) {
                 WMncy2EdNCLlbVDChbE();
                 X7OhJbEGwVy2UkaUTox();
                 // Settings are created only when this check passes; otherwise the field stays

@@ -8,7 +8,7 @@ namespace KqfWvB8lroiEAVZRmj
     internal sealed partial class MMDqfEV8L4s737KsZc
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      public MMDqfEV8L4s737KsZc(o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv e)
+      public MMDqfEV8L4s737KsZc(o1aFHjXkCD9Jx15xeU.IniReader e)
       {
         // Runs before any field is assigned. Both constructors keep this same order.
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
@@ -103,7 +103,7 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      private void LoadFromReader(o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv e)
+      private void LoadFromReader(o1aFHjXkCD9Jx15xeU.IniReader e)
       {
         // Called before the read loop starts, so the setting is already in force when the first
         // line is parsed.
@@ -155,18 +155,18 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      private o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv CreateReader(System.IO.TextReader e, o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih f)
+      private o1aFHjXkCD9Jx15xeU.IniReader CreateReader(System.IO.TextReader e, o1aFHjXkCD9Jx15xeU.IniReaderMode f)
       {
-        o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv reader = new o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv(e);
+        o1aFHjXkCD9Jx15xeU.IniReader reader = new o1aFHjXkCD9Jx15xeU.IniReader(e);
         switch (f)
         {
-          case o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.ColonDelimited:
+          case o1aFHjXkCD9Jx15xeU.IniReaderMode.ColonDelimited:
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderFlag(reader, false);
             // In colon mode ':' is the only delimiter, so a line such as "key:value" splits at the
             // first colon.
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderDelimiters(reader, new char[] { ':' });
             break;
-          case o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.MultiLine:
+          case o1aFHjXkCD9Jx15xeU.IniReaderMode.MultiLine:
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderFlag(reader, false);
             // MultiLine also turns on the extended flag, which ColonDelimited leaves as it is.
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderExtendedFlag(reader, true);
@@ -292,13 +292,13 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static Security.Rsa.RsaInterop.ValueKind GetReaderType(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).ebe9ytsmvu();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).ebe9ytsmvu();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetReaderComment(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).dyB9E9bhWT();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).dyB9E9bhWT();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -316,7 +316,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetReaderName(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).Name;
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -340,7 +340,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetReaderValue(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).dew96dpItT();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).dew96dpItT();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -352,38 +352,38 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static bool ReaderRead(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).qEYbVVtvRm();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).qEYbVVtvRm();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void ReaderClose(object e)
       {
-        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).zkbb35oolF();
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).zkbb35oolF();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderFlag(object e, bool f)
       {
-        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).YaCWeMAchX(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).YaCWeMAchX(f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderDelimiters(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).t1sbHh88LP((char[])f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).t1sbHh88LP((char[])f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderExtendedFlag(object e, bool f)
       {
-        ((o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv)e).eitWlhZy99(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).eitWlhZy99(f);
       }
     }
 
     [System.Serializable]
-    internal sealed partial class eWsBGgMhHBErmJGGGv : System.SystemException
+    internal sealed partial class IniException : System.SystemException
     {
-      private o1aFHjXkCD9Jx15xeU.ssomfqCWmt2pQJJJHVv axeqrNnG9c;
+      private o1aFHjXkCD9Jx15xeU.IniReader axeqrNnG9c;
 
       private string stHqhatMiP;
 
@@ -425,7 +425,7 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      public eWsBGgMhHBErmJGGGv()
+      public IniException()
       {
         LJHmW1X1OIMRZT7aCZc();
         // Set to empty first so the field is never null while the call that follows runs. It is

@@ -7,7 +7,7 @@ namespace KqfWvB8lroiEAVZRmj
 {
     internal sealed partial class o1aFHjXkCD9Jx15xeU
     {
-        internal partial class lciWo93GEHaYLeR5DY
+        internal partial class MachineCode
         {
             /// <summary>
             /// Runs once per process: the flag is set before any probing, so a later call returns
@@ -284,7 +284,7 @@ namespace KqfWvB8lroiEAVZRmj
                     string machineCode = (string)uXTabPG1OIADlMsk0rn(true, true, true, false);
                     byte[] firstHash = o1aFHjXkCD9Jx15xeU.RgSvC149fY(machineCode);
                     iZ4eeQGpUvZtIQYKJnf();
-                    byte[] secondHash = o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.XLdqZSV6o1(machineCode);
+                    byte[] secondHash = o1aFHjXkCD9Jx15xeU.ReversedDigest.XLdqZSV6o1(machineCode);
                     // The digests are concatenated with the second digest first and then the
                     // first, each byte formatted the same way. Swapping the loops changes every
                     // code.

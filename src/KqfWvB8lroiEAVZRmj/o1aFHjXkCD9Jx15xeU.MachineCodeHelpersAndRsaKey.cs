@@ -9,11 +9,11 @@ namespace KqfWvB8lroiEAVZRmj
 {
     internal sealed partial class o1aFHjXkCD9Jx15xeU
     {
-        internal partial class lciWo93GEHaYLeR5DY
+        internal partial class MachineCode
         {
             #region _
             [MethodImpl(MethodImplOptions.NoInlining)]
-            static lciWo93GEHaYLeR5DY()
+            static MachineCode()
             {
                 // This call is made before any field is set, so it runs before any other use of
                 // the class's static state.
@@ -47,11 +47,11 @@ namespace KqfWvB8lroiEAVZRmj
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void iZ4eeQGpUvZtIQYKJnf()
-            { o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.xQvq8ykBsf(); }
+            { o1aFHjXkCD9Jx15xeU.ReversedDigest.xQvq8ykBsf(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object QDoKhiG5nwMZwCqfX8o(object text)
-            { return o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.XLdqZSV6o1((string)text); }
+            { return o1aFHjXkCD9Jx15xeU.ReversedDigest.XLdqZSV6o1((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object tpZRYbG2KJrLvtMaWUR(object first, object second)
@@ -167,7 +167,7 @@ namespace KqfWvB8lroiEAVZRmj
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object uQXI2MGwDeAtrSFqC4s()
-            { return o1aFHjXkCD9Jx15xeU.ayBEAwKItbBtQWgmoB.vJWq3CfARc(); }
+            { return o1aFHjXkCD9Jx15xeU.NetworkAdapters.vJWq3CfARc(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static int tDAwNVGxNlxhV87y7ZA(object text)
@@ -238,7 +238,7 @@ namespace KqfWvB8lroiEAVZRmj
             #endregion
         }
 
-        internal partial class aaNk2DS3X07WjkTanj : System.Security.Cryptography.RSA
+        internal partial class RsaKey : System.Security.Cryptography.RSA
         {
             #region _
             /// <summary>

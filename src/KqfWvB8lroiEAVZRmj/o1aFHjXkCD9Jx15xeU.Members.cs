@@ -130,7 +130,7 @@ namespace KqfWvB8lroiEAVZRmj
             }
         }
 
-        internal sealed class O1vhjQttblZyLS7aaJ
+        internal sealed class ReversedDigest
         {
             /// <summary>
             /// The second digest of the machine code: the one over its reversed bytes.
@@ -146,7 +146,7 @@ namespace KqfWvB8lroiEAVZRmj
         /// IP_ADAPTER_INFO, as GetAdaptersInfo fills it.
         /// </summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
-        internal struct AdXbt4J5UDm2WRDZla
+        internal struct IpAdapterInfo
         {
             public IntPtr Y7RfErw8me;
             public int ComboIndex;
@@ -209,7 +209,7 @@ namespace KqfWvB8lroiEAVZRmj
             internal static void ncUN90E08dXaq8tApdZ(object instance) { }
         }
 
-        internal partial class lciWo93GEHaYLeR5DY
+        internal partial class MachineCode
         {
             // The machine code, once built.
             private static string cQVsZgktwY;

@@ -8,9 +8,9 @@ namespace KqfWvB8lroiEAVZRmj
     internal sealed partial class o1aFHjXkCD9Jx15xeU
     {
         /// <summary>
-        /// The helpers aaNk2DS3X07WjkTanj calls; each hands on to RsaInterop.ManagedRsa's.
+        /// The helpers RsaKey calls; each hands on to RsaInterop.ManagedRsa's.
         /// </summary>
-        internal partial class aaNk2DS3X07WjkTanj
+        internal partial class RsaKey
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             private bool a7nsh06ohO(XmlReader reader, string name, string expectedName, ref RsaInterop.BigNumber value)
@@ -73,12 +73,12 @@ namespace KqfWvB8lroiEAVZRmj
         /// <summary>
         /// Arithmetic modulo one number.
         /// </summary>
-        internal sealed class oS7QIuyCG4XmSGx4Pn
+        internal sealed class ModularArithmetic
         {
             private RsaInterop.BigNumber modulus;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public oS7QIuyCG4XmSGx4Pn(RsaInterop.BigNumber modulus)
+            public ModularArithmetic(RsaInterop.BigNumber modulus)
             {
                 this.modulus = modulus;
             }
@@ -97,7 +97,7 @@ namespace KqfWvB8lroiEAVZRmj
             }
         }
 
-        private sealed partial class c9alSX9AHLRhRoQXs0
+        private sealed partial class ModularInverse
         {
             /// <summary>
             /// The inverse of e modulo a one-word modulus, by the same extended Euclid.

@@ -16,7 +16,7 @@ namespace LicenseHelper
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] GetMachineKey()
 		{
-			return o1aFHjXkCD9Jx15xeU.RgSvC149fY(o1aFHjXkCD9Jx15xeU.lciWo93GEHaYLeR5DY.LNQs0oLxxb());
+			return o1aFHjXkCD9Jx15xeU.RgSvC149fY(o1aFHjXkCD9Jx15xeU.MachineCode.LNQs0oLxxb());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

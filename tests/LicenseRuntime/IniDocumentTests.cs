@@ -46,7 +46,7 @@ namespace Tests.LicenseRuntime
         [Fact]
         public void ColonModeSplitsAtTheColon()
         {
-            var doc = new Doc(new StringReader("[S]\nkey: value = x\n"), o1aFHjXkCD9Jx15xeU.vnLLG0chv70JcI8yih.ColonDelimited);
+            var doc = new Doc(new StringReader("[S]\nkey: value = x\n"), o1aFHjXkCD9Jx15xeU.IniReaderMode.ColonDelimited);
             Assert.Equal("value = x", doc.GetSections()["S"].GetValue("key"));
         }
     }

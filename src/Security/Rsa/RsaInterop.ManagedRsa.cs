@@ -6,7 +6,7 @@ namespace Security.Rsa
 	internal sealed partial class RsaInterop
 	{
 		/// <summary>
-		/// The key parts and the block operations, as aaNk2DS3X07WjkTanj holds them. A key is
+		/// The key parts and the block operations, as RsaKey holds them. A key is
 		/// loaded through ImportParameters, or FromXmlString, which hands on to it.
 		/// </summary>
 		internal partial class ManagedRsa
