@@ -16,7 +16,7 @@ namespace KqfWvB8lroiEAVZRmj
 			public static extern int GetAdaptersInfo(IntPtr adapterInfo, ref long bufferLength);
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static string vJWq3CfARc()
+			internal static string GetFirstAddress()
 			{
 				string address = string.Empty;
 				try
@@ -43,13 +43,13 @@ namespace KqfWvB8lroiEAVZRmj
 					else
 					{
 						IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(buffer, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
-						// m66fdNyXBH bounds how many bytes of the fixed array XY6fkK69ue belong to
+						// AddressLength bounds how many bytes of the fixed array Address belong to
 						// the address. Bytes past it are not part of the result.
-						for (int index = 0; index < adapter.m66fdNyXBH; index++)
+						for (int index = 0; index < adapter.AddressLength; index++)
 						{
 							// Each byte is formatted separately and appended with no separator, so
 							// every adapter gives one unbroken string.
-							address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+							address = (string)Concat(address, adapter.Address[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
 						}
 						FreeBuffer(buffer);
 					}
@@ -63,7 +63,7 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static string[] Ltnqu6TVaI()
+			internal static string[] GetAddresses()
 			{
 				List<string> addresses = new List<string>();
 				string address = string.Empty;
@@ -83,7 +83,7 @@ namespace KqfWvB8lroiEAVZRmj
 					}
 					else
 					{
-						// Entries form a linked list inside the same buffer. Y7RfErw8me holds the
+						// Entries form a linked list inside the same buffer. Next holds the
 						// next entry, and zero ends the walk.
 						IntPtr current = buffer;
 						do
@@ -92,14 +92,14 @@ namespace KqfWvB8lroiEAVZRmj
 							// the next string.
 							address = string.Empty;
 							IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(current, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
-							for (int index = 0; index < adapter.m66fdNyXBH; index++)
+							for (int index = 0; index < adapter.AddressLength; index++)
 							{
-								address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+								address = (string)Concat(address, adapter.Address[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
 							}
 							// An adapter whose length field is zero still adds an empty string, so
 							// the array keeps one slot per entry.
 							addresses.Add(address);
-							current = adapter.Y7RfErw8me;
+							current = adapter.Next;
 						}
 						while (current != IntPtr.Zero);
 						// The buffer is freed only after the walk, because every entry pointer
@@ -179,15 +179,15 @@ namespace KqfWvB8lroiEAVZRmj
 		{
 			// Create or open a file or I/O device.
 			[DllImport("Kernel32.dll", EntryPoint = "CreateFile")]
-			private static extern IntPtr wRUqQ378ga(string name, uint access, int share, IntPtr security, int mode, int flags, IntPtr template);
+			private static extern IntPtr CreateFile(string name, uint access, int share, IntPtr security, int mode, int flags, IntPtr template);
 
 			// Close an open object handle.
 			[DllImport("Kernel32.dll", EntryPoint = "CloseHandle")]
-			private static extern bool T9SqLrUjar(IntPtr device);
+			private static extern bool CloseHandle(IntPtr device);
 
 			// Performs an operation on the specified device.
 			[DllImport("Kernel32.dll", EntryPoint = "DeviceIoControl", SetLastError = true)]
-			internal static extern bool Qy8qTBAEZV([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
+			internal static extern bool DeviceIoControl([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
 		}
 
 		private sealed partial class ModularInverse

@@ -24,9 +24,9 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useBaseKey)
             {
-                hash = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), HEreUEyCY3NKmLFxgLi()));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[3].ToString(format));
-                key = (string)leR7PdyGn8tPP22hwxX(key, hash[11].ToString(format), separator);
+                hash = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])GetBytes(GetUnicodeEncoding(), HEreUEyCY3NKmLFxgLi()));
+                key = (string)ConcatText(key, hash[3].ToString(format));
+                key = (string)ConcatText(key, hash[11].ToString(format), separator);
             }
             else
             {
@@ -37,16 +37,16 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useSecondSource)
             {
-                hash = (byte[])QXal4DyyFqLvrOCefqk(((Encoding)B5hfIhh6RjJlrj8UJ9C()).GetBytes((string)V6nwEAyROGa4xm0PVCj()));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[3].ToString(format));
-                key = (string)leR7PdyGn8tPP22hwxX(key, hash[11].ToString(format), separator);
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)V6nwEAyROGa4xm0PVCj()));
+                key = (string)ConcatText(key, hash[3].ToString(format));
+                key = (string)ConcatText(key, hash[11].ToString(format), separator);
             }
             else
             {
                 // This hashes the key accumulated so far, so changing an earlier stage changes
                 // this stage's bytes too.
-                hash = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), key));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[15].ToString(format));
+                hash = (byte[])Digest(GetBytes(GetUnicodeEncoding(), key));
+                key = (string)ConcatText(key, hash[15].ToString(format));
                 // This does the same as the two-argument call used elsewhere and still ends the
                 // segment with the separator.
                 key = string.Concat(key, hash[7].ToString(format), separator);
@@ -54,37 +54,37 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useThirdSource)
             {
-                hash = (byte[])QXal4DyyFqLvrOCefqk(((Encoding)B5hfIhh6RjJlrj8UJ9C()).GetBytes((string)YgNDXcykGTsh54OerVb()));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[3].ToString(format));
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)YgNDXcykGTsh54OerVb()));
+                key = (string)ConcatText(key, hash[3].ToString(format));
                 key = string.Concat(key, hash[11].ToString(format), separator);
             }
             else
             {
-                hash = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), key));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[2].ToString(format));
-                key = (string)leR7PdyGn8tPP22hwxX(key, hash[14].ToString(format), separator);
+                hash = (byte[])Digest(GetBytes(GetUnicodeEncoding(), key));
+                key = (string)ConcatText(key, hash[2].ToString(format));
+                key = (string)ConcatText(key, hash[14].ToString(format), separator);
             }
 
             if (useFourthSource)
             {
-                hash = (byte[])QXal4DyyFqLvrOCefqk(((Encoding)B5hfIhh6RjJlrj8UJ9C()).GetBytes((string)fS4yYJyE1ns3smF0f4G()));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[3].ToString(format));
-                key = (string)leR7PdyGn8tPP22hwxX(key, hash[11].ToString(format), separator);
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)fS4yYJyE1ns3smF0f4G()));
+                key = (string)ConcatText(key, hash[3].ToString(format));
+                key = (string)ConcatText(key, hash[11].ToString(format), separator);
             }
             else
             {
-                hash = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), key));
-                key = (string)moLZxty0XBwOHS38BZu(key, hash[1].ToString(format));
+                hash = (byte[])Digest(GetBytes(GetUnicodeEncoding(), key));
+                key = (string)ConcatText(key, hash[1].ToString(format));
                 key = string.Concat(key, hash[9].ToString(format), separator);
             }
 
             // This hash always uses Encoding.Unicode, not the encoding used in the earlier stages,
             // so changing either one changes the final two bytes.
-            hash = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(Encoding.Unicode, key));
+            hash = (byte[])Digest(GetBytes(Encoding.Unicode, key));
             // The final two bytes are appended with no trailing separator. The key always ends
             // with this unseparated pair.
-            key = (string)moLZxty0XBwOHS38BZu(key, hash[1].ToString(format));
-            key = (string)moLZxty0XBwOHS38BZu(key, hash[9].ToString(format));
+            key = (string)ConcatText(key, hash[1].ToString(format));
+            key = (string)ConcatText(key, hash[9].ToString(format));
 
             return key;
         }
@@ -94,9 +94,9 @@ namespace KqfWvB8lroiEAVZRmj
         {
             // The flag is set before the query runs, so the work happens at most once. If it
             // fails, the empty cached result is kept and the query is not retried.
-            if (!OkfsVX4396)
+            if (!filteredAdapterValueRead)
             {
-                OkfsVX4396 = true;
+                filteredAdapterValueRead = true;
 
                 try
                 {
@@ -118,32 +118,32 @@ namespace KqfWvB8lroiEAVZRmj
                         {
                             if (value == string.Empty)
                             {
-                                object properties = YJy41ayrvLJIESpAJ4Z(mo);
+                                object properties = GetProperties(mo);
 
                                 // An instance that lacks the value property, or has it set to
                                 // null, is skipped before any filter runs.
-                                if (pP3SlFySt3dsNIJ9Ojd(properties, valueName) == null
-                                    || msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, valueName)) == null)
+                                if (FindProperty(properties, valueName) == null
+                                    || GetPropertyValue(FindProperty(properties, valueName)) == null)
                                 {
                                     continue;
                                 }
 
-                                value = msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, valueName)).ToString();
+                                value = GetPropertyValue(FindProperty(properties, valueName)).ToString();
 
                                 // A value that contains the excluded text is rejected, but the
                                 // remaining filters still run on this instance.
-                                if (MpxgyrheoTNty7SRR0b(value) > 0
-                                    && imIIy7yXPfbx0twXiBA(value, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28960)) >= 0)
+                                if (TextLength(value) > 0
+                                    && IndexOfText(value, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28960)) >= 0)
                                 {
                                     value = "";
                                 }
 
                                 // This extra filter uses a second property. An instance that lacks
                                 // this property is not rejected by it.
-                                if (pP3SlFySt3dsNIJ9Ojd(properties, checkName) != null
-                                    && msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, checkName)) != null)
+                                if (FindProperty(properties, checkName) != null
+                                    && GetPropertyValue(FindProperty(properties, checkName)) != null)
                                 {
-                                    if (imIIy7yXPfbx0twXiBA(IFr5whyvR7trFxJsNWV(msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, checkName)).ToString()),
+                                    if (IndexOfText(UpperCase(GetPropertyValue(FindProperty(properties, checkName)).ToString()),
                                             je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29000)) >= 0)
                                     {
                                         value = "";
@@ -152,16 +152,16 @@ namespace KqfWvB8lroiEAVZRmj
 
                                 // Either of the two type values rejects the instance. An instance
                                 // with no type property passes this filter.
-                                if (pP3SlFySt3dsNIJ9Ojd(properties, typeName) != null
-                                    && msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)) != null)
+                                if (FindProperty(properties, typeName) != null
+                                    && GetPropertyValue(FindProperty(properties, typeName)) != null)
                                 {
-                                    if (DmiXTEycNgxGIOVxmwC(msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)).ToString(),
+                                    if (TextEquals(GetPropertyValue(FindProperty(properties, typeName)).ToString(),
                                             je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))
                                     {
                                         value = "";
                                     }
 
-                                    if (DmiXTEycNgxGIOVxmwC(msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)).ToString(),
+                                    if (TextEquals(GetPropertyValue(FindProperty(properties, typeName)).ToString(),
                                             je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))
                                     {
                                         value = "";
@@ -170,7 +170,7 @@ namespace KqfWvB8lroiEAVZRmj
 
                                 // A non-empty value means every filter passed. A rejected value is
                                 // reset below so the next instance starts from empty.
-                                if (MpxgyrheoTNty7SRR0b(value) != 0)
+                                if (TextLength(value) != 0)
                                 {
                                     break;
                                 }
@@ -183,31 +183,31 @@ namespace KqfWvB8lroiEAVZRmj
                         }
                     }
 
-                    if (DmiXTEycNgxGIOVxmwC(value, string.Empty))
+                    if (TextEquals(value, string.Empty))
                     {
                         value = "";
                     }
 
                     // The cache is written even when no instance qualified, so callers get an
                     // empty string rather than null.
-                    xxvsRXfDgu = value;
+                    filteredAdapterValue = value;
 
-                    if (MpxgyrheoTNty7SRR0b(xxvsRXfDgu) > 0)
+                    if (TextLength(filteredAdapterValue) > 0)
                     {
                         // Only the text after the last backslash is kept. For example, "A\B\C"
                         // becomes "C", and a value with no backslash stays unchanged.
-                        string[] parts = (string[])QSmlZmygmnwH251FF19(xxvsRXfDgu, new char[] { '\\' });
-                        xxvsRXfDgu = parts[parts.Length - 1];
+                        string[] parts = (string[])SplitText(filteredAdapterValue, new char[] { '\\' });
+                        filteredAdapterValue = parts[parts.Length - 1];
                     }
                 }
                 catch
                 {
                     // Any failure of the query itself leaves an empty cached value.
-                    xxvsRXfDgu = "";
+                    filteredAdapterValue = "";
                 }
             }
 
-            return xxvsRXfDgu;
+            return filteredAdapterValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,9 +215,9 @@ namespace KqfWvB8lroiEAVZRmj
         {
             // This works the same as the filtered variant but skips the second-property filter. It
             // keeps its own flag and cache, so the two results can differ.
-            if (!inHs91gtCs)
+            if (!adapterValueRead)
             {
-                inHs91gtCs = true;
+                adapterValueRead = true;
 
                 try
                 {
@@ -236,46 +236,46 @@ namespace KqfWvB8lroiEAVZRmj
                         {
                             // The value is reset after each rejected instance, so this check holds
                             // on every pass that reaches it.
-                            if (DmiXTEycNgxGIOVxmwC(value, string.Empty))
+                            if (TextEquals(value, string.Empty))
                             {
-                                object properties = YJy41ayrvLJIESpAJ4Z(mo);
+                                object properties = GetProperties(mo);
 
-                                if (pP3SlFySt3dsNIJ9Ojd(properties, valueName) == null
-                                    || msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, valueName)) == null)
+                                if (FindProperty(properties, valueName) == null
+                                    || GetPropertyValue(FindProperty(properties, valueName)) == null)
                                 {
                                     continue;
                                 }
 
-                                value = msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, valueName)).ToString();
+                                value = GetPropertyValue(FindProperty(properties, valueName)).ToString();
 
                                 // A value that contains the excluded text is cleared. The instance
                                 // is rejected unless a later step refills the value, which none
                                 // here do.
-                                if (MpxgyrheoTNty7SRR0b(value) > 0
-                                    && imIIy7yXPfbx0twXiBA(value, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28960)) >= 0)
+                                if (TextLength(value) > 0
+                                    && IndexOfText(value, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28960)) >= 0)
                                 {
                                     value = "";
                                 }
 
                                 // An instance without a type property passes this filter. Only the
                                 // two listed type values exclude it.
-                                if (pP3SlFySt3dsNIJ9Ojd(properties, typeName) != null
-                                    && msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)) != null)
+                                if (FindProperty(properties, typeName) != null
+                                    && GetPropertyValue(FindProperty(properties, typeName)) != null)
                                 {
-                                    if (DmiXTEycNgxGIOVxmwC(msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)).ToString(),
+                                    if (TextEquals(GetPropertyValue(FindProperty(properties, typeName)).ToString(),
                                             je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))
                                     {
                                         value = "";
                                     }
 
-                                    if (DmiXTEycNgxGIOVxmwC(msKxg7yYlCZixc5jiDW(pP3SlFySt3dsNIJ9Ojd(properties, typeName)).ToString(),
+                                    if (TextEquals(GetPropertyValue(FindProperty(properties, typeName)).ToString(),
                                             je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))
                                     {
                                         value = "";
                                     }
                                 }
 
-                                if (MpxgyrheoTNty7SRR0b(value) != 0)
+                                if (TextLength(value) != 0)
                                 {
                                     break;
                                 }
@@ -288,32 +288,32 @@ namespace KqfWvB8lroiEAVZRmj
                         }
                     }
 
-                    if (DmiXTEycNgxGIOVxmwC(value, string.Empty))
+                    if (TextEquals(value, string.Empty))
                     {
                         value = "";
                     }
 
                     // The empty result is cached as well, so a machine with no qualifying adapter
                     // returns "" on every later call.
-                    fgTsBU04oW = value;
+                    adapterValue = value;
 
-                    if (MpxgyrheoTNty7SRR0b(fgTsBU04oW) > 0)
+                    if (TextLength(adapterValue) > 0)
                     {
                         // Only the segment after the last backslash is kept, the same trimming the
                         // filtered variant applies.
-                        string[] parts = (string[])QSmlZmygmnwH251FF19(fgTsBU04oW, new char[] { '\\' });
-                        fgTsBU04oW = parts[parts.Length - 1];
+                        string[] parts = (string[])SplitText(adapterValue, new char[] { '\\' });
+                        adapterValue = parts[parts.Length - 1];
                     }
                 }
                 catch
                 {
                     // A failed query caches an empty string, and because the flag is already set,
                     // it is never retried.
-                    fgTsBU04oW = "";
+                    adapterValue = "";
                 }
             }
 
-            return fgTsBU04oW;
+            return adapterValue;
         }
     }
 }

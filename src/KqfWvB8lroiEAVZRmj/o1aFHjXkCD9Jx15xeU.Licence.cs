@@ -107,7 +107,7 @@ namespace KqfWvB8lroiEAVZRmj
                 MemoryStream text = new MemoryStream();
                 StreamWriter writer = new StreamWriter(text);
                 document.Save(writer);
-                return new o1aFHjXkCD9Jx15xeU().wA7vSm7dgv(text, true);
+                return new o1aFHjXkCD9Jx15xeU().Encrypt(text, true);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

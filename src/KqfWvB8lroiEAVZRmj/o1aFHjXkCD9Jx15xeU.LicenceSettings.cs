@@ -828,7 +828,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 // These last conversions are unguarded, so a failure here propagates to the caller
                 // after all earlier fields have already been set.
                 EThDL543ho = HoOjMGcKsaXtXtaiphb(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39418)));
-                a4LDTQnW1O = o1aFHjXkCD9Jx15xeU.MachineCode.fsZslBwsGW(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39478)));
+                a4LDTQnW1O = o1aFHjXkCD9Jx15xeU.MachineCode.ColorFromHtml(license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39478)));
             }
         }
     }

@@ -17,19 +17,19 @@ namespace KqfWvB8lroiEAVZRmj
             {
                 // This call is made before any field is set, so it runs before any other use of
                 // the class's static state.
-                tt6nkHGFsvWK0sWOHIa();
-                cQVsZgktwY = "";
+                InitializeRuntime();
+                cachedCode = "";
                 vdFsEff2Um = true;
                 i4HscdtD5g = true;
                 L8ysiOtZfR = true;
                 zkRs4bmYA4 = false;
                 z9Esd232cX = "";
                 mMOskPnZNV = "";
-                // Both lists start empty. Later membership checks through NxV1l1GEjb4jTPGoD8a
+                // Both lists start empty. Later membership checks through ListContains
                 // return false until something is added.
-                BwrsPU3nDa = new System.Collections.ArrayList();
-                DHasJdNTXO = new System.Collections.ArrayList();
-                dGasYWPMFq = false;
+                adapterCodes = new System.Collections.ArrayList();
+                serialCodes = new System.Collections.ArrayList();
+                hardwareCodesCollected = false;
             }
 
             /// <summary>
@@ -38,67 +38,67 @@ namespace KqfWvB8lroiEAVZRmj
             /// InvalidCastException.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object uXTabPG1OIADlMsk0rn(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.aVZvQc1GBg(first, second, third, fourth); }
+            internal static object BuildPlainSequenceA(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.BuildPlainSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object stgMcIGNWVpFDpyDMFM(object text)
-            { return o1aFHjXkCD9Jx15xeU.RgSvC149fY((string)text); }
+            internal static object Sha256(object text)
+            { return o1aFHjXkCD9Jx15xeU.Sha256((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void iZ4eeQGpUvZtIQYKJnf()
             { o1aFHjXkCD9Jx15xeU.ReversedDigest.xQvq8ykBsf(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object QDoKhiG5nwMZwCqfX8o(object text)
-            { return o1aFHjXkCD9Jx15xeU.ReversedDigest.XLdqZSV6o1((string)text); }
+            internal static object Sha256OfReversed(object text)
+            { return o1aFHjXkCD9Jx15xeU.ReversedDigest.Compute((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tpZRYbG2KJrLvtMaWUR(object first, object second)
+            internal static object ConcatText(object first, object second)
             { return string.Concat((string)first, (string)second); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object PtVQQIGQq815UfyRN5P(object text, int startIndex, int length)
+            internal static object SubText(object text, int startIndex, int length)
             { return ((string)text).Substring(startIndex, length); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tYWWYJG9J5eEiYWuFtl(object parts)
+            internal static object ConcatAll(object parts)
             { return string.Concat((string[])parts); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Qul2d4GJjRSuH3eKDbl()
+            internal static bool AlwaysTrue()
             { return true; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Q88xBlGZW9KgcSoScSw()
+            internal static bool AlwaysFalse()
             { return false; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object asNT50GDFcsNo42hJEl(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.qO2vLUen15(first, second, third, fourth); }
+            internal static object BuildPlainSequenceB(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.BuildPlainSequenceB(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object t1GZCLGfKcpyBUvDg7P(bool first, bool second, bool third, bool fourth)
+            internal static object BuildHardwareKey(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildHardwareKey(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object A4AUUTGCA50dTfdPehh(bool first, bool second, bool third, bool fourth)
+            internal static object BuildSequenceA(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tpnyB9G0Z4m85DLm3F0(bool first, bool second, bool third, bool fourth)
+            internal static object BuildSequenceB(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildSequenceB(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object PTuSeAGqTuoLEpC07mX(bool first, bool second, bool third, bool fourth)
+            internal static object BuildHashedSequenceA(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildHashedSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void tt6nkHGFsvWK0sWOHIa()
+            internal static void InitializeRuntime()
             { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object IlpZUaGR78w17ryv6bu(object first, object second, object third)
+            internal static object ConcatText(object first, object second, object third)
             { return string.Concat((string)first, (string)second, (string)third); }
 
             /// <summary>
@@ -106,47 +106,47 @@ namespace KqfWvB8lroiEAVZRmj
             /// outside 0 to 255. Null gives 0.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static byte VZ2rPGGkwAav6F1ev5B(object text)
+            internal static byte ToByte(object text)
             { return System.Convert.ToByte((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void eAV4luGAtsojILfseXv(object graphics, object icon, int x, int y)
+            internal static void DrawIcon(object graphics, object icon, int x, int y)
             { ((System.Drawing.Graphics)graphics).DrawIcon((System.Drawing.Icon)icon, x, y); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object HZyMs8GhtiQaADZX9bJ(object text)
+            internal static object UpperCase(object text)
             { return ((string)text).ToUpper(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object qWJ3bKGyU6FgRX4UF2N(object text, object oldValue, object newValue)
+            internal static object ReplaceText(object text, object oldValue, object newValue)
             { return ((string)text).Replace((string)oldValue, (string)newValue); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object rNnotVGGDnbryyuK5ou(object text)
+            internal static object TrimText(object text)
             { return ((string)text).Trim(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void dwtXr5GdI74JZUxFLWC()
-            { akcs8pM9xy(); }
+            { CollectHardwareCodes(); }
 
             /// <summary>
             /// Uses string inequality by value, not reference identity, because the arguments are
             /// cast to string first.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Kfx6YbGOhZZV6lfgbs9(object first, object second)
+            internal static bool TextDiffers(object first, object second)
             { return (string)first != (string)second; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool NxV1l1GEjb4jTPGoD8a(object list, object item)
+            internal static bool ListContains(object list, object item)
             { return ((System.Collections.ArrayList)list).Contains(item); }
 
             /// <summary>
             /// This encoding is UTF-16 little-endian, so each character of text passed to
-            /// Jp19HUGc5R7TOW1p2RT becomes two bytes. For example, "AB" becomes 4 bytes.
+            /// GetBytes becomes two bytes. For example, "AB" becomes 4 bytes.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object XUeKC1GXDlGix1l4YHD()
+            internal static object GetUnicodeEncoding()
             { return System.Text.Encoding.Unicode; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,11 +154,11 @@ namespace KqfWvB8lroiEAVZRmj
             { return o1aFHjXkCD9Jx15xeU.qJ6vMmjvTs(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object Jp19HUGc5R7TOW1p2RT(object encoding, object text)
+            internal static object GetBytes(object encoding, object text)
             { return ((System.Text.Encoding)encoding).GetBytes((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object FIiqaYGgR1ZpJUcdQTM(object data)
+            internal static object Digest(object data)
             { return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,11 +166,11 @@ namespace KqfWvB8lroiEAVZRmj
             { return o1aFHjXkCD9Jx15xeU.XOXv00Lck7(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object uQXI2MGwDeAtrSFqC4s()
-            { return o1aFHjXkCD9Jx15xeU.NetworkAdapters.vJWq3CfARc(); }
+            internal static object GetFirstAdapterAddress()
+            { return o1aFHjXkCD9Jx15xeU.NetworkAdapters.GetFirstAddress(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int tDAwNVGxNlxhV87y7ZA(object text)
+            internal static int TextLength(object text)
             { return ((string)text).Length; }
 
             /// <summary>
@@ -178,62 +178,62 @@ namespace KqfWvB8lroiEAVZRmj
             /// returns 3.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int El81NrGjmyUbdHTUoZl(object list, object item)
+            internal static int AddToList(object list, object item)
             { return ((System.Collections.ArrayList)list).Add(item); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object jlAiN1GBbcZ7YvIjIIj(object managementClass)
+            internal static object GetInstances(object managementClass)
             { return ((System.Management.ManagementClass)managementClass).GetInstances(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object F6IN6gGeb4o35wrmKLm(object enumerator)
+            internal static object GetEnumeratorCurrent(object enumerator)
             { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).Current; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object zv7M6jGTRNgIgrI77pK(object managementObject, object propertyName)
+            internal static object GetPropertyValue(object managementObject, object propertyName)
             { return ((System.Management.ManagementBaseObject)managementObject)[(string)propertyName]; }
 
             /// <summary>
             /// Frees the WMI collections and enumerators obtained through the wrappers above.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void Xky1fkGuUMIuvEvwxs6(object disposable)
+            internal static void DisposeObject(object disposable)
             { ((System.IDisposable)disposable).Dispose(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object IDMKFFGsee59C8d272T()
-            { return o1aFHjXkCD9Jx15xeU.WNyvGlG5wQ(); }
+            internal static object ReadMediaSerial()
+            { return o1aFHjXkCD9Jx15xeU.ReadMediaSerial(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object WlDLdKGK2QkGPdpRdkj()
-            { return o1aFHjXkCD9Jx15xeU.oJHvydVjG0(); }
+            internal static object ReadDiskSerial()
+            { return o1aFHjXkCD9Jx15xeU.ReadDiskSerial(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object d1KHROGiQYMpVyRFXpA(object collection)
+            internal static object GetCollectionEnumerator(object collection)
             { return ((System.Management.ManagementObjectCollection)collection).GetEnumerator(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool zqw6bPG7qbKybgJHG68(object first, object second)
+            internal static bool TextEquals(object first, object second)
             { return (string)first == (string)second; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static char ymtXpuG6BdkT3QPiDX5(object text, int index)
+            internal static char CharAt(object text, int index)
             { return ((string)text)[index]; }
 
             /// <summary>
-            /// Advances the WMI enumerator. F6IN6gGeb4o35wrmKLm may only be read after this returns
+            /// Advances the WMI enumerator. GetEnumeratorCurrent may only be read after this returns
             /// true.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool RbGlG3G8m8xXqj2BtkB(object enumerator)
+            internal static bool EnumeratorMoveNext(object enumerator)
             { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).MoveNext(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object EPU9TaGLapNyUZInhHC(object searcher)
+            internal static object GetSearchResults(object searcher)
             { return ((System.Management.ManagementObjectSearcher)searcher).Get(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static char NIX2Q9GH3jMFa8KJPFI(int code)
+            internal static char ToChar(int code)
             { return System.Convert.ToChar(code); }
             #endregion
         }

@@ -15,16 +15,16 @@ namespace KqfWvB8lroiEAVZRmj {
             bool continueChecks = true;
             if (second)
             {
-                if (MpxgyrheoTNty7SRR0b(text) > 0)
+                if (TextLength(text) > 0)
                 {
                     // The result of this call is discarded here. Only the call itself happens at
                     // this point.
-                    iBDYFkhBos0TA8o7Ke7();
-                    if (!vifujmhjFjbcUZRmZDe())
+                    AlwaysFalse();
+                    if (!AlwaysTrue())
                     {
                         // Appends the third-part value in place of the second-part value. Clearing
                         // continueChecks below keeps that value from being appended a second time.
-                        text = (string)moLZxty0XBwOHS38BZu(text, YgNDXcykGTsh54OerVb());
+                        text = (string)ConcatText(text, YgNDXcykGTsh54OerVb());
                         continueChecks = false;
                     }
                     else
@@ -34,14 +34,14 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 // Reached when text was empty, or when the separator was just appended.
                 if (continueChecks)
-                    text = (string)moLZxty0XBwOHS38BZu(text, V6nwEAyROGa4xm0PVCj());
+                    text = (string)ConcatText(text, V6nwEAyROGa4xm0PVCj());
             }
             // The third part is added only if the second block did not already append its value.
             if (continueChecks && third)
             {
-                if (MpxgyrheoTNty7SRR0b(text) > 0)
-                    text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                text = (string)moLZxty0XBwOHS38BZu(text, YgNDXcykGTsh54OerVb());
+                if (TextLength(text) > 0)
+                    text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                text = (string)ConcatText(text, YgNDXcykGTsh54OerVb());
             }
             if (fourth)
             {
@@ -50,19 +50,19 @@ namespace KqfWvB8lroiEAVZRmj {
                 // leaves at the latest on the next pass, where text is no longer empty.
                 while (true)
                 {
-                    if (MpxgyrheoTNty7SRR0b(text) <= 0)
+                    if (TextLength(text) <= 0)
                     {
-                        text = (string)moLZxty0XBwOHS38BZu(text, IumKuiynyrOWL6GID8p());
+                        text = (string)ConcatText(text, IumKuiynyrOWL6GID8p());
                         break;
                     }
-                    text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                    if (!iBDYFkhBos0TA8o7Ke7())
+                    text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    if (!AlwaysFalse())
                     {
-                        text = (string)moLZxty0XBwOHS38BZu(text, IumKuiynyrOWL6GID8p());
+                        text = (string)ConcatText(text, IumKuiynyrOWL6GID8p());
                         break;
                     }
-                    text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                    text = (string)moLZxty0XBwOHS38BZu(text, YgNDXcykGTsh54OerVb());
+                    text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    text = (string)ConcatText(text, YgNDXcykGTsh54OerVb());
                 }
             }
             return text;
@@ -72,14 +72,14 @@ namespace KqfWvB8lroiEAVZRmj {
         {
             string text = null;
             bool skipFlags = false;
-            if (vifujmhjFjbcUZRmZDe())
+            if (AlwaysTrue())
             {
                 text = "";
                 // The result of this second call is discarded.
-                vifujmhjFjbcUZRmZDe();
+                AlwaysTrue();
                 // When this call returns true, the first three switches are ignored and the fourth
                 // block runs regardless of fourth.
-                if (iBDYFkhBos0TA8o7Ke7())
+                if (AlwaysFalse())
                     skipFlags = true;
                 else if (first)
                     text = (string)HEreUEyCY3NKmLFxgLi();
@@ -88,23 +88,23 @@ namespace KqfWvB8lroiEAVZRmj {
             {
                 if (second)
                 {
-                    if (MpxgyrheoTNty7SRR0b(text) > 0)
-                        text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                    text = (string)moLZxty0XBwOHS38BZu(text, V6nwEAyROGa4xm0PVCj());
+                    if (TextLength(text) > 0)
+                        text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    text = (string)ConcatText(text, V6nwEAyROGa4xm0PVCj());
                 }
                 if (third)
                 {
                     if (text.Length > 0)
-                        text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                    text = (string)moLZxty0XBwOHS38BZu(text, YgNDXcykGTsh54OerVb());
+                        text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    text = (string)ConcatText(text, YgNDXcykGTsh54OerVb());
                 }
             }
             // skipFlags forces this block, so that path always yields a non-empty final part.
             if (skipFlags || fourth)
             {
-                if (MpxgyrheoTNty7SRR0b(text) > 0)
-                    text = (string)moLZxty0XBwOHS38BZu(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                text = (string)moLZxty0XBwOHS38BZu(text, ivlHKVyAxAvm7r4uPWp());
+                if (TextLength(text) > 0)
+                    text = (string)ConcatText(text, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                text = (string)ConcatText(text, ivlHKVyAxAvm7r4uPWp());
             }
             return text;
         }
@@ -116,26 +116,26 @@ namespace KqfWvB8lroiEAVZRmj {
             // These flags postpone appending until after the branch logic. This keeps the later
             // blocks in a fixed order: machine bytes, then suffix or plain bytes.
             bool appendMachine = false, appendSuffix = false, appendPlain = false;
-            if (vifujmhjFjbcUZRmZDe())
+            if (AlwaysTrue())
             {
                 text = "";
                 Ihr7FGyhau5sSrExFWE(true);
-                iBDYFkhBos0TA8o7Ke7();
+                AlwaysFalse();
                 bool checkFlags = true;
                 if (first)
                 {
-                    nameBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), HEreUEyCY3NKmLFxgLi()));
+                    nameBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), HEreUEyCY3NKmLFxgLi()));
                     // Indices 3 and 11 need a hash at least 12 bytes long. Indices 15 and 14 used
                     // later need at least 16 bytes.
-                    text = (string)moLZxty0XBwOHS38BZu(text, nameBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    text = (string)leR7PdyGn8tPP22hwxX(text, nameBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    text = (string)ConcatText(text, nameBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    text = (string)ConcatText(text, nameBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
                 }
                 else
                 {
                     // Without the first part, text starts from a fixed fragment instead of hashed
                     // bytes.
                     text = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28886);
-                    if (!vifujmhjFjbcUZRmZDe())
+                    if (!AlwaysTrue())
                     {
                         appendPlain = true;
                         // Setting appendPlain here skips both the second and third switches. The
@@ -147,17 +147,17 @@ namespace KqfWvB8lroiEAVZRmj {
                 {
                     if (second)
                     {
-                        iBDYFkhBos0TA8o7Ke7();
-                        machineBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), CRivgx00u1()));
+                        AlwaysFalse();
+                        machineBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), CRivgx00u1()));
                         appendMachine = true;
                     }
                     else
                     {
                         // Hashes the text built so far, so the bytes appended next depend on
                         // everything before them.
-                        textBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
-                        vifujmhjFjbcUZRmZDe();
-                        if (iBDYFkhBos0TA8o7Ke7())
+                        textBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
+                        AlwaysTrue();
+                        if (AlwaysFalse())
                         {
                             // appendSuffix is set here but suffixBytes is not filled. The block
                             // below reads from it.
@@ -165,8 +165,8 @@ namespace KqfWvB8lroiEAVZRmj {
                         }
                         else
                         {
-                            text = (string)moLZxty0XBwOHS38BZu(text, textBytes[15].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                            text = (string)leR7PdyGn8tPP22hwxX(text, textBytes[7].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                            text = (string)ConcatText(text, textBytes[15].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                            text = (string)ConcatText(text, textBytes[7].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
                         }
                     }
                 }
@@ -177,8 +177,8 @@ namespace KqfWvB8lroiEAVZRmj {
             }
             if (appendMachine)
             {
-                text = (string)moLZxty0XBwOHS38BZu(text, machineBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, machineBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                text = (string)ConcatText(text, machineBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, machineBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             // The third switch is consulted only when no earlier branch already chose suffix or
             // plain output.
@@ -186,47 +186,47 @@ namespace KqfWvB8lroiEAVZRmj {
             {
                 if (third)
                 {
-                    suffixBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), YgNDXcykGTsh54OerVb()));
+                    suffixBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), YgNDXcykGTsh54OerVb()));
                     appendSuffix = true;
                 }
                 else
                 {
                     // plainBytes takes indices 2 and 14, unlike the 3/11 pair used for the other
                     // parts, so the two cases give different bytes.
-                    plainBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
+                    plainBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
                     appendPlain = true;
                 }
             }
             if (appendSuffix)
             {
-                text = (string)moLZxty0XBwOHS38BZu(text, suffixBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, suffixBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
                 text = string.Concat(text, suffixBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             if (appendPlain)
             {
-                text = (string)moLZxty0XBwOHS38BZu(text, plainBytes[2].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, plainBytes[14].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                iBDYFkhBos0TA8o7Ke7();
+                text = (string)ConcatText(text, plainBytes[2].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, plainBytes[14].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                AlwaysFalse();
             }
             if (fourth)
             {
-                extraBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), Oq2mKUyd51p9i1ml9rj()));
-                text = (string)moLZxty0XBwOHS38BZu(text, extraBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, extraBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                extraBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), Oq2mKUyd51p9i1ml9rj()));
+                text = (string)ConcatText(text, extraBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, extraBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             else
             {
                 // Without the fourth switch, the current text is hashed again, and bytes 1 and 9
                 // are appended.
-                reverseBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
-                text = (string)moLZxty0XBwOHS38BZu(text, reverseBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, reverseBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                reverseBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
+                text = (string)ConcatText(text, reverseBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, reverseBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             // A final hash over the whole text adds a closing pair of bytes 1 and 9, with no
             // trailing separator. Any change to earlier steps changes this pair.
-            resultBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
-            text = (string)moLZxty0XBwOHS38BZu(text, resultBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-            text = (string)moLZxty0XBwOHS38BZu(text, resultBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+            resultBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
+            text = (string)ConcatText(text, resultBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+            text = (string)ConcatText(text, resultBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
             return text;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -237,10 +237,10 @@ namespace KqfWvB8lroiEAVZRmj {
             Ihr7FGyhau5sSrExFWE(true);
             if (first)
             {
-                nameBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), HEreUEyCY3NKmLFxgLi()));
-                text = (string)moLZxty0XBwOHS38BZu(text, nameBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, nameBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
-                iBDYFkhBos0TA8o7Ke7();
+                nameBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), HEreUEyCY3NKmLFxgLi()));
+                text = (string)ConcatText(text, nameBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, nameBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                AlwaysFalse();
             }
             else
             {
@@ -248,37 +248,37 @@ namespace KqfWvB8lroiEAVZRmj {
             }
             if (second)
             {
-                valueBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), V6nwEAyROGa4xm0PVCj()));
-                text = (string)moLZxty0XBwOHS38BZu(text, valueBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, valueBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                valueBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), V6nwEAyROGa4xm0PVCj()));
+                text = (string)ConcatText(text, valueBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, valueBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             else
             {
                 // Here the string is encoded first and then passed to the hash. Lines that pass
                 // the encoding and the string to a helper follow a different call path.
-                textBytes = (byte[])QXal4DyyFqLvrOCefqk(((Encoding)B5hfIhh6RjJlrj8UJ9C()).GetBytes(text));
-                text = (string)moLZxty0XBwOHS38BZu(text, textBytes[15].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, textBytes[7].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                textBytes = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes(text));
+                text = (string)ConcatText(text, textBytes[15].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, textBytes[7].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             bool reachedEnd = false;
             if (third)
             {
                 // This part is encoded as UTF-16 through Encoding.Unicode, not through the shared
                 // encoding, so its bytes differ for the same input.
-                suffixBytes = (byte[])QXal4DyyFqLvrOCefqk(Encoding.Unicode.GetBytes((string)YgNDXcykGTsh54OerVb()));
-                text = (string)moLZxty0XBwOHS38BZu(text, suffixBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                suffixBytes = (byte[])Digest(Encoding.Unicode.GetBytes((string)YgNDXcykGTsh54OerVb()));
+                text = (string)ConcatText(text, suffixBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
                 // When this check fails, only byte 3 is appended and reachedEnd skips the fourth
                 // part and the final hash.
-                if (vifujmhjFjbcUZRmZDe())
-                    text = (string)leR7PdyGn8tPP22hwxX(text, suffixBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                if (AlwaysTrue())
+                    text = (string)ConcatText(text, suffixBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
                 else
                     reachedEnd = true;
             }
             else
             {
-                plainBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
-                text = (string)moLZxty0XBwOHS38BZu(text, plainBytes[2].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                text = (string)leR7PdyGn8tPP22hwxX(text, plainBytes[14].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                plainBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
+                text = (string)ConcatText(text, plainBytes[2].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                text = (string)ConcatText(text, plainBytes[14].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
             }
             if (!reachedEnd)
             {
@@ -286,25 +286,25 @@ namespace KqfWvB8lroiEAVZRmj {
                 {
                     // Unlike BuildHashedSequenceA, the second byte of this part is appended only
                     // when the check passes.
-                    extraBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), YODn55yOricSwxGGnrx()));
-                    text = (string)moLZxty0XBwOHS38BZu(text, extraBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    if (vifujmhjFjbcUZRmZDe())
-                        text = (string)leR7PdyGn8tPP22hwxX(text, extraBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    extraBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), YODn55yOricSwxGGnrx()));
+                    text = (string)ConcatText(text, extraBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    if (AlwaysTrue())
+                        text = (string)ConcatText(text, extraBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
                 }
                 else
                 {
                     // Hashes the UTF-16 form of the current text, again unlike the shared encoding
                     // used elsewhere.
-                    unicodeBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(Encoding.Unicode, text));
-                    text = (string)moLZxty0XBwOHS38BZu(text, unicodeBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    text = (string)leR7PdyGn8tPP22hwxX(text, unicodeBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
+                    unicodeBytes = (byte[])Digest(GetBytes(Encoding.Unicode, text));
+                    text = (string)ConcatText(text, unicodeBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    text = (string)ConcatText(text, unicodeBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872));
                 }
                 // The final hash covers everything appended so far. Its byte 1 is added here, and
                 // its byte 9 below.
-                resultBytes = (byte[])QXal4DyyFqLvrOCefqk(UhIRp3h8JSJOnso4wsi(B5hfIhh6RjJlrj8UJ9C(), text));
-                text = (string)moLZxty0XBwOHS38BZu(text, resultBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                resultBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), text));
+                text = (string)ConcatText(text, resultBytes[1].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
             }
-            text = (string)moLZxty0XBwOHS38BZu(text, resultBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+            text = (string)ConcatText(text, resultBytes[9].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
             return text;
         }
     }

@@ -18,13 +18,13 @@ namespace KqfWvB8lroiEAVZRmj
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string HEreUEyCY3NKmLFxgLi() { return GetFilteredAdapterValue(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string FlVHUByqEv8TcPK4svD() { return IrqvFGZhCt(); }
+        internal static string FlVHUByqEv8TcPK4svD() { return ReadMachineName(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string MFR38UyF0BkVJugk5jT() { return GetAdapterValue(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string IumKuiynyrOWL6GID8p() { return qJ6vMmjvTs(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string V6nwEAyROGa4xm0PVCj() { return IrqvFGZhCt(); }
+        internal static string V6nwEAyROGa4xm0PVCj() { return ReadMachineName(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string YgNDXcykGTsh54OerVb() { return GetAdapterValue(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -36,58 +36,58 @@ namespace KqfWvB8lroiEAVZRmj
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string YODn55yOricSwxGGnrx() { return XFGvlYB1u0(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string CRivgx00u1() { return WNyvGlG5wQ(); }
+        internal static string CRivgx00u1() { return ReadMediaSerial(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static string XOXv00Lck7() { return oJHvydVjG0(); }
+        internal static string XOXv00Lck7() { return ReadDiskSerial(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string OW0v12MlKk() { return XFGvlYB1u0(); }
         /// <summary>
-        /// The computer's name; IrqvFGZhCt keeps its fallback for when this throws.
+        /// The computer's name; ReadMachineName keeps its fallback for when this throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object XYjEpfyKhQPgW727i4k() { return Environment.MachineName; }
+        internal static object GetMachineName() { return Environment.MachineName; }
 
         // The obfuscator's opaque checks: the caching in the readers only works with these values.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool iBDYFkhBos0TA8o7Ke7() { return false; }
+        internal static bool AlwaysFalse() { return false; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool vifujmhjFjbcUZRmZDe() { return true; }
+        internal static bool AlwaysTrue() { return true; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Ihr7FGyhau5sSrExFWE(bool value) { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void c2w14chTTlYyxwToeNM() { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int MpxgyrheoTNty7SRR0b(object text) { return ((string)text).Length; }
+        internal static int TextLength(object text) { return ((string)text).Length; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QXal4DyyFqLvrOCefqk(object data) { return da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data); }
+        internal static object Digest(object data) { return da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object UhIRp3h8JSJOnso4wsi(object encoding, object text) { return ((Encoding)encoding).GetBytes((string)text); }
+        internal static object GetBytes(object encoding, object text) { return ((Encoding)encoding).GetBytes((string)text); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object B5hfIhh6RjJlrj8UJ9C() { return Encoding.Unicode; }
+        internal static object GetUnicodeEncoding() { return Encoding.Unicode; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object moLZxty0XBwOHS38BZu(object first, object second) { return string.Concat((string)first, (string)second); }
+        internal static object ConcatText(object first, object second) { return string.Concat((string)first, (string)second); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object leR7PdyGn8tPP22hwxX(object first, object second, object third) { return string.Concat((string)first, (string)second, (string)third); }
+        internal static object ConcatText(object first, object second, object third) { return string.Concat((string)first, (string)second, (string)third); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool DmiXTEycNgxGIOVxmwC(object first, object second) { return (string)first == (string)second; }
+        internal static bool TextEquals(object first, object second) { return (string)first == (string)second; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IL9IrSyxNyJB4hR0x7G(object first, object second) { return (string)first != (string)second; }
+        internal static bool TextDiffers(object first, object second) { return (string)first != (string)second; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object IFr5whyvR7trFxJsNWV(object text) { return ((string)text).ToUpper(); }
+        internal static object UpperCase(object text) { return ((string)text).ToUpper(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object w9MDiByjYHT2T7J1Qyt(object text) { return ((string)text).Trim(); }
+        internal static object TrimText(object text) { return ((string)text).Trim(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int imIIy7yXPfbx0twXiBA(object text, object value) { return ((string)text).IndexOf((string)value); }
+        internal static int IndexOfText(object text, object value) { return ((string)text).IndexOf((string)value); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object QSmlZmygmnwH251FF19(object text, object separators) { return ((string)text).Split((char[])separators); }
+        internal static object SplitText(object text, object separators) { return ((string)text).Split((char[])separators); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object YJy41ayrvLJIESpAJ4Z(object managementObject) { return ((ManagementBaseObject)managementObject).Properties; }
+        internal static object GetProperties(object managementObject) { return ((ManagementBaseObject)managementObject).Properties; }
         /// <summary>
         /// The named property, or null when the instance has none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object pP3SlFySt3dsNIJ9Ojd(object properties, object name)
+        internal static object FindProperty(object properties, object name)
         {
             foreach (PropertyData property in (PropertyDataCollection)properties)
             {
@@ -97,17 +97,17 @@ namespace KqfWvB8lroiEAVZRmj
             return null;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object msKxg7yYlCZixc5jiDW(object property) { return ((PropertyData)property).Value; }
+        internal static object GetPropertyValue(object property) { return ((PropertyData)property).Value; }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CHr5YEyZGKGGHJVtqdS(object document) { return ((MMDqfEV8L4s737KsZc)document).GetSections(); }
+        internal static object GetDocumentSections(object document) { return ((MMDqfEV8L4s737KsZc)document).GetSections(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void KMURQ1y19KxXIW2LWyf(object sections, object section) { ((RsaInterop.ConfigSectionCollection)sections).Add((RsaInterop.ConfigSection)section); }
+        internal static void AddToSections(object sections, object section) { ((RsaInterop.ConfigSectionCollection)sections).Add((RsaInterop.ConfigSection)section); }
 
         /// <summary>
-        /// Decrypts data with the key read from a file and the IV chosen as in fAUvsrodDO.
+        /// Decrypts data with the key read from a file and the IV chosen as in EncryptWithKey.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public byte[] S6YvAXt5nh(byte[] key, byte[] data)
+        public byte[] DecryptWithKey(byte[] key, byte[] data)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// The second digest of the machine code: the one over its reversed bytes.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static byte[] XLdqZSV6o1(string text) { return T65vXMQuVC(text); }
+            internal static byte[] Compute(string text) { return Sha256OfReversed(text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void xQvq8ykBsf() { }
@@ -148,15 +148,15 @@ namespace KqfWvB8lroiEAVZRmj
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         internal struct IpAdapterInfo
         {
-            public IntPtr Y7RfErw8me;
+            public IntPtr Next;
             public int ComboIndex;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
             public string AdapterName;
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 132)]
             public string Description;
-            public uint m66fdNyXBH;
+            public uint AddressLength;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-            public byte[] XY6fkK69ue;
+            public byte[] Address;
             public int Index;
             public uint Type;
             public uint DhcpEnabled;
@@ -212,7 +212,7 @@ namespace KqfWvB8lroiEAVZRmj
         internal partial class MachineCode
         {
             // The machine code, once built.
-            private static string cQVsZgktwY;
+            private static string cachedCode;
             private static bool vdFsEff2Um;
             private static bool i4HscdtD5g;
             private static bool L8ysiOtZfR;
@@ -220,16 +220,16 @@ namespace KqfWvB8lroiEAVZRmj
             // The two-byte values of the two board readers, and those of the other sources.
             private static string z9Esd232cX;
             private static string mMOskPnZNV;
-            private static ArrayList BwrsPU3nDa;
-            private static ArrayList DHasJdNTXO;
-            // Set once akcs8pM9xy has run.
-            private static bool dGasYWPMFq;
+            private static ArrayList adapterCodes;
+            private static ArrayList serialCodes;
+            // Set once CollectHardwareCodes has run.
+            private static bool hardwareCodesCollected;
 
             /// <summary>
             /// A colour from the text RIuAFuTMVO writes for it.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static System.Drawing.Color fsZslBwsGW(string text)
+            internal static System.Drawing.Color ColorFromHtml(string text)
             {
                 return System.Drawing.ColorTranslator.FromHtml(text);
             }

@@ -5,38 +5,38 @@ namespace KqfWvB8lroiEAVZRmj{
 sealed partial class o1aFHjXkCD9Jx15xeU{
 [System.Runtime.CompilerServices.MethodImpl
 (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-static string oJHvydVjG0(){
+static string ReadDiskSerial(){
 // The flag is set before the try, so a failed or empty lookup is cached as well and the queries
 // never run again.
-if (iBDYFkhBos0TA8o7Ke7())return iMms3KCvHr;
-if(Nudsu7R5KU)return iMms3KCvHr;
-Nudsu7R5KU =true;
+if (AlwaysFalse())return diskSerial;
+if(diskSerialRead)return diskSerial;
+diskSerialRead =true;
 try{
 System.Collections.ArrayList names= new System.Collections.ArrayList();
             ManagementObjectSearcher  searcher= new ManagementObjectSearcher( je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu( 29074));
        foreach (ManagementObject item in searcher.Get()){
           if(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29136)] == null)continue;
           if(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)] == null)continue;
-          if(!IL9IrSyxNyJB4hR0x7G(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))continue;
-          if(!IL9IrSyxNyJB4hR0x7G(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))continue;
+          if(!TextDiffers(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))continue;
+          if(!TextDiffers(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))continue;
           if(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28978)] != null){
           if(item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28978)].ToString() == je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29156)){
             // This path returns null, while the similar check below returns the cached field, so
             // callers can see either null or a string here.
-            if(!vifujmhjFjbcUZRmZDe())return null;
+            if(!AlwaysTrue())return null;
             continue;
           }
           }
           object value = item[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29190)];
           if(value != null){
-          if((string)w9MDiByjYHT2T7J1Qyt(value.ToString()) != string.Empty){
-              if(!vifujmhjFjbcUZRmZDe())return iMms3KCvHr;
+          if((string)TrimText(value.ToString()) != string.Empty){
+              if(!AlwaysTrue())return diskSerial;
               // Values that begin with character code 31 are skipped, and the item falls through
               // to the name-based lookup below.
               if(Convert.ToChar(value.ToString().Substring(0,1)) != Convert.ToChar(31))
               {
-              iMms3KCvHr = value.ToString().Trim();
-              return iMms3KCvHr;
+              diskSerial = value.ToString().Trim();
+              return diskSerial;
               }
           }
           }
@@ -51,7 +51,7 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
        {
           foreach (ManagementObject entry in entries) {
           if(entry[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29288)] == null)continue;
-          if(!vifujmhjFjbcUZRmZDe())return iMms3KCvHr;
+          if(!AlwaysTrue())return diskSerial;
           string entryName = entry[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29288)].ToString();
           // A mismatched name moves on to the next entry. The breaks below give up on the current
           // name and move on to the next one.
@@ -62,39 +62,39 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
           if(entryValue.ToString() == String.Empty)break;
           if(Convert.ToChar(entryValue.ToString().Substring(0,1)) == Convert.ToChar(31))break;
           // A stored value is returned without the Trim applied on the direct path.
-          iMms3KCvHr = ((string)w9MDiByjYHT2T7J1Qyt(entryValue.ToString())).Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560),"");
-          return iMms3KCvHr;
+          diskSerial = ((string)TrimText(entryValue.ToString())).Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560),"");
+          return diskSerial;
          }
        }
 }catch
 {
 // After an exception the cache becomes empty. Returns below are always "", even when an earlier
 // call filled the cache.
-iMms3KCvHr = "";
+diskSerial = "";
 }
 return "";
 }
 [System.Runtime.CompilerServices.MethodImpl
 (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-static string IrqvFGZhCt(){
+static string ReadMachineName(){
 
 // When this check is true, the flag is ignored and the value is recomputed on every call.
-if(!iBDYFkhBos0TA8o7Ke7()){
-if(ToJsSp9NGQ)return OYUsxmSmP2;}
-ToJsSp9NGQ =true;
+if(!AlwaysFalse()){
+if(machineNameRead)return machineName;}
+machineNameRead =true;
 try{
-OYUsxmSmP2 = (string)XYjEpfyKhQPgW727i4k();
-}catch{OYUsxmSmP2 = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu( 29298);}
-return OYUsxmSmP2;
+machineName = (string)GetMachineName();
+}catch{machineName = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu( 29298);}
+return machineName;
 }
 [System.Runtime.CompilerServices.MethodImpl
 (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-static string WNyvGlG5wQ(){
+static string ReadMediaSerial(){
 // When the check fails, the cached value is returned and the flag stays unset, so a later call can
 // still run the query.
-if (!vifujmhjFjbcUZRmZDe())return sGYsHGYvcB;
-if(Cmosv2lBjj)return sGYsHGYvcB;
-Cmosv2lBjj =true;
+if (!AlwaysTrue())return mediaSerial;
+if(mediaSerialRead)return mediaSerial;
+mediaSerialRead =true;
 try{
 System.Collections.ArrayList names= new System.Collections.ArrayList();
             ManagementObjectSearcher  searcher = new ManagementObjectSearcher( je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu( 29074));
@@ -102,8 +102,8 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
         {
           if(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29136)] == null)continue;
           if(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)] == null)continue;
-          if(!IL9IrSyxNyJB4hR0x7G(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))continue;
-          if(!IL9IrSyxNyJB4hR0x7G(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))continue;
+          if(!TextDiffers(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29052)))continue;
+          if(!TextDiffers(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))continue;
           names.Add(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29136)].ToString());
         }
        ManagementObjectCollection entries =(ManagementObjectCollection)new ManagementObjectSearcher(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29218)).Get();
@@ -118,16 +118,14 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
           if(value.ToString() == String.Empty)break;
           if( Convert.ToChar(value.ToString().Substring(0,1)) == Convert.ToChar(31))break;
           // Unlike the sibling method, the value is returned without a character replacement.
-          sGYsHGYvcB = (string)w9MDiByjYHT2T7J1Qyt(value.ToString());
-              string result;
-              result =  sGYsHGYvcB;
-              return result;
+          mediaSerial = (string)TrimText(value.ToString());
+              return mediaSerial;
           }
        }
 
 }catch
 {
-sGYsHGYvcB = "";
+mediaSerial = "";
 }
 return "";
 }
@@ -137,7 +135,7 @@ static string qJ6vMmjvTs(){
 // The flag is set only when the inner check passes. Otherwise the field is returned as it stands.
 if(!XEYsf2RlQg)
 {
-if(vifujmhjFjbcUZRmZDe())
+if(AlwaysTrue())
 {
 try{
 string id=string.Empty;
@@ -150,7 +148,7 @@ ManagementObjectCollection instances = (ManagementObjectCollection)managementCla
          id = instance[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28846)].ToString();
           // The first instance whose ID makes this call return nonzero wins. Otherwise the ID is
           // cleared and the next instance is tried.
-          if(MpxgyrheoTNty7SRR0b(id) != 0)break;
+          if(TextLength(id) != 0)break;
           id=string.Empty;
          }catch{
       }}
@@ -169,7 +167,7 @@ return NaKssPVmxd;
 (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 static string XFGvlYB1u0(){
 // The lookup reruns on every call while the check is false.
-if(!vifujmhjFjbcUZRmZDe() || !gN9sbnRs90)
+if(!AlwaysTrue() || !gN9sbnRs90)
 {
 string id=string.Empty;
 try{
@@ -182,7 +180,7 @@ ManagementObjectCollection instances = managementClass.GetInstances();
       if(id == string.Empty)
       { try{
           id = instance[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29190)].ToString();
-           if(MpxgyrheoTNty7SRR0b(id) != 0)break;
+           if(TextLength(id) != 0)break;
            id = string.Empty;
       }catch{
       }}

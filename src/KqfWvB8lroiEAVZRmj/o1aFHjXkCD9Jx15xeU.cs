@@ -19,16 +19,16 @@ namespace KqfWvB8lroiEAVZRmj
         private string managedKeyText = "";
         private string ivText = "";
         private string managedIvText = "";
-        private static string xxvsRXfDgu;
-        private static bool OkfsVX4396;
-        private static string fgTsBU04oW;
-        private static bool inHs91gtCs;
-        private static string iMms3KCvHr;
-        private static bool Nudsu7R5KU;
-        private static string OYUsxmSmP2;
-        private static bool ToJsSp9NGQ;
-        private static string sGYsHGYvcB;
-        private static bool Cmosv2lBjj;
+        private static string filteredAdapterValue;
+        private static bool filteredAdapterValueRead;
+        private static string adapterValue;
+        private static bool adapterValueRead;
+        private static string diskSerial;
+        private static bool diskSerialRead;
+        private static string machineName;
+        private static bool machineNameRead;
+        private static string mediaSerial;
+        private static bool mediaSerialRead;
         private static string NaKssPVmxd;
         private static bool XEYsf2RlQg;
         private static string U6CsqQhktx;
@@ -66,7 +66,7 @@ namespace KqfWvB8lroiEAVZRmj
             managedIvText = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28590);
         }
 
-        public byte[] dbCv9TYq63(string path, bool useManagedKey)
+        public byte[] EncryptFile(string path, bool useManagedKey)
         {
             FileStream fileStream;
             byte[] input;
@@ -79,26 +79,26 @@ namespace KqfWvB8lroiEAVZRmj
             memoryStream = new MemoryStream();
             memoryStream.Write(input, 0, input.Length);
             fileStream.Close();
-            return wA7vSm7dgv(memoryStream, useManagedKey);
+            return Encrypt(memoryStream, useManagedKey);
         }
 
-        public void veBv3r1NDD(string msg, string maType)
+        public void EncryptTextToFile(string text, string path)
         {
             byte[] buffer;
             MemoryStream memoryStream;
             byte[] input;
             FileStream fileStream;
-            buffer = Encoding.UTF8.GetBytes(msg);
+            buffer = Encoding.UTF8.GetBytes(text);
             memoryStream = new MemoryStream();
             memoryStream.Write(buffer, 0, buffer.Length);
-            input = wA7vSm7dgv(memoryStream, true);
-            Directory.CreateDirectory(Path.GetDirectoryName(maType));
-            fileStream = new FileStream(maType, FileMode.Create, FileAccess.ReadWrite);
+            input = Encrypt(memoryStream, true);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            fileStream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
             fileStream.Write(input, 0, input.Length);
             fileStream.Close();
         }
 
-        public string RHlvuhCRjy(string maType)
+        public string DecryptFileToText(string path)
         {
             MemoryStream memoryStream;
             byte[] array;
@@ -109,7 +109,7 @@ namespace KqfWvB8lroiEAVZRmj
             
             byte[] input;
             
-            fileStream = new FileStream(maType, FileMode.Open, FileAccess.Read);
+            fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
             array = new byte[fileStream.Length];
             fileStream.Read(array, 0, array.Length);
             fileStream.Close();
@@ -119,7 +119,7 @@ namespace KqfWvB8lroiEAVZRmj
             return Encoding.UTF8.GetString(input, 0, input.Length);
         }
 
-        public byte[] ryLvxxNNwE(string path, byte[] dataToDecrypt)
+        public byte[] DecryptWithKeyFile(string path, byte[] dataToDecrypt)
         {
             FileStream fileStream;
             
@@ -130,40 +130,40 @@ namespace KqfWvB8lroiEAVZRmj
             fileStream.Read(array, 0, array.Length);
             fileStream.Close();
 
-            return S6YvAXt5nh(array, dataToDecrypt);
+            return DecryptWithKey(array, dataToDecrypt);
         }
 
         
-        public byte[] wA7vSm7dgv(MemoryStream ms, bool useManagedKey)
+        public byte[] Encrypt(MemoryStream ms, bool useManagedKey)
         {
             int num = 0;
 
             try
             {
-                string aiV = this.keyText;
-                string iV = this.ivText;
+                string keyValue = this.keyText;
+                string ivValue = this.ivText;
                 if (useManagedKey)
                 {
-                    aiV = this.managedKeyText;
-                    iV = this.managedIvText;
+                    keyValue = this.managedKeyText;
+                    ivValue = this.managedIvText;
                 }
-                byte[] array = new byte[aiV.Length];
+                byte[] key = new byte[keyValue.Length];
                 int i = 0;
-                while (i < aiV.Length)
+                while (i < keyValue.Length)
                 {
-                    array[i] = Convert.ToByte(aiV[i]);
+                    key[i] = Convert.ToByte(keyValue[i]);
                     i++;
                 }
-                byte[] fIV = new byte[iV.Length];
+                byte[] iv = new byte[ivValue.Length];
                 int k = 0;
-                while (k < iV.Length)
+                while (k < ivValue.Length)
                 {
-                    fIV[k] = Convert.ToByte(iV[k]);
+                    iv[k] = Convert.ToByte(ivValue[k]);
                     k++;
                 }
-                SymmetricAlgorithm wa = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.W0PScvuCEP();
-                wa.Mode = CipherMode.CBC;
-                ICryptoTransform icryptoTransform = wa.CreateEncryptor(array, fIV);
+                SymmetricAlgorithm algorithm = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.W0PScvuCEP();
+                algorithm.Mode = CipherMode.CBC;
+                ICryptoTransform icryptoTransform = algorithm.CreateEncryptor(key, iv);
                 MemoryStream memoryStream = new MemoryStream();
                 CryptoStream cryptoStream = new CryptoStream(memoryStream, icryptoTransform, CryptoStreamMode.Write);
                 byte[] memoryStreamBuffer = ms.ToArray();
@@ -194,14 +194,14 @@ namespace KqfWvB8lroiEAVZRmj
             return new byte[1];
         }
 
-        public byte[] MUEvHkHNvF(byte[] data, byte[] fIV, byte[] Password)
+        public byte[] EncryptWithKeyAndIv(byte[] data, byte[] initVector, byte[] password)
         {
             int num = 0;
 
             try
             {
-                byte[] key = Password;
-                byte[] IV = fIV;
+                byte[] key = password;
+                byte[] IV = initVector;
                 SymmetricAlgorithm sa = Rijndael.Create();
                 sa.Mode = CipherMode.CBC;
                 ICryptoTransform ct = sa.CreateEncryptor(key, IV);
@@ -235,11 +235,11 @@ namespace KqfWvB8lroiEAVZRmj
             return new byte[1];
         }
 
-        public byte[] KuAvvs5GpG(byte[] msgToCrypt, bool useManagedKey)
+        public byte[] EncryptBytes(byte[] msgToCrypt, bool useManagedKey)
         {
             int num = 0;
-            string aiV;
-            string iV;
+            string keyValue;
+            string ivValue;
             byte[] key;
             byte[] fIV;
             SymmetricAlgorithm sa;
@@ -250,22 +250,22 @@ namespace KqfWvB8lroiEAVZRmj
             byte[] array2;
             try
             {
-                aiV = this.keyText;
-                iV = this.ivText;
+                keyValue = this.keyText;
+                ivValue = this.ivText;
                 if (useManagedKey)
                 {
-                    aiV = this.managedKeyText;
-                    iV = this.managedIvText;
+                    keyValue = this.managedKeyText;
+                    ivValue = this.managedIvText;
                 }
-                key = new byte[aiV.Length];
-                for (int i = 0; i < aiV.Length; i++)
+                key = new byte[keyValue.Length];
+                for (int i = 0; i < keyValue.Length; i++)
                 {
-                    key[i] = Convert.ToByte(aiV[i]);
+                    key[i] = Convert.ToByte(keyValue[i]);
                 }
-                fIV = new byte[iV.Length]; int num2 = 0;
-                while (num2 < iV.Length)
+                fIV = new byte[ivValue.Length]; int num2 = 0;
+                while (num2 < ivValue.Length)
                 {
-                    fIV[num2] = Convert.ToByte(iV[num2]);
+                    fIV[num2] = Convert.ToByte(ivValue[num2]);
                     num2++;
                 }
                 sa = Rijndael.Create();
@@ -293,10 +293,10 @@ namespace KqfWvB8lroiEAVZRmj
         }
 
 
-        public byte[] fAUvsrodDO(MemoryStream msgToCrypt, byte[] ManagedIV, bool useManagedKey)
+        public byte[] EncryptWithKey(MemoryStream msgToCrypt, byte[] keyBytes, bool useManagedKey)
         {
             int num2 = 0;
-            string iV;
+            string ivValue;
             byte[] key;
             byte[] fIV;
             int num;
@@ -308,16 +308,16 @@ namespace KqfWvB8lroiEAVZRmj
             byte[] array2;
             try
             {
-                iV = this.ivText;
+                ivValue = this.ivText;
                 if (useManagedKey)
                 {
-                    iV = this.managedIvText;
+                    ivValue = this.managedIvText;
                 }
-                key = ManagedIV;
-                fIV = new byte[iV.Length];
-                for (num = 0; num < iV.Length; num++)
+                key = keyBytes;
+                fIV = new byte[ivValue.Length];
+                for (num = 0; num < ivValue.Length; num++)
                 {
-                    fIV[num] = Convert.ToByte(iV[num]);
+                    fIV[num] = Convert.ToByte(ivValue[num]);
                 }
                 sa = Rijndael.Create();
                 sa.Mode = CipherMode.CBC;
@@ -344,7 +344,7 @@ namespace KqfWvB8lroiEAVZRmj
         }
 
         
-        public byte[] eFDvfq9mOo(string path, bool useManagedKey)
+        public byte[] DecryptFile(string path, bool useManagedKey)
         {
             byte[] input;
             MemoryStream memoryStream;

@@ -16,7 +16,7 @@ namespace LicenseHelper
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] GetMachineKey()
 		{
-			return o1aFHjXkCD9Jx15xeU.RgSvC149fY(o1aFHjXkCD9Jx15xeU.MachineCode.LNQs0oLxxb());
+			return o1aFHjXkCD9Jx15xeU.Sha256(o1aFHjXkCD9Jx15xeU.MachineCode.GetCode());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,7 +34,7 @@ namespace LicenseHelper
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public byte[] Transform(MemoryStream data, bool useManagedKey)
 		{
-			return new o1aFHjXkCD9Jx15xeU().wA7vSm7dgv(data, useManagedKey);
+			return new o1aFHjXkCD9Jx15xeU().Encrypt(data, useManagedKey);
 		}
 	}
 }
