@@ -50,7 +50,7 @@ namespace KqfWvB8lroiEAVZRmj
 			{
 				if (!_hashtable.ContainsKey(key))
 					return;
-				_keys.RemoveAt(hxnAmXtZ1V(key));
+				_keys.RemoveAt(IndexOfKey(key));
 				_hashtable.Remove(key);
 			}
 
@@ -75,7 +75,7 @@ namespace KqfWvB8lroiEAVZRmj
 			/// <summary>
 			/// Position of the key in insertion order, or -1.
 			/// </summary>
-			int hxnAmXtZ1V(object key)
+			int IndexOfKey(object key)
 			{
 				for (int index = 0; index < _keys.Count; ++index)
 				{

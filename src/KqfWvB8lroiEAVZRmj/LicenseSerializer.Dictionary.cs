@@ -45,7 +45,7 @@ namespace KqfWvB8lroiEAVZRmj
 					else
 					{
 						_hashtable[key] = value;
-						_keys[hxnAmXtZ1V(key)] = new DictionaryEntry(key, value);
+						_keys[IndexOfKey(key)] = new DictionaryEntry(key, value);
 					}
 				}
 			}

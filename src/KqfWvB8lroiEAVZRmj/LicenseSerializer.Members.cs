@@ -8,17 +8,17 @@ namespace KqfWvB8lroiEAVZRmj
 		internal partial class IndentedTextWriter
 		{
 			// Comment and assignment delimiters.
-			char ddBADLA7uC;
-			char k4BANGpCQp;
+			char commentDelimiter;
+			char assignDelimiter;
 			// Line end and the indent written before each line.
-			string SJVACFsh4s;
-			StringBuilder wjPAXaJOUu;
-			TextWriter mRkAnDiZBg;
-			Stream VDRAUqdhfj;
-			WriterState RQ1AOKshPl = WriterState.Start;
-			bool V3AAa8yJhX;
+			string newLine;
+			StringBuilder indent;
+			TextWriter innerWriter;
+			Stream baseStream;
+			WriterState state = WriterState.Start;
+			bool disposed;
 			// Writes values in double quotes when set.
-			bool wCvAAC4O1t;
+			bool quoteValues;
 		}
 
 		/// <summary>

@@ -15,27 +15,27 @@ namespace KqfWvB8lroiEAVZRmj
 			{
 				set
 				{
-					ddBADLA7uC = value;
+					commentDelimiter = value;
 				}
 			}
 
-			public char AssignDelimiter { get { return k4BANGpCQp; } set { k4BANGpCQp = value; } }
+			public char AssignDelimiter { get { return assignDelimiter; } set { assignDelimiter = value; } }
 
-			public Stream BaseStream { get { return VDRAUqdhfj; } }
+			public Stream BaseStream { get { return baseStream; } }
 
 			public IndentedTextWriter(TextWriter writer)
 			{
-				ddBADLA7uC = ';';
-				k4BANGpCQp = '=';
-				SJVACFsh4s = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(15078);
-				wjPAXaJOUu = new StringBuilder();
+				commentDelimiter = ';';
+				assignDelimiter = '=';
+				newLine = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(15078);
+				indent = new StringBuilder();
 
-				mRkAnDiZBg = writer;
+				innerWriter = writer;
 				// Only a StreamWriter exposes its stream; for any other writer BaseStream stays
 				// null and Dispose closes just the writer.
 				StreamWriter streamWriter = writer as StreamWriter;
 				if (streamWriter != null)
-					VDRAUqdhfj = streamWriter.BaseStream;
+					baseStream = streamWriter.BaseStream;
 			}
 
 			/// <summary>
@@ -43,13 +43,13 @@ namespace KqfWvB8lroiEAVZRmj
 			/// </summary>
 			public void Close()
 			{
-				mRkAnDiZBg.Close();
-				RQ1AOKshPl = WriterState.Closed;
+				innerWriter.Close();
+				state = WriterState.Closed;
 			}
 
 			public void Flush()
 			{
-				mRkAnDiZBg.Flush();
+				innerWriter.Flush();
 			}
 
 			/// <summary>
@@ -58,33 +58,33 @@ namespace KqfWvB8lroiEAVZRmj
 			/// </summary>
 			public override string ToString()
 			{
-				return mRkAnDiZBg.ToString();
+				return innerWriter.ToString();
 			}
 
 			public void WriteSection(string name)
 			{
 				EnsureNotClosed();
-				RQ1AOKshPl = WriterState.Section;
+				state = WriterState.Section;
 				WriteLine(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31160) + name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31166));
 			}
 
 			public void WriteSection(string name, string comment)
 			{
 				EnsureNotClosed();
-				RQ1AOKshPl = WriterState.Section;
+				state = WriterState.Section;
 				WriteLine(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31160) + name + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31166) + GetComment(comment));
 			}
 
 			public void WriteKey(string key, string value)
 			{
 				ValidateState();
-				WriteLine(key + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + k4BANGpCQp + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + GetKeyValue(value));
+				WriteLine(key + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + assignDelimiter + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + GetKeyValue(value));
 			}
 
 			public void WriteKey(string key, string value, string comment)
 			{
 				ValidateState();
-				WriteLine(key + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + k4BANGpCQp + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + GetKeyValue(value) + GetComment(comment));
+				WriteLine(key + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + assignDelimiter + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + GetKeyValue(value) + GetComment(comment));
 			}
 
 			/// <summary>
@@ -94,22 +94,22 @@ namespace KqfWvB8lroiEAVZRmj
 			public void WriteEmpty()
 			{
 				EnsureNotClosed();
-				if (RQ1AOKshPl == WriterState.Start)
-					RQ1AOKshPl = WriterState.BeforeFirstSection;
+				if (state == WriterState.Start)
+					state = WriterState.BeforeFirstSection;
 				WriteLine("");
 			}
 
 			public void WriteEmpty(string comment)
 			{
 				EnsureNotClosed();
-				if (RQ1AOKshPl == WriterState.Start)
-					RQ1AOKshPl = WriterState.BeforeFirstSection;
+				if (state == WriterState.Start)
+					state = WriterState.BeforeFirstSection;
 
 				// A null comment writes a blank line instead of a bare comment delimiter.
 				if (comment == null)
 					WriteLine("");
 				else
-					WriteLine(ddBADLA7uC + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + comment);
+					WriteLine(commentDelimiter + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + comment);
 			}
 
 			#region IDisposable Members
@@ -133,12 +133,12 @@ namespace KqfWvB8lroiEAVZRmj
 			/// </remarks>
 			protected virtual void Dispose(bool _disposing)
 			{
-				if (!V3AAa8yJhX)
+				if (!disposed)
 				{
-					mRkAnDiZBg.Close();
-					if (VDRAUqdhfj != null)
-						VDRAUqdhfj.Close();
-					V3AAa8yJhX = true;
+					innerWriter.Close();
+					if (baseStream != null)
+						baseStream.Close();
+					disposed = true;
 
 					// Only the explicit Dispose path suppresses finalization; the finalizer passes
 					// false.
@@ -159,7 +159,7 @@ namespace KqfWvB8lroiEAVZRmj
 			{
 				// When the flag is set the value is wrapped in double quotes before cleaning, so
 				// the quotes themselves also pass through CleanValue.
-				if (wCvAAC4O1t)
+				if (quoteValues)
 					return CleanValue("\"" + value + "\"");
 
 				return CleanValue(value);
@@ -172,7 +172,7 @@ namespace KqfWvB8lroiEAVZRmj
 			void ValidateState()
 			{
 				EnsureNotClosed();
-				switch (RQ1AOKshPl)
+				switch (state)
 				{
 					case WriterState.Start:
 					case WriterState.BeforeFirstSection:
@@ -186,7 +186,7 @@ namespace KqfWvB8lroiEAVZRmj
 
 			void EnsureNotClosed()
 			{
-				if (RQ1AOKshPl == WriterState.Closed)
+				if (state == WriterState.Closed)
 					throw new InvalidOperationException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(31234));
 			}
 
@@ -196,7 +196,7 @@ namespace KqfWvB8lroiEAVZRmj
 				if (comment == null)
 					return "";
 
-				return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + ddBADLA7uC + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + comment;
+				return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + commentDelimiter + je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560) + comment;
 			}
 
 			/// <summary>
@@ -204,12 +204,12 @@ namespace KqfWvB8lroiEAVZRmj
 			/// </summary>
 			void Write(string value)
 			{
-				mRkAnDiZBg.Write(wjPAXaJOUu.ToString() + value);
+				innerWriter.Write(indent.ToString() + value);
 			}
 
 			void WriteLine(string value)
 			{
-				Write(value + SJVACFsh4s);
+				Write(value + newLine);
 			}
 
 			string CleanValue(string value)

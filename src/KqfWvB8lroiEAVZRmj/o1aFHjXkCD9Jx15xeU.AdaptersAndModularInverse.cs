@@ -197,27 +197,27 @@ namespace KqfWvB8lroiEAVZRmj
 			/// modulo f. For example, with e = 3 and f = 7 the result is 5, since 15 = 2·7 + 1.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public static Security.Rsa.RsaInterop.BigNumber e3yfZKWgZp(Security.Rsa.RsaInterop.BigNumber e, Security.Rsa.RsaInterop.BigNumber f)
+			public static Security.Rsa.RsaInterop.BigNumber Invert(Security.Rsa.RsaInterop.BigNumber e, Security.Rsa.RsaInterop.BigNumber f)
 			{
-				// A one-word modulus goes to QcSf00SneJ together with its only word.
+				// A one-word modulus goes to InvertModuloWord together with its only word.
 				if (f.Length == 1u)
 				{
-					return (Security.Rsa.RsaInterop.BigNumber)QcSf00SneJ(e, f.Digits[0]);
+					return (Security.Rsa.RsaInterop.BigNumber)InvertModuloWord(e, f.Digits[0]);
 				}
 				Security.Rsa.RsaInterop.BigNumber[] coefficients = new Security.Rsa.RsaInterop.BigNumber[2];
-				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
-				coefficients[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(1);
+				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
+				coefficients[1] = (Security.Rsa.RsaInterop.BigNumber)FromInt(1);
 				Security.Rsa.RsaInterop.BigNumber[] quotients = new Security.Rsa.RsaInterop.BigNumber[2];
 				Security.Rsa.RsaInterop.BigNumber[] remainders = new Security.Rsa.RsaInterop.BigNumber[2];
-				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
-				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
+				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
+				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
 				int step = 0;
 				Security.Rsa.RsaInterop.BigNumber dividend = f;
 				Security.Rsa.RsaInterop.BigNumber divisor = e;
 				ModularArithmetic reducer = new ModularArithmetic(f);
 				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
 				// remainder pairs, so index 0 always holds the previous step's value.
-				while (f9EYHodz7NHf8mCq15k(divisor, 0u))
+				while (DiffersFromWord(divisor, 0u))
 				{
 					// Coefficient updates lag the divisions by two steps. The first two quotients
 					// only fill the pair before any update is made.
@@ -226,11 +226,11 @@ namespace KqfWvB8lroiEAVZRmj
 						// Each new coefficient is formed by reducer from the coefficient two steps
 						// back and the older coefficient times the older quotient. reducer is
 						// built from f, so every coefficient stays tied to that modulus.
-						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], Ll9twId3P4XlBkBRHpV(coefficients[1], quotients[0]));
+						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)SubtractModulo(reducer, coefficients[0], Multiply(coefficients[1], quotients[0]));
 						coefficients[0] = coefficients[1];
 						coefficients[1] = next;
 					}
-					Security.Rsa.RsaInterop.BigNumber[] division = rhLfy4o4um(dividend, divisor);
+					Security.Rsa.RsaInterop.BigNumber[] division = DivideWithRemainder(dividend, divisor);
 					quotients[0] = quotients[1];
 					quotients[1] = division[0];
 					remainders[0] = remainders[1];
@@ -241,108 +241,108 @@ namespace KqfWvB8lroiEAVZRmj
 				}
 				// When the loop ends, remainders[0] holds the last nonzero remainder, which is the
 				// gcd. If it is not 1, e and f share a factor and no inverse exists.
-				if (f9EYHodz7NHf8mCq15k(remainders[0], 1u))
+				if (DiffersFromWord(remainders[0], 1u))
 				{
 					throw new ArithmeticException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30226));
 				}
 				// The last update is done after the loop because the final division never gets its
 				// own coefficient step inside it.
-				return (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], coefficients[1] * quotients[0]);
+				return (Security.Rsa.RsaInterop.BigNumber)SubtractModulo(reducer, coefficients[0], coefficients[1] * quotients[0]);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ModularInverse()
 			{
-				xaKqxZObq15HGGKVdSA();
+				InitializeRuntime();
 				yTbaXaO4lxR6MulhC7Y(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static void PvihSXdKxHPFRU3yJYw(object e)
+			internal static void Normalize(object e)
 			{
 				((Security.Rsa.RsaInterop.BigNumber)e).nBpffpVdVb();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool HcnKPhdu16bi75cSHtd()
+			internal static bool AlwaysTrue()
 			{
 				return true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool HUAswLdsh06cLtmEDRR()
+			internal static bool AlwaysFalse()
 			{
 				return false;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object JhTZdtdiv6xRXT7r6qJ(uint e)
+			internal static object FromUInt(uint e)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static Security.Rsa.RsaInterop.DigitHolder vTxJ48d7dcG4rSuOxST(object e, object f)
+			internal static Security.Rsa.RsaInterop.DigitHolder CompareNumbers(object e, object f)
 			{
-				return zQIfmUwZ7Q((Security.Rsa.RsaInterop.BigNumber)e, (Security.Rsa.RsaInterop.BigNumber)f);
+				return Compare((Security.Rsa.RsaInterop.BigNumber)e, (Security.Rsa.RsaInterop.BigNumber)f);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object gJ5G3Qd6SuGEGfvnBlO(int e)
+			internal static object FromInt(int e)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object JflC2Vd8TqpLnA4aNV4(object e, uint f)
+			internal static object WordRemainder(object e, uint f)
 			{
-				return DtNf1OtfEr((Security.Rsa.RsaInterop.BigNumber)e, f);
+				return RemainderOfWord((Security.Rsa.RsaInterop.BigNumber)e, f);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object OKe9dfdLewcOxD9FYvt(object e, int f)
+			internal static object ShiftLeft(object e, int f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e << f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object h9AgSLdHmoKi5db70Tv(object e, int f)
+			internal static object ShiftRight(object e, int f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e >> f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object kn8vB3dVuY3mNxWRwfS(object e, object f)
+			internal static object Modulo(object e, object f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e % (Security.Rsa.RsaInterop.BigNumber)f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool iptpGhdmDXK814WhX2Y(object e, uint f)
+			internal static bool EqualsWord(object e, uint f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e == f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object Ll9twId3P4XlBkBRHpV(object e, object f)
+			internal static object Multiply(object e, object f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e * (Security.Rsa.RsaInterop.BigNumber)f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object rDojPDdWaglouo2ZjOs(object e, object f, object o)
+			internal static object SubtractModulo(object e, object f, object o)
 			{
-				return ((ModularArithmetic)e).fNtfnZ58IW((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
+				return ((ModularArithmetic)e).Subtract((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool f9EYHodz7NHf8mCq15k(object e, uint f)
+			internal static bool DiffersFromWord(object e, uint f)
 			{
 				return (Security.Rsa.RsaInterop.BigNumber)e != f;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static void xaKqxZObq15HGGKVdSA()
+			internal static void InitializeRuntime()
 			{
 				ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
 			}

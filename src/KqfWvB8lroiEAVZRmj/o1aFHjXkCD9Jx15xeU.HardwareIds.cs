@@ -152,7 +152,7 @@ namespace KqfWvB8lroiEAVZRmj {
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc document = new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
             // The file content comes from a freshly created, empty document, not from gathered
             // hardware data.
-            byte[] data = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.iUjA8EsVVR(document);
+            byte[] data = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.EncryptDocument(document);
             // FileMode.Create truncates an existing file, so earlier contents are replaced rather
             // than appended.
             FileStream fileStream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);

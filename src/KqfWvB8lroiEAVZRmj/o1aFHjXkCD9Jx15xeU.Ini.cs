@@ -62,19 +62,19 @@ namespace KqfWvB8lroiEAVZRmj
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public RsaInterop.ValueKind ebe9ytsmvu()
+            public RsaInterop.ValueKind GetKind()
             {
                 return type;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public string dew96dpItT()
+            public string GetValue()
             {
                 return value;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public string dyB9E9bhWT()
+            public string GetComment()
             {
                 return comment;
             }
@@ -83,7 +83,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// When set, comment and blank lines are skipped instead of reported.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void lSkWYW3V9P(bool ignore)
+            public void SetIgnoreComments(bool ignore)
             {
                 ignoreComments = ignore;
             }
@@ -92,13 +92,13 @@ namespace KqfWvB8lroiEAVZRmj
             /// When cleared, a comment delimiter after a key belongs to its value.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void YaCWeMAchX(bool accept)
+            public void SetCommentAfterKey(bool accept)
             {
                 commentAfterKey = accept;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void t1sbHh88LP(char[] delimiters)
+            public void SetAssignDelimiters(char[] delimiters)
             {
                 assignDelimiters = delimiters;
             }
@@ -107,7 +107,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// When set, a line ending in a backslash goes on in the next line.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void eitWlhZy99(bool continuation)
+            public void SetLineContinuation(bool continuation)
             {
                 lineContinuation = continuation;
             }
@@ -116,7 +116,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// Moves to the next line; false at the end of the text.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public bool qEYbVVtvRm()
+            public bool Read()
             {
                 while (true)
                 {
@@ -185,7 +185,7 @@ namespace KqfWvB8lroiEAVZRmj
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void zkbb35oolF()
+            public void Close()
             {
                 reader.Close();
             }
@@ -216,7 +216,7 @@ namespace KqfWvB8lroiEAVZRmj
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool zJRX05EypFqWf54B4v7()
+            internal static bool AlwaysTrue()
             {
                 return true;
             }
@@ -233,13 +233,13 @@ namespace KqfWvB8lroiEAVZRmj
         internal sealed partial class IniException
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int q27175XrbY3NuYFNBw3(object reader)
+            internal static int GetReaderLinePosition(object reader)
             {
                 return ((IniReader)reader).LinePosition;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int GAWiXOXSTPXxuqQoYI2(object reader)
+            internal static int GetReaderLineNumber(object reader)
             {
                 return ((IniReader)reader).LineNumber;
             }
@@ -248,25 +248,25 @@ namespace KqfWvB8lroiEAVZRmj
             /// The message set by the constructor (Message itself is overridden).
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object vndf14XYPQhsfw7x6W0(object exception)
+            internal static object GetBaseMessage(object exception)
             {
-                return ((IniException)exception).stHqhatMiP;
+                return ((IniException)exception).message;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object og9bEfXZaOsiceRaT47(object provider, object format, object args)
+            internal static object FormatText(object provider, object format, object args)
             {
                 return string.Format((IFormatProvider)provider, (string)format, (object[])args);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object Tu5JMVXJURphrHfxPL6()
+            internal static object GetCurrentCulture()
             {
                 return System.Globalization.CultureInfo.CurrentCulture;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void LJHmW1X1OIMRZT7aCZc()
+            internal static void InitializeRuntime()
             {
                 Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
             }

@@ -12,8 +12,8 @@ namespace KqfWvB8lroiEAVZRmj
       {
         // Runs before any field is assigned. Both constructors keep this same order.
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
-        Eblq5A25fC = new Security.Rsa.RsaInterop.ConfigSectionCollection();
-        VIXqeW93tq = new System.Collections.ArrayList();
+        sectionCollection = new Security.Rsa.RsaInterop.ConfigSectionCollection();
+        documentComments = new System.Collections.ArrayList();
         // Receives the instance only after the section collection and the comment list exist, so
         // both are non-null at that point.
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
@@ -26,8 +26,8 @@ namespace KqfWvB8lroiEAVZRmj
       public MMDqfEV8L4s737KsZc()
       {
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
-        Eblq5A25fC = new Security.Rsa.RsaInterop.ConfigSectionCollection();
-        VIXqeW93tq = new System.Collections.ArrayList();
+        sectionCollection = new Security.Rsa.RsaInterop.ConfigSectionCollection();
+        documentComments = new System.Collections.ArrayList();
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
       }
 
@@ -35,14 +35,14 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.SpecialName]
       public Security.Rsa.RsaInterop.ConfigSectionCollection GetSections()
       {
-        return Eblq5A25fC;
+        return sectionCollection;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public void Save(System.IO.TextWriter e)
       {
         LicenseSerializer.IndentedTextWriter writer = new LicenseSerializer.IndentedTextWriter(e);
-        System.Collections.IEnumerator comments = (System.Collections.IEnumerator)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetListEnumerator(VIXqeW93tq);
+        System.Collections.IEnumerator comments = (System.Collections.IEnumerator)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetListEnumerator(documentComments);
         // Disposes the enumerator if it supports disposal, even when a write throws partway
         // through.
         try
@@ -60,9 +60,9 @@ namespace KqfWvB8lroiEAVZRmj
             disposable.Dispose();
         }
 
-        for (int sectionIndex = 0; sectionIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionCount(Eblq5A25fC); sectionIndex++)
+        for (int sectionIndex = 0; sectionIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionCount(sectionCollection); sectionIndex++)
         {
-          Security.Rsa.RsaInterop.ConfigSection section = (Security.Rsa.RsaInterop.ConfigSection)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionAt(Eblq5A25fC, sectionIndex);
+          Security.Rsa.RsaInterop.ConfigSection section = (Security.Rsa.RsaInterop.ConfigSection)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionAt(sectionCollection, sectionIndex);
           o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.WriterWriteSection(writer, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionName(section), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetSectionComment(section));
           for (int itemIndex = 0; itemIndex < o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetItemCount(section); itemIndex++)
           {
@@ -107,7 +107,7 @@ namespace KqfWvB8lroiEAVZRmj
       {
         // Called before the read loop starts, so the setting is already in force when the first
         // line is parsed.
-        e.lSkWYW3V9P(false);
+        e.SetIgnoreComments(false);
         bool inSection = false;
         Security.Rsa.RsaInterop.ConfigSection section = null;
         // Each pass handles one parsed line. The loop stops when ReaderRead returns false, and the
@@ -123,7 +123,7 @@ namespace KqfWvB8lroiEAVZRmj
               if (inSection)
                 o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionAddComment(section, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               else
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(VIXqeW93tq, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(documentComments, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
               break;
             case Security.Rsa.RsaInterop.ValueKind.Section:
               // Once set, this never goes back to false. Every later comment therefore attaches to
@@ -132,12 +132,12 @@ namespace KqfWvB8lroiEAVZRmj
               // If a section name repeats, the earlier section is removed and its keys and
               // comments are discarded. The later occurrence replaces it wholesale rather than
               // merging into it.
-              if (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.FindSection(Eblq5A25fC, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e)) != null)
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(Eblq5A25fC, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e));
+              if (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.FindSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e)) != null)
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e));
               // The name is read from e.Name, the same value GetReaderName returns for the
               // duplicate check above.
               section = new Security.Rsa.RsaInterop.ConfigSection(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
-              o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(Eblq5A25fC, section);
+              o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(sectionCollection, section);
               break;
             // Keys go to the current section. A key that comes before any section header has no
             // section to belong to and is skipped, so the rest of the document still loads.
@@ -292,13 +292,13 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static Security.Rsa.RsaInterop.ValueKind GetReaderType(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).ebe9ytsmvu();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetKind();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetReaderComment(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).dyB9E9bhWT();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetComment();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -340,7 +340,7 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static object GetReaderValue(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).dew96dpItT();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetValue();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -352,48 +352,48 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static bool ReaderRead(object e)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).qEYbVVtvRm();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).Read();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void ReaderClose(object e)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).zkbb35oolF();
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).Close();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderFlag(object e, bool f)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).YaCWeMAchX(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetCommentAfterKey(f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderDelimiters(object e, object f)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).t1sbHh88LP((char[])f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetAssignDelimiters((char[])f);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal static void SetReaderExtendedFlag(object e, bool f)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).eitWlhZy99(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetLineContinuation(f);
       }
     }
 
     [System.Serializable]
     internal sealed partial class IniException : System.SystemException
     {
-      private o1aFHjXkCD9Jx15xeU.IniReader axeqrNnG9c;
+      private o1aFHjXkCD9Jx15xeU.IniReader reader;
 
-      private string stHqhatMiP;
+      private string message;
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       [System.Runtime.CompilerServices.SpecialName]
       public int GetLinePosition()
       {
-        if (axeqrNnG9c != null)
+        if (reader != null)
         {
-          return q27175XrbY3NuYFNBw3(axeqrNnG9c);
+          return GetReaderLinePosition(reader);
         }
         return 0;
       }
@@ -402,9 +402,9 @@ namespace KqfWvB8lroiEAVZRmj
       [System.Runtime.CompilerServices.SpecialName]
       public int GetLineNumber()
       {
-        if (axeqrNnG9c != null)
+        if (reader != null)
         {
-          return GAWiXOXSTPXxuqQoYI2(axeqrNnG9c);
+          return GetReaderLineNumber(reader);
         }
         return 0;
       }
@@ -416,23 +416,23 @@ namespace KqfWvB8lroiEAVZRmj
         {
           // Without a reader the base message is returned unchanged. With one, the base message,
           // the line number and the column are formatted into a single string in that order.
-          if (axeqrNnG9c == null)
+          if (reader == null)
           {
-            return (string)vndf14XYPQhsfw7x6W0(this);
+            return (string)GetBaseMessage(this);
           }
-          return (string)og9bEfXZaOsiceRaT47(Tu5JMVXJURphrHfxPL6(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30612), new object[] { vndf14XYPQhsfw7x6W0(this), (object)GetLineNumber(), (object)GetLinePosition() });
+          return (string)FormatText(GetCurrentCulture(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30612), new object[] { GetBaseMessage(this), (object)GetLineNumber(), (object)GetLinePosition() });
         }
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public IniException()
       {
-        LJHmW1X1OIMRZT7aCZc();
+        InitializeRuntime();
         // Set to empty first so the field is never null while the call that follows runs. It is
         // then replaced with the final text.
-        stHqhatMiP = string.Empty;
+        message = string.Empty;
         FVDEp7XNu3OfPs741Sb(this);
-        stHqhatMiP = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30678);
+        message = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30678);
       }
     }
   }

@@ -33,7 +33,7 @@ namespace KqfWvB8lroiEAVZRmj
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public string OIYq7pfV5d()
+            public string GetText()
             {
                 return text;
             }
@@ -68,7 +68,7 @@ namespace KqfWvB8lroiEAVZRmj
 
         internal sealed partial class Xef4A8C1E6SK5wxFmHh
         {
-            // The licence's settings, as KPjAdtyWYl and m7qAkB2l9f read them and RIuAFuTMVO
+            // The licence's settings, as KPjAdtyWYl and m7qAkB2l9f read them and ToDocument
             // writes them.
             internal bool dbnAWd2FYq, Uf8Ap9Y30U, jWMO3xSYwL, EmuOvmf4ma, GINOfJg7rD, fmBObA55y0, YZ0OXePLsn, EurOU1F8nr, aA9OmDp4F9, yyHO1VBeE3;
             internal bool YavO0xM2ZC, aZKOZoZJX6, mbhOEJ2mR4, oWkOY8UPjl, p5rO6vDKp1, wP4OIObqAi, zxfO52Q1Lm, tNMOekb4pu, X27OzqEK2R, RobDRC8Wxw;
@@ -93,7 +93,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// A file name of the licence made absolute against the licence file's folder.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private string UiXAif1WBQ(string path, string value)
+            private string ResolveFileName(string path, string value)
             {
                 return new RsaInterop.CallSites().UnescapeValue(path, value);
             }
@@ -102,7 +102,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// The document as the loaders read it: its text, encrypted as the loaders decrypt it.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static byte[] iUjA8EsVVR(MMDqfEV8L4s737KsZc document)
+            internal static byte[] EncryptDocument(MMDqfEV8L4s737KsZc document)
             {
                 MemoryStream text = new MemoryStream();
                 StreamWriter writer = new StreamWriter(text);
@@ -119,7 +119,7 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object cBPgQ4ccl3karDjY3P5(object sections, object name) { return ((RsaInterop.ConfigSectionCollection)sections)[(string)name]; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void Dd3bfdc25yrXFeQwgj4(object sections, object section) { ((RsaInterop.ConfigSectionCollection)sections).Add((RsaInterop.ConfigSection)section); }
+            internal static void AddToSections(object sections, object section) { ((RsaInterop.ConfigSectionCollection)sections).Add((RsaInterop.ConfigSection)section); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static bool wCfhyscgtLygEcINxwD(object value) { return Convert.ToBoolean(value); }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,7 +133,7 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void nO1D8BcBy2Id8T60PN0(object table, object key, object value) { ((Hashtable)table).Add(key, value); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object NrbwBWcQJC8Fq7JFt48(object first, object second, object third) { return string.Concat((string)first, (string)second, (string)third); }
+            internal static object ConcatText(object first, object second, object third) { return string.Concat((string)first, (string)second, (string)third); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static Type WUUj1AceUI64t4rdXD2(RuntimeTypeHandle handle) { return Type.GetTypeFromHandle(handle); }
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -142,7 +142,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// Colours are written as HTML colour text and read back from it.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object BT0qTFc9A5ytDGIoHrv(Color color) { return ColorTranslator.ToHtml(color); }
+            internal static object ColorToHtml(Color color) { return ColorTranslator.ToHtml(color); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static Color HoOjMGcKsaXtXtaiphb(object text) { return ColorTranslator.FromHtml((string)text); }
             [MethodImpl(MethodImplOptions.NoInlining)]

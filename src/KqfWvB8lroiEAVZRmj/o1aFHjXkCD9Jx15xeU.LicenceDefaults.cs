@@ -29,7 +29,7 @@ namespace KqfWvB8lroiEAVZRmj
 			{
 				// The static call runs before any field default is assigned, so anything it
 				// prepares is in place before the first assignment below.
-				o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.xdAm7Ec463od3awialq();
+				o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.InitializeRuntime();
 				this.dbnAWd2FYq = true;
 				this.Uf8Ap9Y30U = true;
 				this.kY7ORFiyfU = "";
@@ -52,7 +52,7 @@ namespace KqfWvB8lroiEAVZRmj
 				this.YavO0xM2ZC = true;
 				this.aZKOZoZJX6 = true;
 				this.mbhOEJ2mR4 = true;
-				// Built here so the child record exists from the start; EyWAyjdvLb still checks it
+				// Built here so the key holder exists from the start; ClearHolderKey still checks it
 				// for null.
 				this.ajLOcTOZ7y = new o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I();
 				this.x3JOiHODE4 = "";
@@ -66,7 +66,7 @@ namespace KqfWvB8lroiEAVZRmj
 				this.wP4OIObqAi = true;
 				this.zxfO52Q1Lm = true;
 				this.tNMOekb4pu = true;
-				this.eHqOhWc4CL = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.FBnMglco5ujbl4uTc05();
+				this.eHqOhWc4CL = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.GetNow();
 				this.S8GOW9WmPX = "";
 				this.X27OzqEK2R = true;
 				this.RobDRC8Wxw = true;
@@ -91,7 +91,7 @@ namespace KqfWvB8lroiEAVZRmj
 				this.au3DUh42NG = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(32538);
 				this.h4nDaQlP5L = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(32882);
 				this.vkgDQo6tZX = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33276);
-				this.EThDL543ho = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.K6K3t3cUg38cuXZjYhE();
+				this.EThDL543ho = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.GetWhite();
 				this.a4LDTQnW1O = Color.FromArgb(157, 211, 252);
 				this.dIkDmebeGj = true;
 				// Empty arrays rather than null, so later readers can take the length or loop
@@ -99,7 +99,7 @@ namespace KqfWvB8lroiEAVZRmj
 				this.zWZDjrG33W = new byte[0];
 				this.PBjD1EUY3d = new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc();
 				this.EfPDy00rCu = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(33450);
-				this.E9UDGJv6Rg = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.FBnMglco5ujbl4uTc05();
+				this.E9UDGJv6Rg = o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.GetNow();
 				this.aTNDKZJavZ = 1;
 				this.tfeDgK4xZI = new Hashtable();
 				this.DsdD01WJvc = new byte[0];
@@ -109,13 +109,13 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			/// <summary>
-			/// Passes the current item of the linked child record to the handler.
+			/// Clears the key of the key holder (AsymmetricAlgorithm.Clear).
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal void EyWAyjdvLb()
+			internal void ClearHolderKey()
 			{
-				// Both the child record and its current item must be non-null; otherwise nothing
-				// is passed on and the call does nothing.
+				// Both the key holder and its key must be non-null; otherwise the call
+				// does nothing.
 				if (this.ajLOcTOZ7y != null && LM2L34cPB9WM4hOySSP(this.ajLOcTOZ7y) != null)
 				{
 					LnC3hEca2GMLSvaTOC5(LM2L34cPB9WM4hOySSP(this.ajLOcTOZ7y));

@@ -10,7 +10,7 @@ namespace KqfWvB8lroiEAVZRmj
         {
             /// <summary>
             /// Reads the whole file, decodes it, builds a license object from the decoded bytes and
-            /// loads it. Then it passes each non-empty field through UiXAif1WBQ together with the
+            /// loads it. Then it passes each non-empty field through ResolveFileName together with the
             /// file path. Fields that are empty keep their value.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -46,14 +46,14 @@ namespace KqfWvB8lroiEAVZRmj
                 KPjAdtyWYl(license);
 
                 // The check for an empty value comes first, so empty fields are never rewritten.
-                if (BEJBvecynZy43aQGLia(DyMOkIYfdy) > 0) { DyMOkIYfdy = UiXAif1WBQ(path, DyMOkIYfdy); }
-                if (BEJBvecynZy43aQGLia(kY7ORFiyfU) > 0) { kY7ORFiyfU = UiXAif1WBQ(path, kY7ORFiyfU); }
-                if (BEJBvecynZy43aQGLia(UQhOVpGD6L) > 0) { UQhOVpGD6L = UiXAif1WBQ(path, UQhOVpGD6L); }
+                if (BEJBvecynZy43aQGLia(DyMOkIYfdy) > 0) { DyMOkIYfdy = ResolveFileName(path, DyMOkIYfdy); }
+                if (BEJBvecynZy43aQGLia(kY7ORFiyfU) > 0) { kY7ORFiyfU = ResolveFileName(path, kY7ORFiyfU); }
+                if (BEJBvecynZy43aQGLia(UQhOVpGD6L) > 0) { UQhOVpGD6L = ResolveFileName(path, UQhOVpGD6L); }
                 // These two fields are read through .Length directly, so a null value throws here
                 // instead of being skipped.
-                if (v9eOB8BIOb.Length > 0) { v9eOB8BIOb = UiXAif1WBQ(path, v9eOB8BIOb); }
-                if (MBaOyAqDVZ.Length > 0) { MBaOyAqDVZ = UiXAif1WBQ(path, MBaOyAqDVZ); }
-                if (BEJBvecynZy43aQGLia(HyTOGxH6PQ) > 0) { HyTOGxH6PQ = UiXAif1WBQ(path, HyTOGxH6PQ); }
+                if (v9eOB8BIOb.Length > 0) { v9eOB8BIOb = ResolveFileName(path, v9eOB8BIOb); }
+                if (MBaOyAqDVZ.Length > 0) { MBaOyAqDVZ = ResolveFileName(path, MBaOyAqDVZ); }
+                if (BEJBvecynZy43aQGLia(HyTOGxH6PQ) > 0) { HyTOGxH6PQ = ResolveFileName(path, HyTOGxH6PQ); }
             }
 
             /// <summary>
@@ -61,7 +61,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// are rewritten with a path afterwards.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void z8xAYdrpbA(byte[] rawData)
+            public void LoadBytes(byte[] rawData)
             {
                 byte[] data = rawData;
                 MemoryStream sourceStream = new MemoryStream();
@@ -156,7 +156,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// instance and without changing any fields.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc GP5AovnpMf(byte[] data)
+            public o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc DecodeDocument(byte[] data)
             {
                 MemoryStream _memoryStream = new MemoryStream();
                 Qx3qlZcRDj7uuGXEHeG(_memoryStream, data, 0, data.Length);
@@ -224,14 +224,14 @@ namespace KqfWvB8lroiEAVZRmj
             /// instance.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc cvHAePryXN(string buff)
+            public o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc ReadDocumentFile(string buff)
             {
                 FileStream fileStream = new FileStream(buff, FileMode.Open, FileAccess.Read);
                 ckBZkjc7avi6p7axgV4(fileStream, 0L);
                 byte[] data = new byte[pDOlOYcHQB2ydqEXdSf(fileStream)];
                 IpF1QCcLtNgm9BLAJb2(fileStream, data, 0, data.Length);
                 eptRiacqnRXstVKclXx(fileStream);
-                return GP5AovnpMf(data);
+                return DecodeDocument(data);
             }
 
             /// <summary>
@@ -239,31 +239,31 @@ namespace KqfWvB8lroiEAVZRmj
             /// Afterwards, each non-empty field is rewritten with the path, as in m4jAJFoZQb.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public void hEtArVodkr(string buff)
+            public void LoadPlainFile(string buff)
             {
                 KPjAdtyWYl(new o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc(buff));
 
-                if (BEJBvecynZy43aQGLia(DyMOkIYfdy) > 0) { DyMOkIYfdy = UiXAif1WBQ(buff, DyMOkIYfdy); }
-                if (BEJBvecynZy43aQGLia(kY7ORFiyfU) > 0) { kY7ORFiyfU = UiXAif1WBQ(buff, kY7ORFiyfU); }
+                if (BEJBvecynZy43aQGLia(DyMOkIYfdy) > 0) { DyMOkIYfdy = ResolveFileName(buff, DyMOkIYfdy); }
+                if (BEJBvecynZy43aQGLia(kY7ORFiyfU) > 0) { kY7ORFiyfU = ResolveFileName(buff, kY7ORFiyfU); }
                 // This field is read through .Length directly, so a null value throws here.
-                if (UQhOVpGD6L.Length > 0) { UQhOVpGD6L = UiXAif1WBQ(buff, UQhOVpGD6L); }
-                if (BEJBvecynZy43aQGLia(v9eOB8BIOb) > 0) { v9eOB8BIOb = UiXAif1WBQ(buff, v9eOB8BIOb); }
-                if (BEJBvecynZy43aQGLia(MBaOyAqDVZ) > 0) { MBaOyAqDVZ = UiXAif1WBQ(buff, MBaOyAqDVZ); }
-                if (BEJBvecynZy43aQGLia(HyTOGxH6PQ) > 0) { HyTOGxH6PQ = UiXAif1WBQ(buff, HyTOGxH6PQ); }
+                if (UQhOVpGD6L.Length > 0) { UQhOVpGD6L = ResolveFileName(buff, UQhOVpGD6L); }
+                if (BEJBvecynZy43aQGLia(v9eOB8BIOb) > 0) { v9eOB8BIOb = ResolveFileName(buff, v9eOB8BIOb); }
+                if (BEJBvecynZy43aQGLia(MBaOyAqDVZ) > 0) { MBaOyAqDVZ = ResolveFileName(buff, MBaOyAqDVZ); }
+                if (BEJBvecynZy43aQGLia(HyTOGxH6PQ) > 0) { HyTOGxH6PQ = ResolveFileName(buff, HyTOGxH6PQ); }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void xdAm7Ec463od3awialq() { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
+            internal static void InitializeRuntime() { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static System.DateTime FBnMglco5ujbl4uTc05() { return System.DateTime.Now; }
+            internal static System.DateTime GetNow() { return System.DateTime.Now; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static System.Drawing.Color K6K3t3cUg38cuXZjYhE() { return System.Drawing.Color.White; }
+            internal static System.Drawing.Color GetWhite() { return System.Drawing.Color.White; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static System.Drawing.Color EJGD0Xclu4WaAmCIxGA(int red, int green, int blue) { return System.Drawing.Color.FromArgb(red, green, blue); }
+            internal static System.Drawing.Color ColorFromRgb(int red, int green, int blue) { return System.Drawing.Color.FromArgb(red, green, blue); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool y9ioo5vz3XCdcgxTt2d() { return true; }
+            internal static bool AlwaysTrue() { return true; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool zN7DGpcbeI92pu0ZmJ6() { return false; }
+            internal static bool AlwaysFalse() { return false; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object LM2L34cPB9WM4hOySSP(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).udTlIcAnJB(); }
             /// <summary>
@@ -272,23 +272,23 @@ namespace KqfWvB8lroiEAVZRmj
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void LnC3hEca2GMLSvaTOC5(object algorithm) { ((System.Security.Cryptography.AsymmetricAlgorithm)algorithm).Clear(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void nLDRpBctAMkfJhFtc3h(object formatter, object first, object second, object third) { ((Security.Rsa.RsaInterop.ConfigSection)formatter).SetValue((string)first, (string)second, (string)third); }
+            internal static void SetSectionValue(object formatter, object first, object second, object third) { ((Security.Rsa.RsaInterop.ConfigSection)formatter).SetValue((string)first, (string)second, (string)third); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object BRtjvCcrW6xD2FjYBRu(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).YMtlZVoTvq(); }
+            internal static object GetHolderData(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).YMtlZVoTvq(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object Q9UKFRcSuwuL0f7qsGS(object left, object right) { return (string)left + (string)right; }
+            internal static object ConcatText(object left, object right) { return (string)left + (string)right; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object lOKliOcYoxxvF1loeZ8(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).OIYq7pfV5d(); }
+            internal static object GetHolderText(object holder) { return ((o1aFHjXkCD9Jx15xeU.DjX4edi7JttgQxg02I)holder).GetText(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object hnQRyucJkLdlu1LZtEK(object table) { return ((System.Collections.Hashtable)table).GetEnumerator(); }
+            internal static object GetTableEnumerator(object table) { return ((System.Collections.Hashtable)table).GetEnumerator(); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object rg3JN9cZq773GLGQEfq(object enumerator) { return ((System.Collections.IDictionaryEnumerator)enumerator).Key; }
+            internal static object GetEntryKey(object enumerator) { return ((System.Collections.IDictionaryEnumerator)enumerator).Key; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object sKPlHJc1SFtX5LuCCNn(object text, object oldValue, object newValue) { return ((string)text).Replace((string)oldValue, (string)newValue); }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object TgkQ7NcNdJ2kWGmYJw9(object enumerator) { return ((System.Collections.IDictionaryEnumerator)enumerator).Value; }
+            internal static object GetEntryValue(object enumerator) { return ((System.Collections.IDictionaryEnumerator)enumerator).Value; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object QotJs5cpwIS3PbWvKux(object parts) { return string.Concat((string[])parts); }
+            internal static object ConcatAll(object parts) { return string.Concat((string[])parts); }
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object uZtIK6c5qXuuP26Lvsj(object license) { return ((o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc)license).GetSections(); }
         }

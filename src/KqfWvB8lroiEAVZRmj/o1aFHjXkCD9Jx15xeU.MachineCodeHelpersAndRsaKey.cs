@@ -247,7 +247,7 @@ namespace KqfWvB8lroiEAVZRmj
             private static byte[] gC2sW3VNkj;
 
             /// <summary>
-            /// Block length in bytes that both lUgs6rKLSZ and KgIsoteSUR require for input and
+            /// Block length in bytes that both lUgs6rKLSZ and ApplyPrivateExponent require for input and
             /// produce as output.
             /// </summary>
             private int r3us2PUEk3;
@@ -261,17 +261,17 @@ namespace KqfWvB8lroiEAVZRmj
 
             private Security.Rsa.RsaInterop.BigNumber LvnszKte1m;
 
-            private Security.Rsa.RsaInterop.BigNumber cMgfRJ8FHv;
+            private Security.Rsa.RsaInterop.BigNumber keyP;
 
-            private Security.Rsa.RsaInterop.BigNumber YiLfVfQBVo;
+            private Security.Rsa.RsaInterop.BigNumber keyQ;
 
-            private Security.Rsa.RsaInterop.BigNumber mFffB1Cgyi;
+            private Security.Rsa.RsaInterop.BigNumber keyDP;
 
-            private Security.Rsa.RsaInterop.BigNumber AQOf9Rn7on;
+            private Security.Rsa.RsaInterop.BigNumber keyDQ;
 
-            private Security.Rsa.RsaInterop.BigNumber K61f3oo7un;
+            private Security.Rsa.RsaInterop.BigNumber keyInverseQ;
 
-            private Security.Rsa.RsaInterop.BigNumber GBdfuUPbKc;
+            private Security.Rsa.RsaInterop.BigNumber keyD;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override void FromXmlString(string xmlString)
@@ -284,10 +284,10 @@ namespace KqfWvB8lroiEAVZRmj
                 string elementName = null;
                 // All eight key parts are cleared before parsing. An element missing from the XML
                 // therefore leaves its part null rather than keeping a value from an earlier key.
-                lDhspYvoO9 = LvnszKte1m = cMgfRJ8FHv = YiLfVfQBVo = mFffB1Cgyi = AQOf9Rn7on = K61f3oo7un = GBdfuUPbKc = null;
+                lDhspYvoO9 = LvnszKte1m = keyP = keyQ = keyDP = keyDQ = keyInverseQ = keyD = null;
                 while (true)
                 {
-                    System.Xml.XmlNodeType nodeType = rbWfpTGWSB2VKwXbrqD(reader);
+                    System.Xml.XmlNodeType nodeType = MoveToXmlContent(reader);
                     switch (nodeType)
                     {
                         // A reader with nothing left to read reports None, which is the only way
@@ -297,23 +297,23 @@ namespace KqfWvB8lroiEAVZRmj
                             return;
 
                         case System.Xml.XmlNodeType.Element:
-                            elementName = (string)ukEqwRGztMVoR8q4TCV(reader);
+                            elementName = (string)GetXmlName(reader);
                             // Each known element name is tried in turn. The first match stores its
                             // content in the matching field and continues the loop. Order matters
                             // only if two names were equal.
-                            if (a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29666), ref lDhspYvoO9)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29684), ref LvnszKte1m)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29704), ref cMgfRJ8FHv)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29710), ref YiLfVfQBVo)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29716), ref mFffB1Cgyi)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29724), ref AQOf9Rn7on)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29732), ref K61f3oo7un)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29752), ref GBdfuUPbKc))
+                            if (ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29666), ref lDhspYvoO9)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29684), ref LvnszKte1m)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29704), ref keyP)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29710), ref keyQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29716), ref keyDP)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29724), ref keyDQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29732), ref keyInverseQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29752), ref keyD))
                                 continue;
                             // An element that is not one of the eight key parts is handed off here
                             // instead of being stored. The wrapping root element therefore also
                             // passes through this step.
-                            iGMreDdb3MLtSgFBhqI(reader);
+                            ReadStartElement(reader);
                             break;
 
                         case System.Xml.XmlNodeType.EndElement:
@@ -337,12 +337,12 @@ namespace KqfWvB8lroiEAVZRmj
                 // The private parts are optional. A null array leaves its field null, so a
                 // public-only parameter set imports without error. Modulus and Exponent are always
                 // wrapped, even when null.
-                cMgfRJ8FHv = !CWAEQyd4aaMMy2rC2Zo(parameters.P, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.P) : null;
-                YiLfVfQBVo = !CWAEQyd4aaMMy2rC2Zo(parameters.Q, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.Q) : null;
-                mFffB1Cgyi = !CWAEQyd4aaMMy2rC2Zo(parameters.DP, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DP) : null;
-                AQOf9Rn7on = !CWAEQyd4aaMMy2rC2Zo(parameters.DQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DQ) : null;
-                K61f3oo7un = !CWAEQyd4aaMMy2rC2Zo(parameters.InverseQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.InverseQ) : null;
-                GBdfuUPbKc = !CWAEQyd4aaMMy2rC2Zo(parameters.D, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.D) : null;
+                keyP = !IsSameReference(parameters.P, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.P) : null;
+                keyQ = !IsSameReference(parameters.Q, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.Q) : null;
+                keyDP = !IsSameReference(parameters.DP, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DP) : null;
+                keyDQ = !IsSameReference(parameters.DQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DQ) : null;
+                keyInverseQ = !IsSameReference(parameters.InverseQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.InverseQ) : null;
+                keyD = !IsSameReference(parameters.D, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.D) : null;
                 // The key length follows the modulus, so blocks and signatures are sized to it.
                 r3us2PUEk3 = lDhspYvoO9.WX4fHREIha().Length;
             }
@@ -352,18 +352,18 @@ namespace KqfWvB8lroiEAVZRmj
             {
                 System.Security.Cryptography.RSAParameters parameters = default(System.Security.Cryptography.RSAParameters);
                 parameters.Modulus = lDhspYvoO9.WX4fHREIha();
-                parameters.Exponent = (byte[])cX460Adont891i0iNMX(LvnszKte1m);
+                parameters.Exponent = (byte[])GetBigNumberBytes(LvnszKte1m);
                 // With includePrivateParameters set, every private field is read without a null
                 // check. Exporting private parts from a key loaded without them fails on the first
                 // missing one.
                 if (includePrivateParameters)
                 {
-                    parameters.P = cMgfRJ8FHv.WX4fHREIha();
-                    parameters.Q = (byte[])cX460Adont891i0iNMX(YiLfVfQBVo);
-                    parameters.DP = mFffB1Cgyi.WX4fHREIha();
-                    parameters.DQ = (byte[])cX460Adont891i0iNMX(AQOf9Rn7on);
-                    parameters.InverseQ = K61f3oo7un.WX4fHREIha();
-                    parameters.D = (byte[])cX460Adont891i0iNMX(GBdfuUPbKc);
+                    parameters.P = keyP.WX4fHREIha();
+                    parameters.Q = (byte[])GetBigNumberBytes(keyQ);
+                    parameters.DP = keyDP.WX4fHREIha();
+                    parameters.DQ = (byte[])GetBigNumberBytes(keyDQ);
+                    parameters.InverseQ = keyInverseQ.WX4fHREIha();
+                    parameters.D = (byte[])GetBigNumberBytes(keyD);
                 }
                 return parameters;
             }
@@ -376,44 +376,44 @@ namespace KqfWvB8lroiEAVZRmj
                 // r3us2PUEk3 is zero.
                 if (data.Length != r3us2PUEk3)
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
-                if (CWAEQyd4aaMMy2rC2Zo(lDhspYvoO9, null))
+                if (IsSameReference(lDhspYvoO9, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29830));
                 Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
-                // The block is read as a number and rejected when Fxt2tPdUNaSlUIwhhaj reports it
+                // The block is read as a number and rejected when IsGreaterOrEqual reports it
                 // against the modulus. The exponentiation only gives a reversible result for
                 // values below the modulus.
-                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                if (IsGreaterOrEqual(value, lDhspYvoO9))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
                 // This applies the public exponent: value raised to LvnszKte1m, reduced by the
                 // modulus lDhspYvoO9. Only the modulus and public exponent are needed, so a
                 // public-only key works here.
-                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, LvnszKte1m, lDhspYvoO9);
-                byte[] result = (byte[])cX460Adont891i0iNMX(value);
+                value = (Security.Rsa.RsaInterop.BigNumber)ModPow(value, LvnszKte1m, lDhspYvoO9);
+                byte[] result = (byte[])GetBigNumberBytes(value);
                 // The numeric result can have fewer bytes than the block when its high bytes are
-                // zero. gexsrln9HM is given the block size so every output has the same length as
+                // zero. PadToLength is given the block size so every output has the same length as
                 // the input.
-                return gexsrln9HM(result, r3us2PUEk3);
+                return PadToLength(result, r3us2PUEk3);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public byte[] KgIsoteSUR(byte[] data)
+            public byte[] ApplyPrivateExponent(byte[] data)
             {
                 if (data.Length != r3us2PUEk3)
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
                 // Only the private exponent is checked. P, Q, DP, DQ and InverseQ are never used
                 // by this path, so a key holding just the modulus, public exponent and D is
                 // enough.
-                if (CWAEQyd4aaMMy2rC2Zo(GBdfuUPbKc, null))
+                if (IsSameReference(keyD, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29902));
                 Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
-                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                if (IsGreaterOrEqual(value, lDhspYvoO9))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
                 // This applies the private exponent directly against the full modulus. The CRT
                 // values are not used. For the same key, this undoes lUgs6rKLSZ and lUgs6rKLSZ
                 // undoes this.
-                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, GBdfuUPbKc, lDhspYvoO9);
-                byte[] result = (byte[])cX460Adont891i0iNMX(value);
-                return gexsrln9HM(result, r3us2PUEk3);
+                value = (Security.Rsa.RsaInterop.BigNumber)ModPow(value, keyD, lDhspYvoO9);
+                byte[] result = (byte[])GetBigNumberBytes(value);
+                return PadToLength(result, r3us2PUEk3);
             }
             #endregion
         }

@@ -226,7 +226,7 @@ namespace KqfWvB8lroiEAVZRmj
             private static bool hardwareCodesCollected;
 
             /// <summary>
-            /// A colour from the text RIuAFuTMVO writes for it.
+            /// A colour from the text ToDocument writes for it.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static System.Drawing.Color ColorFromHtml(string text)

@@ -13,25 +13,25 @@ namespace KqfWvB8lroiEAVZRmj
         internal partial class RsaKey
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private bool a7nsh06ohO(XmlReader reader, string name, string expectedName, ref RsaInterop.BigNumber value)
+            private bool ReadKeyValue(XmlReader reader, string name, string expectedName, ref RsaInterop.BigNumber value)
             {
                 return RsaInterop.ManagedRsa.ReadKeyValue(reader, name, expectedName, ref value);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            private byte[] gexsrln9HM(byte[] data, int length)
+            private byte[] PadToLength(byte[] data, int length)
             {
                 return RsaInterop.ManagedRsa.PadToLength(data, length);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static XmlNodeType rbWfpTGWSB2VKwXbrqD(object reader)
+            internal static XmlNodeType MoveToXmlContent(object reader)
             {
                 return RsaInterop.ManagedRsa.MoveToXmlContent(reader);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object ukEqwRGztMVoR8q4TCV(object reader)
+            internal static object GetXmlName(object reader)
             {
                 return RsaInterop.ManagedRsa.GetXmlName(reader);
             }
@@ -40,31 +40,31 @@ namespace KqfWvB8lroiEAVZRmj
             /// Steps into an element that holds no key part, such as the root.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void iGMreDdb3MLtSgFBhqI(object reader)
+            internal static void ReadStartElement(object reader)
             {
                 ((XmlReader)reader).ReadStartElement();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool CWAEQyd4aaMMy2rC2Zo(object first, object second)
+            internal static bool IsSameReference(object first, object second)
             {
                 return RsaInterop.ManagedRsa.IsSameReference(first, second);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object cX460Adont891i0iNMX(object number)
+            internal static object GetBigNumberBytes(object number)
             {
                 return RsaInterop.ManagedRsa.GetBigNumberBytes(number);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Fxt2tPdUNaSlUIwhhaj(object first, object second)
+            internal static bool IsGreaterOrEqual(object first, object second)
             {
                 return RsaInterop.ManagedRsa.IsGreaterOrEqual(first, second);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object gTJJoNdlCdNdSYkFrCE(object number, object exponent, object modulus)
+            internal static object ModPow(object number, object exponent, object modulus)
             {
                 return RsaInterop.ManagedRsa.ModPow(number, exponent, modulus);
             }
@@ -87,7 +87,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// (first - second) modulo the modulus, never negative.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public RsaInterop.BigNumber fNtfnZ58IW(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
+            public RsaInterop.BigNumber Subtract(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
             {
                 first = first % modulus;
                 second = second % modulus;
@@ -103,7 +103,7 @@ namespace KqfWvB8lroiEAVZRmj
             /// The inverse of e modulo a one-word modulus, by the same extended Euclid.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static RsaInterop.BigNumber QcSf00SneJ(RsaInterop.BigNumber e, uint modulus)
+            public static RsaInterop.BigNumber InvertModuloWord(RsaInterop.BigNumber e, uint modulus)
             {
                 long previous = 0, current = 1;
                 long dividend = modulus, divisor = e % modulus;
@@ -126,19 +126,19 @@ namespace KqfWvB8lroiEAVZRmj
             /// The quotient and the remainder.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static RsaInterop.BigNumber[] rhLfy4o4um(RsaInterop.BigNumber dividend, RsaInterop.BigNumber divisor)
+            public static RsaInterop.BigNumber[] DivideWithRemainder(RsaInterop.BigNumber dividend, RsaInterop.BigNumber divisor)
             {
                 return new RsaInterop.BigNumber[] { dividend / divisor, dividend % divisor };
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static uint DtNf1OtfEr(RsaInterop.BigNumber e, uint modulus)
+            public static uint RemainderOfWord(RsaInterop.BigNumber e, uint modulus)
             {
                 return e % modulus;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static RsaInterop.DigitHolder zQIfmUwZ7Q(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
+            public static RsaInterop.DigitHolder Compare(RsaInterop.BigNumber first, RsaInterop.BigNumber second)
             {
                 return RsaInterop.BigNumber.Compare(first, second);
             }

@@ -26,7 +26,7 @@ namespace Tests.LicenseRuntime
                 "[" + L(38948) + "]\n" + L(38966) + " = owner\n");
 
             var licence = new Licence();
-            licence.hEtArVodkr(path);
+            licence.LoadPlainFile(path);
 
             Assert.True(licence.TYNAhyoD0W);
             Assert.Equal(Path.GetDirectoryName(path) + "\\data.db", licence.DyMOkIYfdy);

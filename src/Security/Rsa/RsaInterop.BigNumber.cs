@@ -180,19 +180,19 @@ namespace Security.Rsa
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool hmaFptd5VXfuNvNNeu4(object number, uint value)
+			internal static bool EqualsWord(object number, uint value)
 			{
 				return (BigNumber)number == value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object QSHLTUd2pSpd2BIMO3h(object first, object second)
+			internal static object AddNumbers(object first, object second)
 			{
 				return FromNumeric(((BigNumber)first).ToNumeric() + ((BigNumber)second).ToNumeric());
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object kU07e0dpXi0iIH1MMVX(object digits)
+			internal static object CloneDigits(object digits)
 			{
 				return ((uint[])digits).Clone();
 			}

@@ -10,7 +10,7 @@ namespace Security.Rsa
 		/// <summary>
 		/// Readable copy of the licence settings' file helpers (Xef4A8C1E6SK5wxFmHh). The settings
 		/// it saves are such an object; its six file names are the six that the loaders
-		/// (m4jAJFoZQb, hEtArVodkr) make absolute, taken in the same order.
+		/// (m4jAJFoZQb, LoadPlainFile) make absolute, taken in the same order.
 		/// </summary>
 		internal sealed partial class CallSites
 		{
@@ -27,7 +27,7 @@ namespace Security.Rsa
 			/// The inverse of UnescapeValue: a name inside the folder of basePath loses that folder.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			string chiAcvTK5Z(string basePath, string value)
+			string EscapeValue(string basePath, string value)
 			{
 				string folder = (string)ConcatObjects(GetDirectory(basePath), (object)'\\', "");
 				if (value.StartsWith(folder, StringComparison.OrdinalIgnoreCase))
@@ -36,18 +36,18 @@ namespace Security.Rsa
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc RIuAFuTMVO(bool hexEncode, bool formatValue)
+			o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc ToDocument(bool hexEncode, bool formatValue)
 			{
-				return Settings.RIuAFuTMVO(hexEncode, formatValue);
+				return Settings.ToDocument(hexEncode, formatValue);
 			}
 
 			/// <summary>
 			/// The settings in the binary form the loaders read.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			byte[] cK0AMbVmE9()
+			byte[] ToEncryptedBytes()
 			{
-				return o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.iUjA8EsVVR(RIuAFuTMVO(false, false));
+				return o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.EncryptDocument(ToDocument(false, false));
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

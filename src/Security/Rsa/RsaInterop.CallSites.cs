@@ -30,16 +30,16 @@ ConnectionString=(string)TrimWhitespace(ConnectionString);
 savedConnectionString=ConnectionString;
 // Only fields with a positive BEJBvecynZy43aQGLia result are rewritten against path; the rest are
 // saved unchanged.
-if(BEJBvecynZy43aQGLia(DateFormat)>0){DateFormat=chiAcvTK5Z(path,DateFormat);}
-if(BEJBvecynZy43aQGLia(FontName)>0){FontName=chiAcvTK5Z(path,FontName);}
-if(BEJBvecynZy43aQGLia(HeaderText)>0){HeaderText=chiAcvTK5Z(path,HeaderText);}
-if(BEJBvecynZy43aQGLia(FooterText)>0){FooterText=chiAcvTK5Z(path,FooterText);}
-if(BEJBvecynZy43aQGLia(ConnectionString)>0){ConnectionString=chiAcvTK5Z(path,ConnectionString);}
-if(BEJBvecynZy43aQGLia(DatabaseName)>0){DatabaseName=chiAcvTK5Z(path,DatabaseName);}
+if(BEJBvecynZy43aQGLia(DateFormat)>0){DateFormat=EscapeValue(path,DateFormat);}
+if(BEJBvecynZy43aQGLia(FontName)>0){FontName=EscapeValue(path,FontName);}
+if(BEJBvecynZy43aQGLia(HeaderText)>0){HeaderText=EscapeValue(path,HeaderText);}
+if(BEJBvecynZy43aQGLia(FooterText)>0){FooterText=EscapeValue(path,FooterText);}
+if(BEJBvecynZy43aQGLia(ConnectionString)>0){ConnectionString=EscapeValue(path,ConnectionString);}
+if(BEJBvecynZy43aQGLia(DatabaseName)>0){DatabaseName=EscapeValue(path,DatabaseName);}
 // FileMode.Create replaces any existing file at path.
 try{
-if(binary){data=cK0AMbVmE9();stream=new System.IO.FileStream(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite);WriteBytes(stream,data,0,data.Length);CloseStream(stream);}
-else{AppendText(RIuAFuTMVO(false,false),path);}
+if(binary){data=ToEncryptedBytes();stream=new System.IO.FileStream(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite);WriteBytes(stream,data,0,data.Length);CloseStream(stream);}
+else{AppendText(ToDocument(false,false),path);}
 }finally{
 // Puts back the values from before the rewrite, so the object keeps them once saving is done or fails.
 DateFormat=savedDateFormat;

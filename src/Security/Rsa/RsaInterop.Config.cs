@@ -8,14 +8,14 @@ namespace Security.Rsa
 		internal sealed partial class ConfigSection
 		{
 			// Entries by key, in the order they were first set (comments and blank lines too).
-			private OrderedDictionary rikbopkQsf;
+			private OrderedDictionary entries;
 
-			private string U2kbIlSm8f;
+			private string sectionName;
 
-			private string FXTb58LMAa;
+			private string sectionComment;
 
 			// Numbers the keys of comment entries.
-			private int adCbeU3ge2;
+			private int commentCount;
 		}
 
 		/// <summary>

@@ -22,12 +22,12 @@ namespace Security.Rsa
 
 			private BigNumber lDhspYvoO9;
 			private BigNumber LvnszKte1m;
-			private BigNumber cMgfRJ8FHv;
-			private BigNumber YiLfVfQBVo;
-			private BigNumber mFffB1Cgyi;
-			private BigNumber AQOf9Rn7on;
-			private BigNumber K61f3oo7un;
-			private BigNumber GBdfuUPbKc;
+			private BigNumber keyP;
+			private BigNumber keyQ;
+			private BigNumber keyDP;
+			private BigNumber keyDQ;
+			private BigNumber keyInverseQ;
+			private BigNumber keyD;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			static ManagedRsa()
@@ -41,12 +41,12 @@ namespace Security.Rsa
 			{
 				lDhspYvoO9 = new BigNumber(parameters.Modulus);
 				LvnszKte1m = new BigNumber(parameters.Exponent);
-				cMgfRJ8FHv = !IsSameReference(parameters.P, null) ? new BigNumber(parameters.P) : null;
-				YiLfVfQBVo = !IsSameReference(parameters.Q, null) ? new BigNumber(parameters.Q) : null;
-				mFffB1Cgyi = !IsSameReference(parameters.DP, null) ? new BigNumber(parameters.DP) : null;
-				AQOf9Rn7on = !IsSameReference(parameters.DQ, null) ? new BigNumber(parameters.DQ) : null;
-				K61f3oo7un = !IsSameReference(parameters.InverseQ, null) ? new BigNumber(parameters.InverseQ) : null;
-				GBdfuUPbKc = !IsSameReference(parameters.D, null) ? new BigNumber(parameters.D) : null;
+				keyP = !IsSameReference(parameters.P, null) ? new BigNumber(parameters.P) : null;
+				keyQ = !IsSameReference(parameters.Q, null) ? new BigNumber(parameters.Q) : null;
+				keyDP = !IsSameReference(parameters.DP, null) ? new BigNumber(parameters.DP) : null;
+				keyDQ = !IsSameReference(parameters.DQ, null) ? new BigNumber(parameters.DQ) : null;
+				keyInverseQ = !IsSameReference(parameters.InverseQ, null) ? new BigNumber(parameters.InverseQ) : null;
+				keyD = !IsSameReference(parameters.D, null) ? new BigNumber(parameters.D) : null;
 				// The key length follows the modulus, so blocks and signatures are sized to it.
 				r3us2PUEk3 = lDhspYvoO9.WX4fHREIha().Length;
 			}
@@ -59,12 +59,12 @@ namespace Security.Rsa
 				parameters.Exponent = LvnszKte1m.WX4fHREIha();
 				if (includePrivateParameters)
 				{
-					parameters.P = cMgfRJ8FHv.WX4fHREIha();
-					parameters.Q = YiLfVfQBVo.WX4fHREIha();
-					parameters.DP = mFffB1Cgyi.WX4fHREIha();
-					parameters.DQ = AQOf9Rn7on.WX4fHREIha();
-					parameters.InverseQ = K61f3oo7un.WX4fHREIha();
-					parameters.D = GBdfuUPbKc.WX4fHREIha();
+					parameters.P = keyP.WX4fHREIha();
+					parameters.Q = keyQ.WX4fHREIha();
+					parameters.DP = keyDP.WX4fHREIha();
+					parameters.DQ = keyDQ.WX4fHREIha();
+					parameters.InverseQ = keyInverseQ.WX4fHREIha();
+					parameters.D = keyD.WX4fHREIha();
 				}
 				return parameters;
 			}
@@ -90,16 +90,16 @@ namespace Security.Rsa
 			/// The private operation on one block of exactly the key length.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public byte[] KgIsoteSUR(byte[] data)
+			public byte[] ApplyPrivateExponent(byte[] data)
 			{
 				if (data.Length != r3us2PUEk3)
 					throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
-				if (IsSameReference(GBdfuUPbKc, null))
+				if (IsSameReference(keyD, null))
 					throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29902));
 				BigNumber value = new BigNumber(data);
 				if (IsGreaterOrEqual(value, lDhspYvoO9))
 					throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
-				value = (BigNumber)ModPow(value, GBdfuUPbKc, lDhspYvoO9);
+				value = (BigNumber)ModPow(value, keyD, lDhspYvoO9);
 				return PadToLength((byte[])GetBigNumberBytes(value), r3us2PUEk3);
 			}
 		}

@@ -6,8 +6,8 @@ namespace Security.Rsa
 	internal sealed partial class RsaInterop
 	{
 		// Each reader keeps its value once read, with a flag that it has been read.
-		private static String MLvsAklt6J;
-		private static bool eoasOL8otQ;
+		private static String firstWmiValueCache;
+		private static bool firstWmiValueLoaded;
 		private static String trimmedWmiValueCache;
 		private static bool trimmedWmiValueLoaded;
 		private static String registryValueCache;

@@ -14,10 +14,10 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public ConfigSection(string name, string comment)
 			{
-				rikbopkQsf = new OrderedDictionary();
-				U2kbIlSm8f = "";
-				FXTb58LMAa = comment;
-				U2kbIlSm8f = name;
+				entries = new OrderedDictionary();
+				sectionName = "";
+				sectionComment = comment;
+				sectionName = name;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -31,7 +31,7 @@ namespace Security.Rsa
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return U2kbIlSm8f;
+					return sectionName;
 				}
 			}
 
@@ -40,7 +40,7 @@ namespace Security.Rsa
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					return FXTb58LMAa;
+					return sectionComment;
 				}
 			}
 
@@ -51,7 +51,7 @@ namespace Security.Rsa
 				{
 					// Includes comment and blank-line entries, so this can exceed
 					// GetKeys().Length.
-					return rikbopkQsf.Count;
+					return entries.Count;
 				}
 			}
 
@@ -62,9 +62,9 @@ namespace Security.Rsa
 				ConfigValue configValue;
 				// A missing key reads as null from OrderedDictionary, so an absent value returns
 				// null rather than throwing.
-				if (rikbopkQsf[key] != null)
+				if (entries[key] != null)
 				{
-					configValue = (ConfigValue)rikbopkQsf[key];
+					configValue = (ConfigValue)entries[key];
 					result = (string)configValue.Value;
 				}
 				return result;
@@ -75,7 +75,7 @@ namespace Security.Rsa
 			{
 				// The index counts comment and blank-line entries too. An out-of-range index
 				// throws.
-				return (ConfigValue)rikbopkQsf[index];
+				return (ConfigValue)entries[index];
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -85,9 +85,9 @@ namespace Security.Rsa
 				ConfigValue configValue = null;
 				// Walks in insertion order and skips comment and blank-line entries, so the result
 				// holds only real keys in the order they were first set.
-				for (int i = 0; i < rikbopkQsf.Count; i++)
+				for (int i = 0; i < entries.Count; i++)
 				{
-					configValue = (ConfigValue)rikbopkQsf[i];
+					configValue = (ConfigValue)entries[i];
 					if (configValue.Kind == ValueKind.Entry)
 					{
 						arrayList.Add(configValue.Name);
@@ -101,7 +101,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public bool HasValue(string key)
 			{
-				return rikbopkQsf[key] != null;
+				return entries[key] != null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -113,10 +113,10 @@ namespace Security.Rsa
 				if (!HasValue(key))
 				{
 					configValue = new ConfigValue(key, value, ValueKind.Entry, comment);
-					rikbopkQsf.Add(key, configValue);
+					entries.Add(key, configValue);
 					return;
 				}
-				configValue = (ConfigValue)rikbopkQsf[key];
+				configValue = (ConfigValue)entries[key];
 				configValue.Value = value;
 				configValue.Comment = comment;
 			}
@@ -128,10 +128,10 @@ namespace Security.Rsa
 				if (!HasValue(key))
 				{
 					configValue = new ConfigValue(key, value, ValueKind.Entry, null);
-					rikbopkQsf.Add(key, configValue);
+					entries.Add(key, configValue);
 					return;
 				}
-				configValue = (ConfigValue)rikbopkQsf[key];
+				configValue = (ConfigValue)entries[key];
 				configValue.Value = value;
 				configValue.Comment = null;
 			}
@@ -142,10 +142,10 @@ namespace Security.Rsa
 				// Each comment or blank line needs its own key, because OrderedDictionary.Add
 				// throws on a duplicate. A fixed prefix plus a running counter gives each one a
 				// distinct key. The counter only advances after a successful Add.
-				string key = "q2655bcbd1c0469ebc0e5" + adCbeU3ge2;
+				string key = "q2655bcbd1c0469ebc0e5" + commentCount;
 				ConfigValue configValue = new ConfigValue(key, null, ValueKind.Comment, comment);
-				rikbopkQsf.Add(key, configValue);
-				adCbeU3ge2++;
+				entries.Add(key, configValue);
+				commentCount++;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -161,7 +161,7 @@ namespace Security.Rsa
 				// Removing an absent key does nothing.
 				if (HasValue(key))
 				{
-					rikbopkQsf.Remove(key);
+					entries.Remove(key);
 				}
 			}
 		}

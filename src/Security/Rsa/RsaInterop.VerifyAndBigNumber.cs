@@ -69,7 +69,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public override byte[] DecryptValue(byte[] rgb)
 			{
-				return KgIsoteSUR(rgb);
+				return ApplyPrivateExponent(rgb);
 			}
 
 			public override string KeyExchangeAlgorithm
@@ -107,8 +107,8 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			protected override void Dispose(bool disposing)
 			{
-				GBdfuUPbKc = null;
-				lDhspYvoO9 = LvnszKte1m = cMgfRJ8FHv = YiLfVfQBVo = mFffB1Cgyi = AQOf9Rn7on = K61f3oo7un = null;
+				keyD = null;
+				lDhspYvoO9 = LvnszKte1m = keyP = keyQ = keyDP = keyDQ = keyInverseQ = null;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -251,7 +251,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public BigNumber(BigNumber other)
 			{
-				Digits = (uint[])kU07e0dpXi0iIH1MMVX(other.Digits);
+				Digits = (uint[])CloneDigits(other.Digits);
 				Length = other.Length;
 			}
 
@@ -344,15 +344,15 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			public static BigNumber operator +(BigNumber first, BigNumber second)
 			{
-				if (hmaFptd5VXfuNvNNeu4(first, 0u))
+				if (EqualsWord(first, 0u))
 				{
 					return new BigNumber(second);
 				}
-				if (hmaFptd5VXfuNvNNeu4(second, 0u))
+				if (EqualsWord(second, 0u))
 				{
 					return new BigNumber(first);
 				}
-				return (BigNumber)QSHLTUd2pSpd2BIMO3h(first, second);
+				return (BigNumber)AddNumbers(first, second);
 			}
 		}
 	}

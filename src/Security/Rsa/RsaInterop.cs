@@ -10,8 +10,8 @@ namespace Security.Rsa
         private static String ReadFirstWmiValue()
         {
             // The flag is set at the end whether or not the query succeeded, so WMI is queried at
-            // most once per run. After a failure, MLvsAklt6J keeps its earlier value.
-            if (!eoasOL8otQ)
+            // most once per run. After a failure, firstWmiValueCache keeps its earlier value.
+            if (!firstWmiValueLoaded)
             {
                 try
                 {
@@ -52,22 +52,22 @@ namespace Security.Rsa
                         }
                     }
 
-                    MLvsAklt6J = info;
+                    firstWmiValueCache = info;
                 }
 
                 catch
                 {
                 }
 
-                eoasOL8otQ = true;
+                firstWmiValueLoaded = true;
             }
 
-            if (MLvsAklt6J == string.Empty)
+            if (firstWmiValueCache == string.Empty)
             {
-                MLvsAklt6J = "";
+                firstWmiValueCache = "";
             }
 
-            return MLvsAklt6J;
+            return firstWmiValueCache;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
