@@ -1,22 +1,10 @@
 using System.Runtime.CompilerServices;
 using System.Collections;
-using ns11;
 using System.Drawing;
 using System.ServiceModel;
-using ns12;
-using ns15;
-using ns13;
 using System.ServiceModel.Channels;
-using ns0;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ns16;
-using ns4;
-using ns5;
-using ns10;
-using ns8;
-using ns3;
-using ns2;
 using DevExpress.XtraEditors;
 namespace KqfWvB8lroiEAVZRmj
 {

@@ -476,7 +476,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 FCPD8VYGK1 = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36674)));
 
                 // Switches to the second section. The variable is reused, so every read below
-                // refers to this section until 702.
+                // refers to this section until the third section is fetched.
                 license = (Security.Rsa.RsaInterop.ConfigSection)cBPgQ4ccl3karDjY3P5(uZtIK6c5qXuuP26Lvsj(e), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36738));
                 try {
                     if (license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38256)) != null)
@@ -499,7 +499,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 KZTOoigul6 = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36768)));
                 // zxfO52Q1Lm is the fallback for the three flags that follow. It is copied into
                 // them first so they hold it even when their own reads fail. This must stay before
-                // the blocks at 457, 475 and 484.
+                // the blocks that read those three flags.
                 zxfO52Q1Lm = wCfhyscgtLygEcINxwD(CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(36972)));
                 grfDDBiJU6 = zxfO52Q1Lm;
                 Q4MDNT7cvh = zxfO52Q1Lm;
@@ -774,8 +774,8 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
 
                 // The third section is fetched through a different call on the cast object rather
-                // than the helper used at 18 and 434. The cast fails if the object is not of that
-                // type, and nothing here catches it.
+                // than the helper used for the first two sections. The cast fails if the object is
+                // not of that type, and nothing here catches it.
                 license = ((Security.Rsa.RsaInterop.ConfigSectionCollection)uZtIK6c5qXuuP26Lvsj(e))[je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38948)];
                 T0sDbWpyKS = license.GetValue(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(38966));
 
@@ -808,7 +808,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 }
                 catch {
                 }
-                // This is read before 731 because the fallback in that block uses it.
+                // This is read first because the fallback in the next block uses it.
                 au3DUh42NG = (string)CiTH21cImA0GfiYRE6r(license, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39254));
                 // Only an exception, including one caused by a missing entry, falls back to
                 // au3DUh42NG. An empty value leaves h4nDaQlP5L as it was.

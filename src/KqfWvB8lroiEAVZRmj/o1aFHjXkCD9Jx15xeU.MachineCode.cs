@@ -119,31 +119,31 @@ namespace KqfWvB8lroiEAVZRmj
                 // addresses above go into adapterCodes instead.
                 try
                 {
-                    byte[] newByte = (byte[])Digest(GetBytes(GetUnicodeEncoding(), ReadMediaSerial()));
-                    string diskBits = newByte[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                    diskBits = (string)ConcatText(diskBits, newByte[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    diskBits = (string)UpperCase(diskBits);
-                    if (!ListContains(serialCodes, diskBits))
+                    byte[] mediaSerialBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), ReadMediaSerial()));
+                    string mediaSerialBits = mediaSerialBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                    mediaSerialBits = (string)ConcatText(mediaSerialBits, mediaSerialBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    mediaSerialBits = (string)UpperCase(mediaSerialBits);
+                    if (!ListContains(serialCodes, mediaSerialBits))
                     {
-                        AddToList(serialCodes, diskBits);
+                        AddToList(serialCodes, mediaSerialBits);
                     }
                     // Each of the three sources is turned into a two-byte value the same way and
                     // added only when not already present.
-                    byte[] newByte2 = (byte[])Digest(GetBytes(GetUnicodeEncoding(), o1aFHjXkCD9Jx15xeU.OW0v12MlKk()));
-                    string diskBits2 = newByte2[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                    diskBits2 = (string)ConcatText(diskBits2, newByte2[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    diskBits2 = (string)UpperCase(diskBits2);
-                    if (!ListContains(serialCodes, diskBits2))
+                    byte[] serialBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), o1aFHjXkCD9Jx15xeU.OW0v12MlKk()));
+                    string serialBits = serialBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                    serialBits = (string)ConcatText(serialBits, serialBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    serialBits = (string)UpperCase(serialBits);
+                    if (!ListContains(serialCodes, serialBits))
                     {
-                        AddToList(serialCodes, diskBits2);
+                        AddToList(serialCodes, serialBits);
                     }
-                    byte[] newByte3 = (byte[])Digest(GetBytes(GetUnicodeEncoding(), ReadDiskSerial()));
-                    string diskBits3 = newByte3[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                    diskBits3 = (string)ConcatText(diskBits3, newByte3[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
-                    diskBits3 = (string)UpperCase(diskBits3);
-                    if (!ListContains(serialCodes, diskBits3))
+                    byte[] diskSerialBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), ReadDiskSerial()));
+                    string diskSerialBits = diskSerialBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                    diskSerialBits = (string)ConcatText(diskSerialBits, diskSerialBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                    diskSerialBits = (string)UpperCase(diskSerialBits);
+                    if (!ListContains(serialCodes, diskSerialBits))
                     {
-                        AddToList(serialCodes, diskBits3);
+                        AddToList(serialCodes, diskSerialBits);
                     }
                     // The device queries have their own try. A failure here still keeps the three
                     // values already added above.
@@ -203,20 +203,20 @@ namespace KqfWvB8lroiEAVZRmj
                             }
                             // After trimming, a serial must still have positive length or the
                             // device is skipped.
-                            string diskBitss = serial.ToString().Trim();
-                            if (TextLength(diskBitss) <= 0)
+                            string driveSerialBits = serial.ToString().Trim();
+                            if (TextLength(driveSerialBits) <= 0)
                             {
                                 continue;
                             }
-                            byte[] tmpBytess = (byte[])Digest(GetBytes(GetUnicodeEncoding(), diskBitss));
-                            diskBitss = tmpBytess[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                            diskBitss = (string)ConcatText(diskBitss, tmpBytess[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+                            byte[] driveSerialBytes = (byte[])Digest(GetBytes(GetUnicodeEncoding(), driveSerialBits));
+                            driveSerialBits = driveSerialBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                            driveSerialBits = (string)ConcatText(driveSerialBits, driveSerialBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
                             // Uses ToUpper directly, where the other sources use
                             // UpperCase.
-                            diskBitss = diskBitss.ToUpper();
-                            if (!ListContains(serialCodes, diskBitss))
+                            driveSerialBits = driveSerialBits.ToUpper();
+                            if (!ListContains(serialCodes, driveSerialBits))
                             {
-                                AddToList(serialCodes, diskBitss);
+                                AddToList(serialCodes, driveSerialBits);
                             }
                         }
 
@@ -240,20 +240,20 @@ namespace KqfWvB8lroiEAVZRmj
                             // This serial goes through TrimText and a replace with an
                             // empty string before the length check. The earlier device loop uses
                             // Trim instead.
-                            string s7xPy4XSaw = (string)ReplaceText(TrimText(serial.ToString()), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560), "");
-                            if (TextLength(s7xPy4XSaw) <= 0)
+                            string mediumSerialBits = (string)ReplaceText(TrimText(serial.ToString()), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(2560), "");
+                            if (TextLength(mediumSerialBits) <= 0)
                             {
                                 continue;
                             }
                             // Here the encoded bytes also go to anDS4iPju8 directly. The two bytes
                             // are then joined with += and not with ConcatText.
-                            byte[] tmpBytess = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])GetBytes(GetUnicodeEncoding(), s7xPy4XSaw));
-                            s7xPy4XSaw = tmpBytess[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                            s7xPy4XSaw += tmpBytess[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
-                            s7xPy4XSaw = s7xPy4XSaw.ToUpper();
-                            if (!ListContains(serialCodes, s7xPy4XSaw))
+                            byte[] mediumSerialBytes = je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])GetBytes(GetUnicodeEncoding(), mediumSerialBits));
+                            mediumSerialBits = mediumSerialBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                            mediumSerialBits += mediumSerialBytes[11].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878));
+                            mediumSerialBits = mediumSerialBits.ToUpper();
+                            if (!ListContains(serialCodes, mediumSerialBits))
                             {
-                                AddToList(serialCodes, s7xPy4XSaw);
+                                AddToList(serialCodes, mediumSerialBits);
                             }
                         }
                     }

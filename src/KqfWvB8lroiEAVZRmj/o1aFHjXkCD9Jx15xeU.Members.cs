@@ -47,7 +47,7 @@ namespace KqfWvB8lroiEAVZRmj
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMachineName() { return Environment.MachineName; }
 
-        // The obfuscator's opaque checks: the caching in the readers only works with these values.
+        // Checks with a fixed answer: the caching in the readers only works with these values.
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AlwaysFalse() { return false; }
         [MethodImpl(MethodImplOptions.NoInlining)]
