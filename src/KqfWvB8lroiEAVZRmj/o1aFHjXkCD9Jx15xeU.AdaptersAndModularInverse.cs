@@ -193,16 +193,17 @@ namespace KqfWvB8lroiEAVZRmj
 		private sealed partial class ModularInverse
 		{
 			/// <summary>
-			/// Extended Euclid on f and e. When it succeeds, the result times e leaves remainder 1
-			/// modulo f. For example, with e = 3 and f = 7 the result is 5, since 15 = 2·7 + 1.
+			/// Extended Euclid on modulus and value. When it succeeds, the result times value leaves
+			/// remainder 1 modulo modulus. For example, with value = 3 and modulus = 7 the result is
+			/// 5, since 15 = 2·7 + 1.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public static Security.Rsa.RsaInterop.BigNumber Invert(Security.Rsa.RsaInterop.BigNumber e, Security.Rsa.RsaInterop.BigNumber f)
+			public static Security.Rsa.RsaInterop.BigNumber Invert(Security.Rsa.RsaInterop.BigNumber value, Security.Rsa.RsaInterop.BigNumber modulus)
 			{
 				// A one-word modulus goes to InvertModuloWord together with its only word.
-				if (f.Length == 1u)
+				if (modulus.Length == 1u)
 				{
-					return (Security.Rsa.RsaInterop.BigNumber)InvertModuloWord(e, f.Digits[0]);
+					return (Security.Rsa.RsaInterop.BigNumber)InvertModuloWord(value, modulus.Digits[0]);
 				}
 				Security.Rsa.RsaInterop.BigNumber[] coefficients = new Security.Rsa.RsaInterop.BigNumber[2];
 				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
@@ -212,9 +213,9 @@ namespace KqfWvB8lroiEAVZRmj
 				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
 				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
 				int step = 0;
-				Security.Rsa.RsaInterop.BigNumber dividend = f;
-				Security.Rsa.RsaInterop.BigNumber divisor = e;
-				ModularArithmetic reducer = new ModularArithmetic(f);
+				Security.Rsa.RsaInterop.BigNumber dividend = modulus;
+				Security.Rsa.RsaInterop.BigNumber divisor = value;
+				ModularArithmetic reducer = new ModularArithmetic(modulus);
 				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
 				// remainder pairs, so index 0 always holds the previous step's value.
 				while (DiffersFromWord(divisor, 0u))
@@ -225,7 +226,7 @@ namespace KqfWvB8lroiEAVZRmj
 					{
 						// Each new coefficient is formed by reducer from the coefficient two steps
 						// back and the older coefficient times the older quotient. reducer is
-						// built from f, so every coefficient stays tied to that modulus.
+						// built from modulus, so every coefficient stays tied to it.
 						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)SubtractModulo(reducer, coefficients[0], Multiply(coefficients[1], quotients[0]));
 						coefficients[0] = coefficients[1];
 						coefficients[1] = next;
@@ -240,7 +241,7 @@ namespace KqfWvB8lroiEAVZRmj
 					step++;
 				}
 				// When the loop ends, remainders[0] holds the last nonzero remainder, which is the
-				// gcd. If it is not 1, e and f share a factor and no inverse exists.
+				// gcd. If it is not 1, value and modulus share a factor and no inverse exists.
 				if (DiffersFromWord(remainders[0], 1u))
 				{
 					throw new ArithmeticException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30226));
@@ -258,9 +259,9 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static void Normalize(object e)
+			internal static void Normalize(object number)
 			{
-				((Security.Rsa.RsaInterop.BigNumber)e).nBpffpVdVb();
+				((Security.Rsa.RsaInterop.BigNumber)number).nBpffpVdVb();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -276,69 +277,69 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object FromUInt(uint e)
+			internal static object FromUInt(uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e;
+				return (Security.Rsa.RsaInterop.BigNumber)value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static Security.Rsa.RsaInterop.DigitHolder CompareNumbers(object e, object f)
+			internal static Security.Rsa.RsaInterop.DigitHolder CompareNumbers(object first, object second)
 			{
-				return Compare((Security.Rsa.RsaInterop.BigNumber)e, (Security.Rsa.RsaInterop.BigNumber)f);
+				return Compare((Security.Rsa.RsaInterop.BigNumber)first, (Security.Rsa.RsaInterop.BigNumber)second);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object FromInt(int e)
+			internal static object FromInt(int value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e;
+				return (Security.Rsa.RsaInterop.BigNumber)value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object WordRemainder(object e, uint f)
+			internal static object WordRemainder(object number, uint modulus)
 			{
-				return RemainderOfWord((Security.Rsa.RsaInterop.BigNumber)e, f);
+				return RemainderOfWord((Security.Rsa.RsaInterop.BigNumber)number, modulus);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object ShiftLeft(object e, int f)
+			internal static object ShiftLeft(object number, int shift)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e << f;
+				return (Security.Rsa.RsaInterop.BigNumber)number << shift;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object ShiftRight(object e, int f)
+			internal static object ShiftRight(object number, int shift)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e >> f;
+				return (Security.Rsa.RsaInterop.BigNumber)number >> shift;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object Modulo(object e, object f)
+			internal static object Modulo(object number, object modulus)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e % (Security.Rsa.RsaInterop.BigNumber)f;
+				return (Security.Rsa.RsaInterop.BigNumber)number % (Security.Rsa.RsaInterop.BigNumber)modulus;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool EqualsWord(object e, uint f)
+			internal static bool EqualsWord(object number, uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e == f;
+				return (Security.Rsa.RsaInterop.BigNumber)number == value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object Multiply(object e, object f)
+			internal static object Multiply(object first, object second)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e * (Security.Rsa.RsaInterop.BigNumber)f;
+				return (Security.Rsa.RsaInterop.BigNumber)first * (Security.Rsa.RsaInterop.BigNumber)second;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object SubtractModulo(object e, object f, object o)
+			internal static object SubtractModulo(object arithmetic, object first, object second)
 			{
-				return ((ModularArithmetic)e).Subtract((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
+				return ((ModularArithmetic)arithmetic).Subtract((Security.Rsa.RsaInterop.BigNumber)first, (Security.Rsa.RsaInterop.BigNumber)second);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool DiffersFromWord(object e, uint f)
+			internal static bool DiffersFromWord(object number, uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e != f;
+				return (Security.Rsa.RsaInterop.BigNumber)number != value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

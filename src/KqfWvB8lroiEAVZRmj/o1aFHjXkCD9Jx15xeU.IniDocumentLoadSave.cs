@@ -8,7 +8,7 @@ namespace KqfWvB8lroiEAVZRmj
     internal sealed partial class MMDqfEV8L4s737KsZc
     {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      public MMDqfEV8L4s737KsZc(o1aFHjXkCD9Jx15xeU.IniReader e)
+      public MMDqfEV8L4s737KsZc(o1aFHjXkCD9Jx15xeU.IniReader reader)
       {
         // Runs before any field is assigned. Both constructors keep this same order.
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.InitializeRuntime();
@@ -19,7 +19,7 @@ namespace KqfWvB8lroiEAVZRmj
         o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.oCxyOwEOn1nvcIexI1u(this);
         // Loading runs last, after the containers exist, because LoadFromReader adds to both of
         // them.
-        LoadFromReader(e);
+        LoadFromReader(reader);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -39,9 +39,9 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      public void Save(System.IO.TextWriter e)
+      public void Save(System.IO.TextWriter textWriter)
       {
-        LicenseSerializer.IndentedTextWriter writer = new LicenseSerializer.IndentedTextWriter(e);
+        LicenseSerializer.IndentedTextWriter writer = new LicenseSerializer.IndentedTextWriter(textWriter);
         System.Collections.IEnumerator comments = (System.Collections.IEnumerator)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetListEnumerator(documentComments);
         // Disposes the enumerator if it supports disposal, even when a write throws partway
         // through.
@@ -88,9 +88,9 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      public void Save(string e)
+      public void Save(string path)
       {
-        System.IO.StreamWriter writer = new System.IO.StreamWriter(e);
+        System.IO.StreamWriter writer = new System.IO.StreamWriter(path);
         try
         {
           Save((System.IO.TextWriter)writer);
@@ -103,27 +103,27 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      private void LoadFromReader(o1aFHjXkCD9Jx15xeU.IniReader e)
+      private void LoadFromReader(o1aFHjXkCD9Jx15xeU.IniReader reader)
       {
         // Called before the read loop starts, so the setting is already in force when the first
         // line is parsed.
-        e.SetIgnoreComments(false);
+        reader.SetIgnoreComments(false);
         bool inSection = false;
         Security.Rsa.RsaInterop.ConfigSection section = null;
         // Each pass handles one parsed line. The loop stops when ReaderRead returns false, and the
         // reader is then closed once.
-        while (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderRead(e))
+        while (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderRead(reader))
         {
-          switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderType(e))
+          switch (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderType(reader))
           {
             case Security.Rsa.RsaInterop.ValueKind.Comment:
               // Comments that come before the first section header have no section to belong to.
               // They go into the document-level list, and Save writes that list ahead of every
               // section.
               if (inSection)
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionAddComment(section, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionAddComment(section, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(reader));
               else
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(documentComments, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddToList(documentComments, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(reader));
               break;
             case Security.Rsa.RsaInterop.ValueKind.Section:
               // Once set, this never goes back to false. Every later comment therefore attaches to
@@ -132,11 +132,11 @@ namespace KqfWvB8lroiEAVZRmj
               // If a section name repeats, the earlier section is removed and its keys and
               // comments are discarded. The later occurrence replaces it wholesale rather than
               // merging into it.
-              if (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.FindSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e)) != null)
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(e));
-              // The name is read from e.Name, the same value GetReaderName returns for the
+              if (o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.FindSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(reader)) != null)
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.RemoveSection(sectionCollection, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderName(reader));
+              // The name is read from reader.Name, the same value GetReaderName returns for the
               // duplicate check above.
-              section = new Security.Rsa.RsaInterop.ConfigSection(e.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+              section = new Security.Rsa.RsaInterop.ConfigSection(reader.Name, (string)o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(reader));
               o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.AddSection(sectionCollection, section);
               break;
             // Keys go to the current section. A key that comes before any section header has no
@@ -145,20 +145,20 @@ namespace KqfWvB8lroiEAVZRmj
               // SectionSet receives the name, value and inline comment together, so a key's
               // trailing comment is kept with it.
               if (inSection)
-                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, e.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(e), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(e));
+                o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SectionSet(section, reader.Name, o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderValue(reader), o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.GetReaderComment(reader));
               break;
           }
         }
         // Closes the reader passed to the constructor. That object cannot be reused after this
         // document has been loaded.
-        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderClose(e);
+        o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.ReaderClose(reader);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      private o1aFHjXkCD9Jx15xeU.IniReader CreateReader(System.IO.TextReader e, o1aFHjXkCD9Jx15xeU.IniReaderMode f)
+      private o1aFHjXkCD9Jx15xeU.IniReader CreateReader(System.IO.TextReader textReader, o1aFHjXkCD9Jx15xeU.IniReaderMode mode)
       {
-        o1aFHjXkCD9Jx15xeU.IniReader reader = new o1aFHjXkCD9Jx15xeU.IniReader(e);
-        switch (f)
+        o1aFHjXkCD9Jx15xeU.IniReader reader = new o1aFHjXkCD9Jx15xeU.IniReader(textReader);
+        switch (mode)
         {
           case o1aFHjXkCD9Jx15xeU.IniReaderMode.ColonDelimited:
             o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc.SetReaderFlag(reader, false);
@@ -182,201 +182,201 @@ namespace KqfWvB8lroiEAVZRmj
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetListEnumerator(object e)
+      internal static object GetListEnumerator(object list)
       {
-        return ((System.Collections.ArrayList)e).GetEnumerator();
+        return ((System.Collections.ArrayList)list).GetEnumerator();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetEnumeratorCurrent(object e)
+      internal static object GetEnumeratorCurrent(object enumerator)
       {
-        return ((System.Collections.IEnumerator)e).Current;
+        return ((System.Collections.IEnumerator)enumerator).Current;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void WriterWriteComment(object e, object f)
+      internal static void WriterWriteComment(object writer, object comment)
       {
-        ((LicenseSerializer.IndentedTextWriter)e).WriteEmpty((string)f);
+        ((LicenseSerializer.IndentedTextWriter)writer).WriteEmpty((string)comment);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static bool EnumeratorMoveNext(object e)
+      internal static bool EnumeratorMoveNext(object enumerator)
       {
-        return ((System.Collections.IEnumerator)e).MoveNext();
+        return ((System.Collections.IEnumerator)enumerator).MoveNext();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetSectionAt(object e, int f)
+      internal static object GetSectionAt(object sections, int index)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e)[f];
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)sections)[index];
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetSectionName(object e)
+      internal static object GetSectionName(object section)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSection)e).Name;
+        return ((Security.Rsa.RsaInterop.ConfigSection)section).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetSectionComment(object e)
+      internal static object GetSectionComment(object section)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSection)e).Comment;
+        return ((Security.Rsa.RsaInterop.ConfigSection)section).Comment;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void WriterWriteSection(object e, object f, object o)
+      internal static void WriterWriteSection(object writer, object name, object comment)
       {
-        ((LicenseSerializer.IndentedTextWriter)e).WriteSection((string)f, (string)o);
+        ((LicenseSerializer.IndentedTextWriter)writer).WriteSection((string)name, (string)comment);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetItemAt(object e, int f)
+      internal static object GetItemAt(object section, int index)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSection)e).GetValueAt(f);
+        return ((Security.Rsa.RsaInterop.ConfigSection)section).GetValueAt(index);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static Security.Rsa.RsaInterop.ValueKind GetItemType(object e)
+      internal static Security.Rsa.RsaInterop.ValueKind GetItemType(object item)
       {
-        return ((Security.Rsa.RsaInterop.ConfigValue)e).Kind;
+        return ((Security.Rsa.RsaInterop.ConfigValue)item).Kind;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetItemName(object e)
+      internal static object GetItemName(object item)
       {
-        return ((Security.Rsa.RsaInterop.ConfigValue)e).Name;
+        return ((Security.Rsa.RsaInterop.ConfigValue)item).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetItemValue(object e)
+      internal static object GetItemValue(object item)
       {
-        return ((Security.Rsa.RsaInterop.ConfigValue)e).Value;
+        return ((Security.Rsa.RsaInterop.ConfigValue)item).Value;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetItemComment(object e)
+      internal static object GetItemComment(object item)
       {
-        return ((Security.Rsa.RsaInterop.ConfigValue)e).Comment;
+        return ((Security.Rsa.RsaInterop.ConfigValue)item).Comment;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void WriterWriteKey(object e, object f, object o, object @as)
+      internal static void WriterWriteKey(object writer, object key, object value, object comment)
       {
-        ((LicenseSerializer.IndentedTextWriter)e).WriteKey((string)f, (string)o, (string)@as);
+        ((LicenseSerializer.IndentedTextWriter)writer).WriteKey((string)key, (string)value, (string)comment);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static int GetItemCount(object e)
+      internal static int GetItemCount(object section)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSection)e).Count;
+        return ((Security.Rsa.RsaInterop.ConfigSection)section).Count;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static int GetSectionCount(object e)
+      internal static int GetSectionCount(object sections)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Count;
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)sections).Count;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void WriterFlush(object e)
+      internal static void WriterFlush(object writer)
       {
-        ((LicenseSerializer.IndentedTextWriter)e).Flush();
+        ((LicenseSerializer.IndentedTextWriter)writer).Flush();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void CloseTextWriter(object e)
+      internal static void CloseTextWriter(object writer)
       {
-        ((System.IO.TextWriter)e).Close();
+        ((System.IO.TextWriter)writer).Close();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static Security.Rsa.RsaInterop.ValueKind GetReaderType(object e)
+      internal static Security.Rsa.RsaInterop.ValueKind GetReaderType(object reader)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetKind();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)reader).GetKind();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetReaderComment(object e)
+      internal static object GetReaderComment(object reader)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetComment();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)reader).GetComment();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static int AddToList(object e, object f)
+      internal static int AddToList(object list, object item)
       {
-        return ((System.Collections.ArrayList)e).Add(f);
+        return ((System.Collections.ArrayList)list).Add(item);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SectionAddComment(object e, object f)
+      internal static void SectionAddComment(object section, object comment)
       {
-        ((Security.Rsa.RsaInterop.ConfigSection)e).AddComment((string)f);
+        ((Security.Rsa.RsaInterop.ConfigSection)section).AddComment((string)comment);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetReaderName(object e)
+      internal static object GetReaderName(object reader)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).Name;
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)reader).Name;
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object FindSection(object e, object f)
+      internal static object FindSection(object sections, object name)
       {
-        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)e)[(string)f];
+        return ((Security.Rsa.RsaInterop.ConfigSectionCollection)sections)[(string)name];
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void RemoveSection(object e, object f)
+      internal static void RemoveSection(object sections, object name)
       {
-        ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Remove((string)f);
+        ((Security.Rsa.RsaInterop.ConfigSectionCollection)sections).Remove((string)name);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void AddSection(object e, object f)
+      internal static void AddSection(object sections, object section)
       {
-        ((Security.Rsa.RsaInterop.ConfigSectionCollection)e).Add((Security.Rsa.RsaInterop.ConfigSection)f);
+        ((Security.Rsa.RsaInterop.ConfigSectionCollection)sections).Add((Security.Rsa.RsaInterop.ConfigSection)section);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static object GetReaderValue(object e)
+      internal static object GetReaderValue(object reader)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).GetValue();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)reader).GetValue();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SectionSet(object e, object f, object o, object @as)
+      internal static void SectionSet(object section, object key, object value, object comment)
       {
-        ((Security.Rsa.RsaInterop.ConfigSection)e).SetValue((string)f, (string)o, (string)@as);
+        ((Security.Rsa.RsaInterop.ConfigSection)section).SetValue((string)key, (string)value, (string)comment);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static bool ReaderRead(object e)
+      internal static bool ReaderRead(object reader)
       {
-        return ((o1aFHjXkCD9Jx15xeU.IniReader)e).Read();
+        return ((o1aFHjXkCD9Jx15xeU.IniReader)reader).Read();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void ReaderClose(object e)
+      internal static void ReaderClose(object reader)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).Close();
+        ((o1aFHjXkCD9Jx15xeU.IniReader)reader).Close();
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SetReaderFlag(object e, bool f)
+      internal static void SetReaderFlag(object reader, bool accept)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetCommentAfterKey(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)reader).SetCommentAfterKey(accept);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SetReaderDelimiters(object e, object f)
+      internal static void SetReaderDelimiters(object reader, object delimiters)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetAssignDelimiters((char[])f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)reader).SetAssignDelimiters((char[])delimiters);
       }
 
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal static void SetReaderExtendedFlag(object e, bool f)
+      internal static void SetReaderExtendedFlag(object reader, bool continuation)
       {
-        ((o1aFHjXkCD9Jx15xeU.IniReader)e).SetLineContinuation(f);
+        ((o1aFHjXkCD9Jx15xeU.IniReader)reader).SetLineContinuation(continuation);
       }
     }
 

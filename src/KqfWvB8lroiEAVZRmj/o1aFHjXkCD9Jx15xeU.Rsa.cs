@@ -100,13 +100,13 @@ namespace KqfWvB8lroiEAVZRmj
         private sealed partial class ModularInverse
         {
             /// <summary>
-            /// The inverse of e modulo a one-word modulus, by the same extended Euclid.
+            /// The inverse of value modulo a one-word modulus, by the same extended Euclid.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static RsaInterop.BigNumber InvertModuloWord(RsaInterop.BigNumber e, uint modulus)
+            public static RsaInterop.BigNumber InvertModuloWord(RsaInterop.BigNumber value, uint modulus)
             {
                 long previous = 0, current = 1;
-                long dividend = modulus, divisor = e % modulus;
+                long dividend = modulus, divisor = value % modulus;
                 while (divisor != 0)
                 {
                     long quotient = dividend / divisor;
@@ -132,9 +132,9 @@ namespace KqfWvB8lroiEAVZRmj
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public static uint RemainderOfWord(RsaInterop.BigNumber e, uint modulus)
+            public static uint RemainderOfWord(RsaInterop.BigNumber number, uint modulus)
             {
-                return e % modulus;
+                return number % modulus;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
