@@ -16,12 +16,12 @@ namespace Security.Rsa
 		{
 			internal o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh Settings = new o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh();
 
-			string DateFormat { get { return Settings.DyMOkIYfdy; } set { Settings.DyMOkIYfdy = value; } }
-			string FontName { get { return Settings.kY7ORFiyfU; } set { Settings.kY7ORFiyfU = value; } }
-			string HeaderText { get { return Settings.UQhOVpGD6L; } set { Settings.UQhOVpGD6L = value; } }
-			string FooterText { get { return Settings.v9eOB8BIOb; } set { Settings.v9eOB8BIOb = value; } }
-			string ConnectionString { get { return Settings.MBaOyAqDVZ; } set { Settings.MBaOyAqDVZ = value; } }
-			string DatabaseName { get { return Settings.HyTOGxH6PQ; } set { Settings.HyTOGxH6PQ = value; } }
+			string FirstFile { get { return Settings.DyMOkIYfdy; } set { Settings.DyMOkIYfdy = value; } }
+			string SecondFile { get { return Settings.kY7ORFiyfU; } set { Settings.kY7ORFiyfU = value; } }
+			string ThirdFile { get { return Settings.UQhOVpGD6L; } set { Settings.UQhOVpGD6L = value; } }
+			string FourthFile { get { return Settings.v9eOB8BIOb; } set { Settings.v9eOB8BIOb = value; } }
+			string FifthFile { get { return Settings.MBaOyAqDVZ; } set { Settings.MBaOyAqDVZ = value; } }
+			string SixthFile { get { return Settings.HyTOGxH6PQ; } set { Settings.HyTOGxH6PQ = value; } }
 
 			/// <summary>
 			/// The inverse of UnescapeValue: a name inside the folder of basePath loses that folder.

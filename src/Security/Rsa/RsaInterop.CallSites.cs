@@ -16,37 +16,37 @@ else{result=(string)ConcatObjects(GetDirectory(basePath),(object)'\\',value);}
 return result;}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public void SaveToFile(string path,bool binary){
-string savedDateFormat=default,savedFontName=default,savedHeaderText=default,savedFooterText=default,savedDatabaseName=default,savedConnectionString=default;
+string savedFirstFile=default,savedSecondFile=default,savedThirdFile=default,savedFourthFile=default,savedSixthFile=default,savedFifthFile=default;
 byte[] data=default;
 System.IO.FileStream stream=default;
-savedDateFormat=DateFormat;
-savedFontName=FontName;
-savedHeaderText=HeaderText;
-savedFooterText=FooterText;
-savedDatabaseName=DatabaseName;
+savedFirstFile=FirstFile;
+savedSecondFile=SecondFile;
+savedThirdFile=ThirdFile;
+savedFourthFile=FourthFile;
+savedSixthFile=SixthFile;
 // The trim happens before the copy is taken, so the trimmed value is what gets restored
 // afterwards.
-ConnectionString=(string)TrimWhitespace(ConnectionString);
-savedConnectionString=ConnectionString;
+FifthFile=(string)TrimWhitespace(FifthFile);
+savedFifthFile=FifthFile;
 // Only fields with a positive BEJBvecynZy43aQGLia result are rewritten against path; the rest are
 // saved unchanged.
-if(BEJBvecynZy43aQGLia(DateFormat)>0){DateFormat=EscapeValue(path,DateFormat);}
-if(BEJBvecynZy43aQGLia(FontName)>0){FontName=EscapeValue(path,FontName);}
-if(BEJBvecynZy43aQGLia(HeaderText)>0){HeaderText=EscapeValue(path,HeaderText);}
-if(BEJBvecynZy43aQGLia(FooterText)>0){FooterText=EscapeValue(path,FooterText);}
-if(BEJBvecynZy43aQGLia(ConnectionString)>0){ConnectionString=EscapeValue(path,ConnectionString);}
-if(BEJBvecynZy43aQGLia(DatabaseName)>0){DatabaseName=EscapeValue(path,DatabaseName);}
+if(BEJBvecynZy43aQGLia(FirstFile)>0){FirstFile=EscapeValue(path,FirstFile);}
+if(BEJBvecynZy43aQGLia(SecondFile)>0){SecondFile=EscapeValue(path,SecondFile);}
+if(BEJBvecynZy43aQGLia(ThirdFile)>0){ThirdFile=EscapeValue(path,ThirdFile);}
+if(BEJBvecynZy43aQGLia(FourthFile)>0){FourthFile=EscapeValue(path,FourthFile);}
+if(BEJBvecynZy43aQGLia(FifthFile)>0){FifthFile=EscapeValue(path,FifthFile);}
+if(BEJBvecynZy43aQGLia(SixthFile)>0){SixthFile=EscapeValue(path,SixthFile);}
 // FileMode.Create replaces any existing file at path.
 try{
 if(binary){data=ToEncryptedBytes();stream=new System.IO.FileStream(path,System.IO.FileMode.Create,System.IO.FileAccess.ReadWrite);WriteBytes(stream,data,0,data.Length);CloseStream(stream);}
 else{AppendText(ToDocument(false,false),path);}
 }finally{
 // Puts back the values from before the rewrite, so the object keeps them once saving is done or fails.
-DateFormat=savedDateFormat;
-FontName=savedFontName;
-DatabaseName=savedDatabaseName;
-ConnectionString=savedConnectionString;
-HeaderText=savedHeaderText;
-FooterText=savedFooterText;
+FirstFile=savedFirstFile;
+SecondFile=savedSecondFile;
+SixthFile=savedSixthFile;
+FifthFile=savedFifthFile;
+ThirdFile=savedThirdFile;
+FourthFile=savedFourthFile;
 }
 }}}}
