@@ -37,7 +37,7 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useSecondSource)
             {
-                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)V6nwEAyROGa4xm0PVCj()));
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes(V6nwEAyROGa4xm0PVCj()));
                 key = (string)ConcatText(key, hash[3].ToString(format));
                 key = (string)ConcatText(key, hash[11].ToString(format), separator);
             }
@@ -54,7 +54,7 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useThirdSource)
             {
-                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)YgNDXcykGTsh54OerVb()));
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes(YgNDXcykGTsh54OerVb()));
                 key = (string)ConcatText(key, hash[3].ToString(format));
                 key = string.Concat(key, hash[11].ToString(format), separator);
             }
@@ -67,7 +67,7 @@ namespace KqfWvB8lroiEAVZRmj
 
             if (useFourthSource)
             {
-                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes((string)fS4yYJyE1ns3smF0f4G()));
+                hash = (byte[])Digest(((Encoding)GetUnicodeEncoding()).GetBytes(fS4yYJyE1ns3smF0f4G()));
                 key = (string)ConcatText(key, hash[3].ToString(format));
                 key = (string)ConcatText(key, hash[11].ToString(format), separator);
             }

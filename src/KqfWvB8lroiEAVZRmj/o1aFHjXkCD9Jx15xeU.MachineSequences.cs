@@ -9,7 +9,7 @@ namespace KqfWvB8lroiEAVZRmj {
         {
             string text = "";
             if (first)
-                text = (string)HEreUEyCY3NKmLFxgLi();
+                text = HEreUEyCY3NKmLFxgLi();
             // When this is cleared in the second block, the third part is skipped. The fourth part
             // is still considered.
             bool continueChecks = true;
@@ -82,7 +82,7 @@ namespace KqfWvB8lroiEAVZRmj {
                 if (AlwaysFalse())
                     skipFlags = true;
                 else if (first)
-                    text = (string)HEreUEyCY3NKmLFxgLi();
+                    text = HEreUEyCY3NKmLFxgLi();
             }
             if (!skipFlags)
             {
@@ -265,7 +265,7 @@ namespace KqfWvB8lroiEAVZRmj {
             {
                 // This part is encoded as UTF-16 through Encoding.Unicode, not through the shared
                 // encoding, so its bytes differ for the same input.
-                suffixBytes = (byte[])Digest(Encoding.Unicode.GetBytes((string)YgNDXcykGTsh54OerVb()));
+                suffixBytes = (byte[])Digest(Encoding.Unicode.GetBytes(YgNDXcykGTsh54OerVb()));
                 text = (string)ConcatText(text, suffixBytes[3].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
                 // When this check fails, only byte 3 is appended and reachedEnd skips the fourth
                 // part and the final hash.

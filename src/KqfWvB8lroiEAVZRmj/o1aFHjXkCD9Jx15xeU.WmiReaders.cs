@@ -46,7 +46,7 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
        }
        searcher=  new ManagementObjectSearcher(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29218));
        // The result collection is fetched once and enumerated again for each collected name.
-       ManagementObjectCollection entries = (ManagementObjectCollection)searcher.Get();
+       ManagementObjectCollection entries = searcher.Get();
        foreach (string name in names)
        {
           foreach (ManagementObject entry in entries) {
@@ -106,7 +106,7 @@ System.Collections.ArrayList names= new System.Collections.ArrayList();
           if(!TextDiffers(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29022)].ToString(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29062)))continue;
           names.Add(item[ je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29136)].ToString());
         }
-       ManagementObjectCollection entries =(ManagementObjectCollection)new ManagementObjectSearcher(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29218)).Get();
+       ManagementObjectCollection entries =new ManagementObjectSearcher(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29218)).Get();
        foreach (string name in names)
        {
           foreach (ManagementObject entry in entries) {
@@ -140,7 +140,7 @@ if(AlwaysTrue())
 try{
 string id=string.Empty;
 ManagementClass managementClass= new ManagementClass(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu( 28790));
-ManagementObjectCollection instances = (ManagementObjectCollection)managementClass.GetInstances();
+ManagementObjectCollection instances = managementClass.GetInstances();
       foreach(ManagementObject instance in instances)
       {
       if(id == string.Empty)

@@ -29,7 +29,7 @@ namespace Security.Rsa
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			string EscapeValue(string basePath, string value)
 			{
-				string folder = (string)ConcatObjects(GetDirectory(basePath), (object)'\\', "");
+				string folder = (string)ConcatObjects(GetDirectory(basePath), '\\', "");
 				if (value.StartsWith(folder, StringComparison.OrdinalIgnoreCase))
 					return value.Substring(folder.Length);
 				return value;

@@ -11,7 +11,7 @@ try {
 // catch returns it unchanged, as it does on any failure.
 if(value!=null&&BEJBvecynZy43aQGLia(value)>0&&CharAt(value,0)=='<'){result=value;}
 else if(IsRooted(sKPlHJc1SFtX5LuCCNn(value.Replace(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39818),""),je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(39824),""))){result=value;}
-else{result=(string)ConcatObjects(GetDirectory(basePath),(object)'\\',value);}
+else{result=(string)ConcatObjects(GetDirectory(basePath),'\\',value);}
 }catch{result=value;}
 return result;}
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -150,7 +150,7 @@ namespace Security.Rsa
                     // For example, parts "A" and "B" give "A", then the separator, then "B". If
                     // either part throws, registryValueCache is left unchanged but still marked
                     // loaded.
-                    registryValueCache = (string)string.Concat(ReadPrimaryPart(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872), ReadSecondaryPart());
+                    registryValueCache = string.Concat(ReadPrimaryPart(), je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28872), ReadSecondaryPart());
                 }
 
                 catch
