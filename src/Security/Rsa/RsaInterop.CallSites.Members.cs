@@ -10,44 +10,44 @@ namespace Security.Rsa
 		/// <summary>
 		/// Readable copy of the licence settings' file helpers (Xef4A8C1E6SK5wxFmHh). The settings
 		/// it saves are such an object; its six file names are the six that the loaders
-		/// (m4jAJFoZQb, hEtArVodkr) make absolute, taken in the same order.
+		/// (m4jAJFoZQb, LoadPlainFile) make absolute, taken in the same order.
 		/// </summary>
 		internal sealed partial class CallSites
 		{
 			internal o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh Settings = new o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh();
 
-			string DateFormat { get { return Settings.DyMOkIYfdy; } set { Settings.DyMOkIYfdy = value; } }
-			string FontName { get { return Settings.kY7ORFiyfU; } set { Settings.kY7ORFiyfU = value; } }
-			string HeaderText { get { return Settings.UQhOVpGD6L; } set { Settings.UQhOVpGD6L = value; } }
-			string FooterText { get { return Settings.v9eOB8BIOb; } set { Settings.v9eOB8BIOb = value; } }
-			string ConnectionString { get { return Settings.MBaOyAqDVZ; } set { Settings.MBaOyAqDVZ = value; } }
-			string DatabaseName { get { return Settings.HyTOGxH6PQ; } set { Settings.HyTOGxH6PQ = value; } }
+			string FirstFile { get { return Settings.DyMOkIYfdy; } set { Settings.DyMOkIYfdy = value; } }
+			string SecondFile { get { return Settings.kY7ORFiyfU; } set { Settings.kY7ORFiyfU = value; } }
+			string ThirdFile { get { return Settings.UQhOVpGD6L; } set { Settings.UQhOVpGD6L = value; } }
+			string FourthFile { get { return Settings.v9eOB8BIOb; } set { Settings.v9eOB8BIOb = value; } }
+			string FifthFile { get { return Settings.MBaOyAqDVZ; } set { Settings.MBaOyAqDVZ = value; } }
+			string SixthFile { get { return Settings.HyTOGxH6PQ; } set { Settings.HyTOGxH6PQ = value; } }
 
 			/// <summary>
 			/// The inverse of UnescapeValue: a name inside the folder of basePath loses that folder.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			string chiAcvTK5Z(string basePath, string value)
+			string EscapeValue(string basePath, string value)
 			{
-				string folder = (string)ConcatObjects(GetDirectory(basePath), (object)'\\', "");
+				string folder = (string)ConcatObjects(GetDirectory(basePath), '\\', "");
 				if (value.StartsWith(folder, StringComparison.OrdinalIgnoreCase))
 					return value.Substring(folder.Length);
 				return value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc RIuAFuTMVO(bool hexEncode, bool formatValue)
+			o1aFHjXkCD9Jx15xeU.MMDqfEV8L4s737KsZc ToDocument(bool hexEncode, bool formatValue)
 			{
-				return Settings.RIuAFuTMVO(hexEncode, formatValue);
+				return Settings.ToDocument(hexEncode, formatValue);
 			}
 
 			/// <summary>
 			/// The settings in the binary form the loaders read.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			byte[] cK0AMbVmE9()
+			byte[] ToEncryptedBytes()
 			{
-				return o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.iUjA8EsVVR(RIuAFuTMVO(false, false));
+				return o1aFHjXkCD9Jx15xeU.Xef4A8C1E6SK5wxFmHh.EncryptDocument(ToDocument(false, false));
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -8,7 +8,7 @@ namespace KqfWvB8lroiEAVZRmj
 {
 	internal sealed partial class o1aFHjXkCD9Jx15xeU
 	{
-		internal class ayBEAwKItbBtQWgmoB
+		internal class NetworkAdapters
 		{
 			private const int ErrorBufferOverflow = 111;
 
@@ -16,14 +16,14 @@ namespace KqfWvB8lroiEAVZRmj
 			public static extern int GetAdaptersInfo(IntPtr adapterInfo, ref long bufferLength);
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static string vJWq3CfARc()
+			internal static string GetFirstAddress()
 			{
 				string address = string.Empty;
 				try
 				{
 					// The first call is sized for a single adapter entry, and that call tells us
 					// whether more room is needed.
-					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					long size = SizeOf(GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 					IntPtr buffer = AllocateBuffer(new IntPtr(size));
 					int error = GetAdaptersInfo(buffer, ref size);
 					// GetAdaptersInfo returns 111 when the buffer is too small and writes the size
@@ -42,14 +42,14 @@ namespace KqfWvB8lroiEAVZRmj
 					}
 					else
 					{
-						AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(buffer, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
-						// m66fdNyXBH bounds how many bytes of the fixed array XY6fkK69ue belong to
+						IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(buffer, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
+						// AddressLength bounds how many bytes of the fixed array Address belong to
 						// the address. Bytes past it are not part of the result.
-						for (int index = 0; index < adapter.m66fdNyXBH; index++)
+						for (int index = 0; index < adapter.AddressLength; index++)
 						{
 							// Each byte is formatted separately and appended with no separator, so
 							// every adapter gives one unbroken string.
-							address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+							address = (string)Concat(address, adapter.Address[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
 						}
 						FreeBuffer(buffer);
 					}
@@ -63,13 +63,13 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static string[] Ltnqu6TVaI()
+			internal static string[] GetAddresses()
 			{
 				List<string> addresses = new List<string>();
 				string address = string.Empty;
 				try
 				{
-					long size = SizeOf(GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
+					long size = SizeOf(GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
 					IntPtr buffer = AllocateBuffer(new IntPtr(size));
 					int error = GetAdaptersInfo(buffer, ref size);
 					if (error == ErrorBufferOverflow)
@@ -83,7 +83,7 @@ namespace KqfWvB8lroiEAVZRmj
 					}
 					else
 					{
-						// Entries form a linked list inside the same buffer. Y7RfErw8me holds the
+						// Entries form a linked list inside the same buffer. Next holds the
 						// next entry, and zero ends the walk.
 						IntPtr current = buffer;
 						do
@@ -91,15 +91,15 @@ namespace KqfWvB8lroiEAVZRmj
 							// Reset on each pass so that one adapter's bytes never carry over into
 							// the next string.
 							address = string.Empty;
-							AdXbt4J5UDm2WRDZla adapter = (AdXbt4J5UDm2WRDZla)ReadStructure(current, GetTypeFromHandle(typeof(AdXbt4J5UDm2WRDZla).TypeHandle));
-							for (int index = 0; index < adapter.m66fdNyXBH; index++)
+							IpAdapterInfo adapter = (IpAdapterInfo)ReadStructure(current, GetTypeFromHandle(typeof(IpAdapterInfo).TypeHandle));
+							for (int index = 0; index < adapter.AddressLength; index++)
 							{
-								address = (string)Concat(address, adapter.XY6fkK69ue[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
+								address = (string)Concat(address, adapter.Address[index].ToString(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(28878)));
 							}
 							// An adapter whose length field is zero still adds an empty string, so
 							// the array keeps one slot per entry.
 							addresses.Add(address);
-							current = adapter.Y7RfErw8me;
+							current = adapter.Next;
 						}
 						while (current != IntPtr.Zero);
 						// The buffer is freed only after the walk, because every entry pointer
@@ -115,7 +115,7 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public ayBEAwKItbBtQWgmoB()
+			public NetworkAdapters()
 			{
 				InitializeRuntime();
 			}
@@ -175,49 +175,50 @@ namespace KqfWvB8lroiEAVZRmj
 			}
 		}
 
-		internal partial class LxVAoTxNPisItdpW9N
+		internal partial class NativeMethods
 		{
 			// Create or open a file or I/O device.
 			[DllImport("Kernel32.dll", EntryPoint = "CreateFile")]
-			private static extern IntPtr wRUqQ378ga(string name, uint access, int share, IntPtr security, int mode, int flags, IntPtr template);
+			private static extern IntPtr CreateFile(string name, uint access, int share, IntPtr security, int mode, int flags, IntPtr template);
 
 			// Close an open object handle.
 			[DllImport("Kernel32.dll", EntryPoint = "CloseHandle")]
-			private static extern bool T9SqLrUjar(IntPtr device);
+			private static extern bool CloseHandle(IntPtr device);
 
 			// Performs an operation on the specified device.
 			[DllImport("Kernel32.dll", EntryPoint = "DeviceIoControl", SetLastError = true)]
-			internal static extern bool Qy8qTBAEZV([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
+			internal static extern bool DeviceIoControl([In] IntPtr hDevice, uint dwIoControlCode, IntPtr lpInBuffer, uint nInBufferSize, [Out] IntPtr lpOutBuffer, uint nOutBufferSize, ref uint lpBytesReturned, IntPtr lpOverlapped);
 		}
 
-		private sealed partial class c9alSX9AHLRhRoQXs0
+		private sealed partial class ModularInverse
 		{
 			/// <summary>
-			/// Extended Euclid on f and e. When it succeeds, the result times e leaves remainder 1
-			/// modulo f. For example, with e = 3 and f = 7 the result is 5, since 15 = 2·7 + 1.
+			/// Extended Euclid on modulus and value. When it succeeds, the result times value leaves
+			/// remainder 1 modulo modulus. For example, with value = 3 and modulus = 7 the result is
+			/// 5, since 15 = 2·7 + 1.
 			/// </summary>
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public static Security.Rsa.RsaInterop.BigNumber e3yfZKWgZp(Security.Rsa.RsaInterop.BigNumber e, Security.Rsa.RsaInterop.BigNumber f)
+			public static Security.Rsa.RsaInterop.BigNumber Invert(Security.Rsa.RsaInterop.BigNumber value, Security.Rsa.RsaInterop.BigNumber modulus)
 			{
-				// A one-word modulus goes to QcSf00SneJ together with its only word.
-				if (f.Length == 1u)
+				// A one-word modulus goes to InvertModuloWord together with its only word.
+				if (modulus.Length == 1u)
 				{
-					return (Security.Rsa.RsaInterop.BigNumber)QcSf00SneJ(e, f.Digits[0]);
+					return (Security.Rsa.RsaInterop.BigNumber)InvertModuloWord(value, modulus.Digits[0]);
 				}
 				Security.Rsa.RsaInterop.BigNumber[] coefficients = new Security.Rsa.RsaInterop.BigNumber[2];
-				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
-				coefficients[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(1);
+				coefficients[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
+				coefficients[1] = (Security.Rsa.RsaInterop.BigNumber)FromInt(1);
 				Security.Rsa.RsaInterop.BigNumber[] quotients = new Security.Rsa.RsaInterop.BigNumber[2];
 				Security.Rsa.RsaInterop.BigNumber[] remainders = new Security.Rsa.RsaInterop.BigNumber[2];
-				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
-				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)gJ5G3Qd6SuGEGfvnBlO(0);
+				remainders[0] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
+				remainders[1] = (Security.Rsa.RsaInterop.BigNumber)FromInt(0);
 				int step = 0;
-				Security.Rsa.RsaInterop.BigNumber dividend = f;
-				Security.Rsa.RsaInterop.BigNumber divisor = e;
-				oS7QIuyCG4XmSGx4Pn reducer = new oS7QIuyCG4XmSGx4Pn(f);
+				Security.Rsa.RsaInterop.BigNumber dividend = modulus;
+				Security.Rsa.RsaInterop.BigNumber divisor = value;
+				ModularArithmetic reducer = new ModularArithmetic(modulus);
 				// The loop runs until the divisor reaches zero. Each pass shifts the quotient and
 				// remainder pairs, so index 0 always holds the previous step's value.
-				while (f9EYHodz7NHf8mCq15k(divisor, 0u))
+				while (DiffersFromWord(divisor, 0u))
 				{
 					// Coefficient updates lag the divisions by two steps. The first two quotients
 					// only fill the pair before any update is made.
@@ -225,12 +226,12 @@ namespace KqfWvB8lroiEAVZRmj
 					{
 						// Each new coefficient is formed by reducer from the coefficient two steps
 						// back and the older coefficient times the older quotient. reducer is
-						// built from f, so every coefficient stays tied to that modulus.
-						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], Ll9twId3P4XlBkBRHpV(coefficients[1], quotients[0]));
+						// built from modulus, so every coefficient stays tied to it.
+						Security.Rsa.RsaInterop.BigNumber next = (Security.Rsa.RsaInterop.BigNumber)SubtractModulo(reducer, coefficients[0], Multiply(coefficients[1], quotients[0]));
 						coefficients[0] = coefficients[1];
 						coefficients[1] = next;
 					}
-					Security.Rsa.RsaInterop.BigNumber[] division = rhLfy4o4um(dividend, divisor);
+					Security.Rsa.RsaInterop.BigNumber[] division = DivideWithRemainder(dividend, divisor);
 					quotients[0] = quotients[1];
 					quotients[1] = division[0];
 					remainders[0] = remainders[1];
@@ -240,109 +241,109 @@ namespace KqfWvB8lroiEAVZRmj
 					step++;
 				}
 				// When the loop ends, remainders[0] holds the last nonzero remainder, which is the
-				// gcd. If it is not 1, e and f share a factor and no inverse exists.
-				if (f9EYHodz7NHf8mCq15k(remainders[0], 1u))
+				// gcd. If it is not 1, value and modulus share a factor and no inverse exists.
+				if (DiffersFromWord(remainders[0], 1u))
 				{
 					throw new ArithmeticException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(30226));
 				}
 				// The last update is done after the loop because the final division never gets its
 				// own coefficient step inside it.
-				return (Security.Rsa.RsaInterop.BigNumber)rDojPDdWaglouo2ZjOs(reducer, coefficients[0], coefficients[1] * quotients[0]);
+				return (Security.Rsa.RsaInterop.BigNumber)SubtractModulo(reducer, coefficients[0], coefficients[1] * quotients[0]);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			public c9alSX9AHLRhRoQXs0()
+			public ModularInverse()
 			{
-				xaKqxZObq15HGGKVdSA();
+				InitializeRuntime();
 				yTbaXaO4lxR6MulhC7Y(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static void PvihSXdKxHPFRU3yJYw(object e)
+			internal static void Normalize(object number)
 			{
-				((Security.Rsa.RsaInterop.BigNumber)e).nBpffpVdVb();
+				((Security.Rsa.RsaInterop.BigNumber)number).nBpffpVdVb();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool HcnKPhdu16bi75cSHtd()
+			internal static bool AlwaysTrue()
 			{
 				return true;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool HUAswLdsh06cLtmEDRR()
+			internal static bool AlwaysFalse()
 			{
 				return false;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object JhTZdtdiv6xRXT7r6qJ(uint e)
+			internal static object FromUInt(uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e;
+				return (Security.Rsa.RsaInterop.BigNumber)value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static Security.Rsa.RsaInterop.DigitHolder vTxJ48d7dcG4rSuOxST(object e, object f)
+			internal static Security.Rsa.RsaInterop.DigitHolder CompareNumbers(object first, object second)
 			{
-				return zQIfmUwZ7Q((Security.Rsa.RsaInterop.BigNumber)e, (Security.Rsa.RsaInterop.BigNumber)f);
+				return Compare((Security.Rsa.RsaInterop.BigNumber)first, (Security.Rsa.RsaInterop.BigNumber)second);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object gJ5G3Qd6SuGEGfvnBlO(int e)
+			internal static object FromInt(int value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e;
+				return (Security.Rsa.RsaInterop.BigNumber)value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object JflC2Vd8TqpLnA4aNV4(object e, uint f)
+			internal static object WordRemainder(object number, uint modulus)
 			{
-				return DtNf1OtfEr((Security.Rsa.RsaInterop.BigNumber)e, f);
+				return RemainderOfWord((Security.Rsa.RsaInterop.BigNumber)number, modulus);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object OKe9dfdLewcOxD9FYvt(object e, int f)
+			internal static object ShiftLeft(object number, int shift)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e << f;
+				return (Security.Rsa.RsaInterop.BigNumber)number << shift;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object h9AgSLdHmoKi5db70Tv(object e, int f)
+			internal static object ShiftRight(object number, int shift)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e >> f;
+				return (Security.Rsa.RsaInterop.BigNumber)number >> shift;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object kn8vB3dVuY3mNxWRwfS(object e, object f)
+			internal static object Modulo(object number, object modulus)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e % (Security.Rsa.RsaInterop.BigNumber)f;
+				return (Security.Rsa.RsaInterop.BigNumber)number % (Security.Rsa.RsaInterop.BigNumber)modulus;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool iptpGhdmDXK814WhX2Y(object e, uint f)
+			internal static bool EqualsWord(object number, uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e == f;
+				return (Security.Rsa.RsaInterop.BigNumber)number == value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object Ll9twId3P4XlBkBRHpV(object e, object f)
+			internal static object Multiply(object first, object second)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e * (Security.Rsa.RsaInterop.BigNumber)f;
+				return (Security.Rsa.RsaInterop.BigNumber)first * (Security.Rsa.RsaInterop.BigNumber)second;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static object rDojPDdWaglouo2ZjOs(object e, object f, object o)
+			internal static object SubtractModulo(object arithmetic, object first, object second)
 			{
-				return ((oS7QIuyCG4XmSGx4Pn)e).fNtfnZ58IW((Security.Rsa.RsaInterop.BigNumber)f, (Security.Rsa.RsaInterop.BigNumber)o);
+				return ((ModularArithmetic)arithmetic).Subtract((Security.Rsa.RsaInterop.BigNumber)first, (Security.Rsa.RsaInterop.BigNumber)second);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static bool f9EYHodz7NHf8mCq15k(object e, uint f)
+			internal static bool DiffersFromWord(object number, uint value)
 			{
-				return (Security.Rsa.RsaInterop.BigNumber)e != f;
+				return (Security.Rsa.RsaInterop.BigNumber)number != value;
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal static void xaKqxZObq15HGGKVdSA()
+			internal static void InitializeRuntime()
 			{
 				ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ();
 			}

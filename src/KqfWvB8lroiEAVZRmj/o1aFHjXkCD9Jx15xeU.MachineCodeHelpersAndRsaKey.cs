@@ -9,27 +9,27 @@ namespace KqfWvB8lroiEAVZRmj
 {
     internal sealed partial class o1aFHjXkCD9Jx15xeU
     {
-        internal partial class lciWo93GEHaYLeR5DY
+        internal partial class MachineCode
         {
             #region _
             [MethodImpl(MethodImplOptions.NoInlining)]
-            static lciWo93GEHaYLeR5DY()
+            static MachineCode()
             {
                 // This call is made before any field is set, so it runs before any other use of
                 // the class's static state.
-                tt6nkHGFsvWK0sWOHIa();
-                cQVsZgktwY = "";
+                InitializeRuntime();
+                cachedCode = "";
                 vdFsEff2Um = true;
                 i4HscdtD5g = true;
                 L8ysiOtZfR = true;
                 zkRs4bmYA4 = false;
                 z9Esd232cX = "";
                 mMOskPnZNV = "";
-                // Both lists start empty. Later membership checks through NxV1l1GEjb4jTPGoD8a
+                // Both lists start empty. Later membership checks through ListContains
                 // return false until something is added.
-                BwrsPU3nDa = new System.Collections.ArrayList();
-                DHasJdNTXO = new System.Collections.ArrayList();
-                dGasYWPMFq = false;
+                adapterCodes = new System.Collections.ArrayList();
+                serialCodes = new System.Collections.ArrayList();
+                hardwareCodesCollected = false;
             }
 
             /// <summary>
@@ -38,67 +38,67 @@ namespace KqfWvB8lroiEAVZRmj
             /// InvalidCastException.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object uXTabPG1OIADlMsk0rn(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.aVZvQc1GBg(first, second, third, fourth); }
+            internal static object BuildPlainSequenceA(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.BuildPlainSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object stgMcIGNWVpFDpyDMFM(object text)
-            { return o1aFHjXkCD9Jx15xeU.RgSvC149fY((string)text); }
+            internal static object Sha256(object text)
+            { return o1aFHjXkCD9Jx15xeU.Sha256((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void iZ4eeQGpUvZtIQYKJnf()
-            { o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.xQvq8ykBsf(); }
+            { o1aFHjXkCD9Jx15xeU.ReversedDigest.xQvq8ykBsf(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object QDoKhiG5nwMZwCqfX8o(object text)
-            { return o1aFHjXkCD9Jx15xeU.O1vhjQttblZyLS7aaJ.XLdqZSV6o1((string)text); }
+            internal static object Sha256OfReversed(object text)
+            { return o1aFHjXkCD9Jx15xeU.ReversedDigest.Compute((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tpZRYbG2KJrLvtMaWUR(object first, object second)
+            internal static object ConcatText(object first, object second)
             { return string.Concat((string)first, (string)second); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object PtVQQIGQq815UfyRN5P(object text, int startIndex, int length)
+            internal static object SubText(object text, int startIndex, int length)
             { return ((string)text).Substring(startIndex, length); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tYWWYJG9J5eEiYWuFtl(object parts)
+            internal static object ConcatAll(object parts)
             { return string.Concat((string[])parts); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Qul2d4GJjRSuH3eKDbl()
+            internal static bool AlwaysTrue()
             { return true; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Q88xBlGZW9KgcSoScSw()
+            internal static bool AlwaysFalse()
             { return false; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object asNT50GDFcsNo42hJEl(bool first, bool second, bool third, bool fourth)
-            { return o1aFHjXkCD9Jx15xeU.qO2vLUen15(first, second, third, fourth); }
+            internal static object BuildPlainSequenceB(bool first, bool second, bool third, bool fourth)
+            { return o1aFHjXkCD9Jx15xeU.BuildPlainSequenceB(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object t1GZCLGfKcpyBUvDg7P(bool first, bool second, bool third, bool fourth)
+            internal static object BuildHardwareKey(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildHardwareKey(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object A4AUUTGCA50dTfdPehh(bool first, bool second, bool third, bool fourth)
+            internal static object BuildSequenceA(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object tpnyB9G0Z4m85DLm3F0(bool first, bool second, bool third, bool fourth)
+            internal static object BuildSequenceB(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildSequenceB(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object PTuSeAGqTuoLEpC07mX(bool first, bool second, bool third, bool fourth)
+            internal static object BuildHashedSequenceA(bool first, bool second, bool third, bool fourth)
             { return o1aFHjXkCD9Jx15xeU.BuildHashedSequenceA(first, second, third, fourth); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void tt6nkHGFsvWK0sWOHIa()
+            internal static void InitializeRuntime()
             { Dv6QZPGWSwEJ7pQ085.ajBZlrPRTyiWp69PQo.rNsYVLHzaekBJ(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object IlpZUaGR78w17ryv6bu(object first, object second, object third)
+            internal static object ConcatText(object first, object second, object third)
             { return string.Concat((string)first, (string)second, (string)third); }
 
             /// <summary>
@@ -106,47 +106,47 @@ namespace KqfWvB8lroiEAVZRmj
             /// outside 0 to 255. Null gives 0.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static byte VZ2rPGGkwAav6F1ev5B(object text)
+            internal static byte ToByte(object text)
             { return System.Convert.ToByte((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void eAV4luGAtsojILfseXv(object graphics, object icon, int x, int y)
+            internal static void DrawIcon(object graphics, object icon, int x, int y)
             { ((System.Drawing.Graphics)graphics).DrawIcon((System.Drawing.Icon)icon, x, y); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object HZyMs8GhtiQaADZX9bJ(object text)
+            internal static object UpperCase(object text)
             { return ((string)text).ToUpper(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object qWJ3bKGyU6FgRX4UF2N(object text, object oldValue, object newValue)
+            internal static object ReplaceText(object text, object oldValue, object newValue)
             { return ((string)text).Replace((string)oldValue, (string)newValue); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object rNnotVGGDnbryyuK5ou(object text)
+            internal static object TrimText(object text)
             { return ((string)text).Trim(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static void dwtXr5GdI74JZUxFLWC()
-            { akcs8pM9xy(); }
+            { CollectHardwareCodes(); }
 
             /// <summary>
             /// Uses string inequality by value, not reference identity, because the arguments are
             /// cast to string first.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool Kfx6YbGOhZZV6lfgbs9(object first, object second)
+            internal static bool TextDiffers(object first, object second)
             { return (string)first != (string)second; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool NxV1l1GEjb4jTPGoD8a(object list, object item)
+            internal static bool ListContains(object list, object item)
             { return ((System.Collections.ArrayList)list).Contains(item); }
 
             /// <summary>
             /// This encoding is UTF-16 little-endian, so each character of text passed to
-            /// Jp19HUGc5R7TOW1p2RT becomes two bytes. For example, "AB" becomes 4 bytes.
+            /// GetBytes becomes two bytes. For example, "AB" becomes 4 bytes.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object XUeKC1GXDlGix1l4YHD()
+            internal static object GetUnicodeEncoding()
             { return System.Text.Encoding.Unicode; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,11 +154,11 @@ namespace KqfWvB8lroiEAVZRmj
             { return o1aFHjXkCD9Jx15xeU.qJ6vMmjvTs(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object Jp19HUGc5R7TOW1p2RT(object encoding, object text)
+            internal static object GetBytes(object encoding, object text)
             { return ((System.Text.Encoding)encoding).GetBytes((string)text); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object FIiqaYGgR1ZpJUcdQTM(object data)
+            internal static object Digest(object data)
             { return je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.anDS4iPju8((byte[])data); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,11 +166,11 @@ namespace KqfWvB8lroiEAVZRmj
             { return o1aFHjXkCD9Jx15xeU.XOXv00Lck7(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object uQXI2MGwDeAtrSFqC4s()
-            { return o1aFHjXkCD9Jx15xeU.ayBEAwKItbBtQWgmoB.vJWq3CfARc(); }
+            internal static object GetFirstAdapterAddress()
+            { return o1aFHjXkCD9Jx15xeU.NetworkAdapters.GetFirstAddress(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int tDAwNVGxNlxhV87y7ZA(object text)
+            internal static int TextLength(object text)
             { return ((string)text).Length; }
 
             /// <summary>
@@ -178,67 +178,67 @@ namespace KqfWvB8lroiEAVZRmj
             /// returns 3.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static int El81NrGjmyUbdHTUoZl(object list, object item)
+            internal static int AddToList(object list, object item)
             { return ((System.Collections.ArrayList)list).Add(item); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object jlAiN1GBbcZ7YvIjIIj(object managementClass)
+            internal static object GetInstances(object managementClass)
             { return ((System.Management.ManagementClass)managementClass).GetInstances(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object F6IN6gGeb4o35wrmKLm(object enumerator)
+            internal static object GetEnumeratorCurrent(object enumerator)
             { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).Current; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object zv7M6jGTRNgIgrI77pK(object managementObject, object propertyName)
+            internal static object GetPropertyValue(object managementObject, object propertyName)
             { return ((System.Management.ManagementBaseObject)managementObject)[(string)propertyName]; }
 
             /// <summary>
             /// Frees the WMI collections and enumerators obtained through the wrappers above.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static void Xky1fkGuUMIuvEvwxs6(object disposable)
+            internal static void DisposeObject(object disposable)
             { ((System.IDisposable)disposable).Dispose(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object IDMKFFGsee59C8d272T()
-            { return o1aFHjXkCD9Jx15xeU.WNyvGlG5wQ(); }
+            internal static object ReadMediaSerial()
+            { return o1aFHjXkCD9Jx15xeU.ReadMediaSerial(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object WlDLdKGK2QkGPdpRdkj()
-            { return o1aFHjXkCD9Jx15xeU.oJHvydVjG0(); }
+            internal static object ReadDiskSerial()
+            { return o1aFHjXkCD9Jx15xeU.ReadDiskSerial(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object d1KHROGiQYMpVyRFXpA(object collection)
+            internal static object GetCollectionEnumerator(object collection)
             { return ((System.Management.ManagementObjectCollection)collection).GetEnumerator(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool zqw6bPG7qbKybgJHG68(object first, object second)
+            internal static bool TextEquals(object first, object second)
             { return (string)first == (string)second; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static char ymtXpuG6BdkT3QPiDX5(object text, int index)
+            internal static char CharAt(object text, int index)
             { return ((string)text)[index]; }
 
             /// <summary>
-            /// Advances the WMI enumerator. F6IN6gGeb4o35wrmKLm may only be read after this returns
+            /// Advances the WMI enumerator. GetEnumeratorCurrent may only be read after this returns
             /// true.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static bool RbGlG3G8m8xXqj2BtkB(object enumerator)
+            internal static bool EnumeratorMoveNext(object enumerator)
             { return ((System.Management.ManagementObjectCollection.ManagementObjectEnumerator)enumerator).MoveNext(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static object EPU9TaGLapNyUZInhHC(object searcher)
+            internal static object GetSearchResults(object searcher)
             { return ((System.Management.ManagementObjectSearcher)searcher).Get(); }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal static char NIX2Q9GH3jMFa8KJPFI(int code)
+            internal static char ToChar(int code)
             { return System.Convert.ToChar(code); }
             #endregion
         }
 
-        internal partial class aaNk2DS3X07WjkTanj : System.Security.Cryptography.RSA
+        internal partial class RsaKey : System.Security.Cryptography.RSA
         {
             #region _
             /// <summary>
@@ -247,7 +247,7 @@ namespace KqfWvB8lroiEAVZRmj
             private static byte[] gC2sW3VNkj;
 
             /// <summary>
-            /// Block length in bytes that both lUgs6rKLSZ and KgIsoteSUR require for input and
+            /// Block length in bytes that both lUgs6rKLSZ and ApplyPrivateExponent require for input and
             /// produce as output.
             /// </summary>
             private int r3us2PUEk3;
@@ -261,17 +261,17 @@ namespace KqfWvB8lroiEAVZRmj
 
             private Security.Rsa.RsaInterop.BigNumber LvnszKte1m;
 
-            private Security.Rsa.RsaInterop.BigNumber cMgfRJ8FHv;
+            private Security.Rsa.RsaInterop.BigNumber keyP;
 
-            private Security.Rsa.RsaInterop.BigNumber YiLfVfQBVo;
+            private Security.Rsa.RsaInterop.BigNumber keyQ;
 
-            private Security.Rsa.RsaInterop.BigNumber mFffB1Cgyi;
+            private Security.Rsa.RsaInterop.BigNumber keyDP;
 
-            private Security.Rsa.RsaInterop.BigNumber AQOf9Rn7on;
+            private Security.Rsa.RsaInterop.BigNumber keyDQ;
 
-            private Security.Rsa.RsaInterop.BigNumber K61f3oo7un;
+            private Security.Rsa.RsaInterop.BigNumber keyInverseQ;
 
-            private Security.Rsa.RsaInterop.BigNumber GBdfuUPbKc;
+            private Security.Rsa.RsaInterop.BigNumber keyD;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override void FromXmlString(string xmlString)
@@ -284,10 +284,10 @@ namespace KqfWvB8lroiEAVZRmj
                 string elementName = null;
                 // All eight key parts are cleared before parsing. An element missing from the XML
                 // therefore leaves its part null rather than keeping a value from an earlier key.
-                lDhspYvoO9 = LvnszKte1m = cMgfRJ8FHv = YiLfVfQBVo = mFffB1Cgyi = AQOf9Rn7on = K61f3oo7un = GBdfuUPbKc = null;
+                lDhspYvoO9 = LvnszKte1m = keyP = keyQ = keyDP = keyDQ = keyInverseQ = keyD = null;
                 while (true)
                 {
-                    System.Xml.XmlNodeType nodeType = rbWfpTGWSB2VKwXbrqD(reader);
+                    System.Xml.XmlNodeType nodeType = MoveToXmlContent(reader);
                     switch (nodeType)
                     {
                         // A reader with nothing left to read reports None, which is the only way
@@ -297,23 +297,23 @@ namespace KqfWvB8lroiEAVZRmj
                             return;
 
                         case System.Xml.XmlNodeType.Element:
-                            elementName = (string)ukEqwRGztMVoR8q4TCV(reader);
+                            elementName = (string)GetXmlName(reader);
                             // Each known element name is tried in turn. The first match stores its
                             // content in the matching field and continues the loop. Order matters
                             // only if two names were equal.
-                            if (a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29666), ref lDhspYvoO9)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29684), ref LvnszKte1m)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29704), ref cMgfRJ8FHv)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29710), ref YiLfVfQBVo)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29716), ref mFffB1Cgyi)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29724), ref AQOf9Rn7on)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29732), ref K61f3oo7un)
-                                || a7nsh06ohO(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29752), ref GBdfuUPbKc))
+                            if (ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29666), ref lDhspYvoO9)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29684), ref LvnszKte1m)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29704), ref keyP)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29710), ref keyQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29716), ref keyDP)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29724), ref keyDQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29732), ref keyInverseQ)
+                                || ReadKeyValue(reader, elementName, je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29752), ref keyD))
                                 continue;
                             // An element that is not one of the eight key parts is handed off here
                             // instead of being stored. The wrapping root element therefore also
                             // passes through this step.
-                            iGMreDdb3MLtSgFBhqI(reader);
+                            ReadStartElement(reader);
                             break;
 
                         case System.Xml.XmlNodeType.EndElement:
@@ -337,12 +337,12 @@ namespace KqfWvB8lroiEAVZRmj
                 // The private parts are optional. A null array leaves its field null, so a
                 // public-only parameter set imports without error. Modulus and Exponent are always
                 // wrapped, even when null.
-                cMgfRJ8FHv = !CWAEQyd4aaMMy2rC2Zo(parameters.P, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.P) : null;
-                YiLfVfQBVo = !CWAEQyd4aaMMy2rC2Zo(parameters.Q, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.Q) : null;
-                mFffB1Cgyi = !CWAEQyd4aaMMy2rC2Zo(parameters.DP, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DP) : null;
-                AQOf9Rn7on = !CWAEQyd4aaMMy2rC2Zo(parameters.DQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DQ) : null;
-                K61f3oo7un = !CWAEQyd4aaMMy2rC2Zo(parameters.InverseQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.InverseQ) : null;
-                GBdfuUPbKc = !CWAEQyd4aaMMy2rC2Zo(parameters.D, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.D) : null;
+                keyP = !IsSameReference(parameters.P, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.P) : null;
+                keyQ = !IsSameReference(parameters.Q, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.Q) : null;
+                keyDP = !IsSameReference(parameters.DP, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DP) : null;
+                keyDQ = !IsSameReference(parameters.DQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.DQ) : null;
+                keyInverseQ = !IsSameReference(parameters.InverseQ, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.InverseQ) : null;
+                keyD = !IsSameReference(parameters.D, null) ? new Security.Rsa.RsaInterop.BigNumber(parameters.D) : null;
                 // The key length follows the modulus, so blocks and signatures are sized to it.
                 r3us2PUEk3 = lDhspYvoO9.WX4fHREIha().Length;
             }
@@ -352,18 +352,18 @@ namespace KqfWvB8lroiEAVZRmj
             {
                 System.Security.Cryptography.RSAParameters parameters = default(System.Security.Cryptography.RSAParameters);
                 parameters.Modulus = lDhspYvoO9.WX4fHREIha();
-                parameters.Exponent = (byte[])cX460Adont891i0iNMX(LvnszKte1m);
+                parameters.Exponent = (byte[])GetBigNumberBytes(LvnszKte1m);
                 // With includePrivateParameters set, every private field is read without a null
                 // check. Exporting private parts from a key loaded without them fails on the first
                 // missing one.
                 if (includePrivateParameters)
                 {
-                    parameters.P = cMgfRJ8FHv.WX4fHREIha();
-                    parameters.Q = (byte[])cX460Adont891i0iNMX(YiLfVfQBVo);
-                    parameters.DP = mFffB1Cgyi.WX4fHREIha();
-                    parameters.DQ = (byte[])cX460Adont891i0iNMX(AQOf9Rn7on);
-                    parameters.InverseQ = K61f3oo7un.WX4fHREIha();
-                    parameters.D = (byte[])cX460Adont891i0iNMX(GBdfuUPbKc);
+                    parameters.P = keyP.WX4fHREIha();
+                    parameters.Q = (byte[])GetBigNumberBytes(keyQ);
+                    parameters.DP = keyDP.WX4fHREIha();
+                    parameters.DQ = (byte[])GetBigNumberBytes(keyDQ);
+                    parameters.InverseQ = keyInverseQ.WX4fHREIha();
+                    parameters.D = (byte[])GetBigNumberBytes(keyD);
                 }
                 return parameters;
             }
@@ -376,44 +376,44 @@ namespace KqfWvB8lroiEAVZRmj
                 // r3us2PUEk3 is zero.
                 if (data.Length != r3us2PUEk3)
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
-                if (CWAEQyd4aaMMy2rC2Zo(lDhspYvoO9, null))
+                if (IsSameReference(lDhspYvoO9, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29830));
                 Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
-                // The block is read as a number and rejected when Fxt2tPdUNaSlUIwhhaj reports it
+                // The block is read as a number and rejected when IsGreaterOrEqual reports it
                 // against the modulus. The exponentiation only gives a reversible result for
                 // values below the modulus.
-                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                if (IsGreaterOrEqual(value, lDhspYvoO9))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
                 // This applies the public exponent: value raised to LvnszKte1m, reduced by the
                 // modulus lDhspYvoO9. Only the modulus and public exponent are needed, so a
                 // public-only key works here.
-                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, LvnszKte1m, lDhspYvoO9);
-                byte[] result = (byte[])cX460Adont891i0iNMX(value);
+                value = (Security.Rsa.RsaInterop.BigNumber)ModPow(value, LvnszKte1m, lDhspYvoO9);
+                byte[] result = (byte[])GetBigNumberBytes(value);
                 // The numeric result can have fewer bytes than the block when its high bytes are
-                // zero. gexsrln9HM is given the block size so every output has the same length as
+                // zero. PadToLength is given the block size so every output has the same length as
                 // the input.
-                return gexsrln9HM(result, r3us2PUEk3);
+                return PadToLength(result, r3us2PUEk3);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            public byte[] KgIsoteSUR(byte[] data)
+            public byte[] ApplyPrivateExponent(byte[] data)
             {
                 if (data.Length != r3us2PUEk3)
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29758));
                 // Only the private exponent is checked. P, Q, DP, DQ and InverseQ are never used
                 // by this path, so a key holding just the modulus, public exponent and D is
                 // enough.
-                if (CWAEQyd4aaMMy2rC2Zo(GBdfuUPbKc, null))
+                if (IsSameReference(keyD, null))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29902));
                 Security.Rsa.RsaInterop.BigNumber value = new Security.Rsa.RsaInterop.BigNumber(data);
-                if (Fxt2tPdUNaSlUIwhhaj(value, lDhspYvoO9))
+                if (IsGreaterOrEqual(value, lDhspYvoO9))
                     throw new System.ArgumentException(je96NnRXDFM06oxK2n.da8dlKupEfgP1XXOpJ.lHMSPqtidu(29856));
                 // This applies the private exponent directly against the full modulus. The CRT
                 // values are not used. For the same key, this undoes lUgs6rKLSZ and lUgs6rKLSZ
                 // undoes this.
-                value = (Security.Rsa.RsaInterop.BigNumber)gTJJoNdlCdNdSYkFrCE(value, GBdfuUPbKc, lDhspYvoO9);
-                byte[] result = (byte[])cX460Adont891i0iNMX(value);
-                return gexsrln9HM(result, r3us2PUEk3);
+                value = (Security.Rsa.RsaInterop.BigNumber)ModPow(value, keyD, lDhspYvoO9);
+                byte[] result = (byte[])GetBigNumberBytes(value);
+                return PadToLength(result, r3us2PUEk3);
             }
             #endregion
         }
