@@ -48,19 +48,21 @@ namespace Tests.LicenseHelper
         }
 
         /// <summary>
-        /// Runs the action on a window thread; every window it opens is noted and closed, unless
-        /// <paramref name="answer"/> answers it (returns true).
+        /// Runs the action on a window thread; every window it opens is noted once and closed, unless
+        /// <paramref name="answer"/> answers it (returns true). A window still closing at the next
+        /// tick (a slow machine) is not noted again.
         /// </summary>
         private static List<string> Windows(Action action, Func<Form, bool> answer = null)
         {
             var shown = new List<string>();
+            var seen = new HashSet<Form>();
             Exception failure = null;
             var thread = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(seen.Add).ToList())
                     {
                         shown.Add(form.GetType().Name);
                         if (answer == null || !answer(form)) form.Close();
